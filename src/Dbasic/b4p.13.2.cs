@@ -1,0 +1,49 @@
+using System;
+using Dbasic;
+using Serial;
+using System.Data.SQLite;
+using DbasicMorgen;
+using MorgenBB;
+using System.Timers;
+using MyADODB;
+using System.Windows.Forms;
+using System.Media;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using HWdesktop;
+using TP = UIAutomationClient.TreeScope;
+using UIAutomationClient;
+using GPS;
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		/// <summary>
+		/// Checked sends PR0 and unchecked sends PR1. The handler is also called from setcat after
+		/// a preset load.
+		/// </summary>
+		private string __main_checkbox163_click()
+		{
+			try
+			{
+				//Control Name: checkbox163
+				//Type: CEnhancedCheckBox
+				//Event: Click
+				if (__main_checkbox163.Checked.ToString(cul).ToLower(cul) == "true")
+				{
+					__main_sendss("PR0;");
+				}
+				else
+				{
+					__main_sendss("PR1;");
+				}
+				return "";
+			}
+			catch (Exception e)
+			{
+				ShowError(e,"_main_checkbox163_click");
+				return "";
+			}
+		}
+	}
+}

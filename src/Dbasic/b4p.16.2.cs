@@ -1,0 +1,49 @@
+using System;
+using Dbasic;
+using Serial;
+using System.Data.SQLite;
+using DbasicMorgen;
+using MorgenBB;
+using System.Timers;
+using MyADODB;
+using System.Windows.Forms;
+using System.Media;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using HWdesktop;
+using TP = UIAutomationClient.TreeScope;
+using UIAutomationClient;
+using GPS;
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		/// <summary>
+		/// Checked sends DL001 and unchecked sends DL101. Only the second character changes between
+		/// the two commands.
+		/// </summary>
+		private string __main_checkbox166_click()
+		{
+			try
+			{
+				//Control Name: checkbox166
+				//Type: CEnhancedCheckBox
+				//Event: Click
+				if (__main_checkbox166.Checked.ToString(cul).ToLower(cul) == "true")
+				{
+					__main_sendss("DL001;");
+				}
+				else
+				{
+					__main_sendss("DL101;");
+				}
+				return "";
+			}
+			catch (Exception e)
+			{
+				ShowError(e,"_main_checkbox166_click");
+				return "";
+			}
+		}
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using Dbasic;
+using Serial;
+using System.Data.SQLite;
+using DbasicMorgen;
+using MorgenBB;
+using System.Timers;
+using MyADODB;
+using System.Windows.Forms;
+using System.Media;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using HWdesktop;
+using TP = UIAutomationClient.TreeScope;
+using UIAutomationClient;
+using GPS;
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		/// <summary>
+		/// Sends AG with the value zero-padded to four digits.
+		/// </summary>
+		private string __main_num162_valuechanged()
+		{
+			
+			string _s4 = "";
+			string _s5 = "";
+			string _format = "";
+			try
+			{
+				//Control Name: num162
+				//Type: CEnhancedNumUpDown
+				//Event: ValueChanged
+				_s5 = "AG";
+				_format = "D4".ToLower(cul);
+				// "d4" pads to four digits, so 100 sends "AG0100;". Any fraction is truncated.
+				_s4 = _s5 + (_format[0] == 'd' ? ((int)(double)(__main_num162.Value)).ToString(_format, cul) : ((double)(__main_num162.Value)).ToString(_format, cul)) + ";";
+				__main_sendss(_s4);
+				return "";
+			}
+			catch (Exception e)
+			{
+				ShowError(e,"_main_num162_valuechanged");
+				return "";
+			}
+		}
+	}
+}

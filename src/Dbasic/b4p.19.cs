@@ -1,0 +1,526 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using System.Data;
+using Math = System.Math;
+using Environment = System.Environment;
+using Door;
+using Timer = Dbasic.EnhancedControls.CEnhancedTimer;
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		private string __main_button105_click()
+		{			try
+			{
+				__main_form7.show();
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_button105_click"); return ""; }
+		}
+		/// <summary>
+		/// Sets up the objects behind the in-place editor for the named grid. The old name entry is
+		/// removed from htShemotAzamim before each object is replaced, so the map does not keep
+		/// objects that are no longer used.
+		/// </summary>
+		private string __main_setedit(string var__main_table)
+		{			try
+			{
+				if (htControls["__main_obj"] != null) {
+					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_obj"]);
+				}
+				__main_obj = new Door.Object(bool.Parse("true".ToLower(cul)));
+				htControls["__main_obj"] = __main_obj;
+				CEnhancedObject.htShemotAzamim[__main_obj] = "__main_obj";
+				if (htControls["__main_o"] != null) {
+					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_o"]);
+				}
+				__main_o = new Door.Object(bool.Parse("false".ToLower(cul)));
+				htControls["__main_o"] = __main_o;
+				CEnhancedObject.htShemotAzamim[__main_o] = "__main_o";
+				var__main_tablename = var__main_table;
+				__main_obj.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", var__main_tablename));
+				// f111 makes sure the MouseDown handler is attached only once. setedit runs again
+				// on every page load.
+				if (LCompareEqual(var__main_f111, "false"))
+				{
+					if (htControls["__main_eventmousedown"] != null) {
+						CEnhancedObject.htShemotAzamim.Remove(htControls["__main_eventmousedown"]);
+					}
+					__main_eventmousedown = new Door.Event(__main_obj.Value, "MouseDown");
+					htControls["__main_eventmousedown"] = __main_eventmousedown;
+					CEnhancedObject.htShemotAzamim[__main_eventmousedown] = "__main_eventmousedown";
+					__main_eventmousedown.NewEvent += this.CEnhancedObject.MetapelEruim;
+				}
+				__main_timer11.Interval = 10;
+				if (cPPC.ToLower(cul) == "true")
+				{
+					var__main_edittable[6] = "5";
+				}
+				else
+				{
+					var__main_edittable[6] = "1";
+				}
+				__main_pnledit.BackColor = Color.FromArgb(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).propColor.ToArgb());
+				__main_txtedit.BackColor = Color.FromArgb(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).propColor.ToArgb());
+				if (LCompareEqual(var__main_f111, "false"))
+				{
+					var__main_f111 = "true";
+				}
+				// Controls items 0 and 1 are used as the horizontal and vertical scroll bars. The
+				// edit box is placed by pixel position, so any scroll hides it.
+				__main_o.Value = __main_obj.GetProperty("Controls");
+				string _eventscrollh_1 = "__main_eventscrollh";
+				if (htControls[_eventscrollh_1] != null)
+				{
+					CEnhancedObject.htShemotAzamim.Remove(htControls[_eventscrollh_1]);
+				}
+				htControls[_eventscrollh_1] = new Door.Event(__main_o.GetProperty("Item", 0), "ValueChanged");
+				CEnhancedObject.htShemotAzamim[(Door.Event)htControls[_eventscrollh_1]] = _eventscrollh_1;
+				CEnhancedObject.AddEventsForUnknownControls((Door.Event)htControls[_eventscrollh_1], _eventscrollh_1);
+				string _eventscrollv_1 = "__main_eventscrollv";
+				if (htControls[_eventscrollv_1] != null)
+				{
+					CEnhancedObject.htShemotAzamim.Remove(htControls[_eventscrollv_1]);
+				}
+				htControls[_eventscrollv_1] = new Door.Event(__main_o.GetProperty("Item", 1), "ValueChanged");
+				CEnhancedObject.htShemotAzamim[(Door.Event)htControls[_eventscrollv_1]] = _eventscrollv_1;
+				CEnhancedObject.AddEventsForUnknownControls((Door.Event)htControls[_eventscrollv_1], _eventscrollv_1);
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_setedit"); return ""; }
+		}
+		private string __main_eventscrollh_newevent()
+		{			try
+			{
+				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_eventscrollh_newevent"); return ""; }
+		}
+		private string __main_eventscrollv_newevent()
+		{			try
+			{
+				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_eventscrollv_newevent"); return ""; }
+		}
+		/// <summary>
+		/// Records the click point in edittable[4] and [5]. For a click on a cell it also records
+		/// the column name [0], the row [1] and the record id. The edit box is then shown by the
+		/// timer, about 10 ms later, not here.
+		/// </summary>
+		private string __main_eventmousedown_newevent()
+		{
+			string s0 = "";
+			string s1 = "";
+			string s2 = "";
+			string s3 = "";
+			{			try
+			{
+				if (__main_timer11.Enabled.ToString(cul).ToLower(cul) == "true") {
+					return "";
+				}
+				__main_o.Value = __main_eventmousedown.Data;
+				var__main_edittable[4] = this.Other.GetStringFromObject(__main_o.GetProperty("X"));
+				var__main_edittable[5] = this.Other.GetStringFromObject(__main_o.GetProperty("Y"));
+				__main_obj.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", var__main_tablename));
+				__main_o.Value = __main_obj.RunMethod("HitTest", ((s0 = var__main_edittable[4]) != null? s0 : ""), "System.Int32", ((s1 = var__main_edittable[5]) != null? s1 : ""), "System.Int32");
+				// For a hit on a scroll bar, y is replaced by the Y that HitTest reports.
+				if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "Scroll") {
+					var__main_edittable[5] = this.Other.GetStringFromObject(__main_o.GetProperty("Y"));
+				}
+				if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "Cell")
+				{
+					var__main_edittable[0] =  ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[(int)this.Other.GetDoubleFromObject(__main_o.GetProperty("Column"))].MappingName;
+					var__main_edittable[1] = this.Other.GetStringFromObject(__main_o.GetProperty("Row"));
+					this.var__main_f11col = (s2 = var__main_edittable[0]) != null? s2 : "";
+					this.var__main_f11row = (s3 = var__main_edittable[1]) != null? s3 : "";
+					// The id is taken from the grid row, so saving and deleting work on the record
+					// even if the grid rows change later.
+					var__main_f11id = (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("false".ToLower(cul)));
+					__main_timer11.Enabled = bool.Parse("true".ToLower(cul));
+				}
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_eventmousedown_newevent"); return ""; }
+			}
+		}
+		private string __main_timer11_tick()
+		{
+			string s0 = "";
+			string s1 = "";
+			string s2 = "";
+			string s3 = "";
+			string s4 = "";
+			string s5 = "";
+			string s6 = "";
+			string s7 = "";
+			string s8 = "";
+			string s9 = "";
+			string s10 = "";
+			string s11 = "";
+			string s12 = "";
+			string s13 = "";
+			{			try
+			{
+				// One-shot: the timer is disabled first so the box is placed once per click.
+				// MouseDown ignores clicks while the timer is still enabled.
+				__main_timer11.Enabled = bool.Parse("false".ToLower(cul));
+				// The row height is measured once per setup. It is stored as the string "0" until
+				// calcrowsize has run.
+				if (LCompareEqual(((s0 = var__main_edittable[2]) != null? s0 : ""), "0")) {
+					__main_calcrowsize();
+				}
+				s1 = "1";
+				s1 = scaleY.ToString(cul);
+				// The edit box's left edge is the grid's on-screen x of the clicked column, found
+				// by probing with HitTest, then divided by scaleY so it is in unscaled form units.
+				__main_pnledit.Left = (int)(double.Parse(__main_calccolumnposition(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.Columns[((s2 = var__main_edittable[0]) != null? s2 : "")].Ordinal.ToString(cul)), cul) / (s1 == ""? 0 : double.Parse(s1, cul)) * 1);
+				// s3 is how far the click lies below the top of its row: (click y − header offset)
+				// mod row height. Example: offset 20, row height 18, y 60 gives 40 % 18 = 4, so
+				// the row starts at y 56.
+				s3 = ((((s4 = var__main_edittable[5]) != null? double.Parse(s4 == ""? "0" : s4, cul) : 0) - ((s5 = var__main_edittable[3]) != null? double.Parse(s5 == ""? "0" : s5, cul) : 0)) % ((s6 = var__main_edittable[2]) != null? double.Parse(s6 == ""? "0" : s6, cul) : 0)).ToString(cul);
+				// A click within edittable[6] pixels of a row boundary (5 when cPPC is true,
+				// otherwise 1) is treated as belonging to the row above, so y is moved up by one
+				// row height.
+				if ((s3 == ""? 0 : double.Parse(s3, cul)) < ((s7 = var__main_edittable[6]) != null? double.Parse(s7 == ""? "0" : s7, cul) : 0)) {
+					var__main_edittable[5] = (((s8 = var__main_edittable[5]) != null? double.Parse(s8 == ""? "0" : s8, cul) : 0) - ((s9 = var__main_edittable[2]) != null? double.Parse(s9 == ""? "0" : s9, cul) : 0)).ToString(cul);
+				}
+				// Top = click y minus its offset inside the row, plus the grid's Top, scaled like
+				// Left. This only holds if edittable[2] (row height) and edittable[3] (header
+				// offset) are already measured; a row height of 0 makes the modulo NaN.
+				__main_pnledit.Top = (int)((((s10 = var__main_edittable[5]) != null? double.Parse(s10 == ""? "0" : s10, cul) : 0) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Top / 1 - (s3 == ""? 0 : double.Parse(s3, cul))) / (s1 == ""? 0 : double.Parse(s1, cul)) * 1);
+				__main_pnledit.Width = (int)(((double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[((s11 = var__main_edittable[0]) != null? s11 : "")].Width / 1 + 20) * 1);
+				__main_pnledit.Height = (int)(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Font.Size * 2.5 * 1);
+				__main_txtedit.Width = (int)((__main_pnledit.Width / 1 - 27) * 1);
+				__main_btnaccept.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
+				__main_btnrefuse.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
+				__main_pnledit.Visible = bool.Parse("true".ToLower(cul));
+				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(((s12 = var__main_edittable[0]) != null? s12 : ""), (int)((s13 = var__main_edittable[1]) != null? double.Parse(s13 == ""? "0" : s13, cul) : 0), bool.Parse("true".ToLower(cul)));
+				__main_txtedit.SelectionLength = (int)__main_txtedit.Text.Length;
+				__main_txtedit.Focus();
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_timer11_tick"); return ""; }
+			}
+		}
+		/// <summary>
+		/// Returns the x of the left edge of column colnumber, in form coordinates. From the click
+		/// x it steps left 20 px until HitTest reports a lower column, then steps right 2 px until
+		/// it reaches the column again. The result is accurate to about 2 px.
+		/// </summary>
+		private string __main_calccolumnposition(string var__main_colnumber)
+		{
+			string s0 = "";
+			string s1 = "";
+			string s2 = "";
+			string s3 = "";
+			string s4 = "";
+			string s5 = "";
+			string s6 = "";
+			string s7 = "";
+			string s8 = "";
+			string s9 = "";
+			string s10 = "";
+			{			try
+			{
+				s0 = ((s1 = var__main_edittable[4]) != null? s1 : "");
+				__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", ((s2 = var__main_edittable[5]) != null? s2 : ""), "System.Int32");
+				// A miss at the click point means y is below the last row, so the probe row is
+				// moved up one row height.
+				if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "None")
+				{
+					var__main_edittable[5] = (((s3 = var__main_edittable[5]) != null? double.Parse(s3 == ""? "0" : s3, cul) : 0) - ((s4 = var__main_edittable[2]) != null? double.Parse(s4 == ""? "0" : s4, cul) : 0)).ToString(cul);
+				}
+				while ((s0 == ""? 0 : double.Parse(s0, cul)) > 1) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", ((s5 = var__main_edittable[5]) != null? s5 : ""), "System.Int32");
+					if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Column")) < (var__main_colnumber == ""? 0 : double.Parse(var__main_colnumber, cul)))
+					{
+						break;
+					}
+					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) - 20).ToString(cul);
+				}
+				s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 2).ToString(cul);
+				while ((s0 == ""? 0 : double.Parse(s0, cul)) < ((s6 = var__main_edittable[4]) != null? double.Parse(s6 == ""? "0" : s6, cul) : 0)) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", ((s7 = var__main_edittable[5]) != null? s7 : ""), "System.Int32");
+					if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Column")) >= (var__main_colnumber == ""? 0 : double.Parse(var__main_colnumber, cul)))
+					{
+						break;
+					}
+					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 2).ToString(cul);
+				}
+				// If the probes landed on a row past the clicked one, y is pulled back by one row
+				// height so Top is computed for the clicked row.
+				if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Row")) > ((s8 = var__main_edittable[1]) != null? double.Parse(s8 == ""? "0" : s8, cul) : 0)) {
+					var__main_edittable[5] = (((s9 = var__main_edittable[5]) != null? double.Parse(s9 == ""? "0" : s9, cul) : 0) - ((s10 = var__main_edittable[2]) != null? double.Parse(s10 == ""? "0" : s10, cul) : 0)).ToString(cul);
+				}
+				if (cPPC.ToLower(cul) == "true") {
+					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) - 3).ToString(cul);
+				}
+
+				return ((s0 == ""? 0 : double.Parse(s0, cul)) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Left / 1).ToString(cul);
+			}
+			catch (Exception ex) { ShowError(ex, "_main_calccolumnposition"); return ""; }
+			}
+		}
+		/// <summary>
+		/// Measures the grid layout by HitTest at x 5, moving down one pixel at a time.
+		/// edittable[3] gets the y just above the first cell (the header offset). edittable[2] gets
+		/// the row height: the distance from where row+1 starts to where row+2 starts, or to where
+		/// the grid ends.
+		/// </summary>
+		private string __main_calcrowsize()
+		{
+			string s0 = "";
+			string s1 = "";
+			string s2 = "";
+			string s3 = "";
+			string s4 = "";
+			{			try
+			{
+				s0 = "1";
+				s1 = "false";
+				// With a single row there is no second row boundary to measure, so a blank row is
+				// added for the scan and removed afterwards.
+				if (((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.DefaultView.Count.ToString(cul) == "1") {
+					s1 = "true";
+					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).AddRow(new object[] {});
+				}
+				__main_obj.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", var__main_tablename));
+				// The first cell is looked for only within the top 50 pixels. The row boundaries
+				// are looked for only up to 100 pixels.
+				while ((s0 == ""? 0 : double.Parse(s0, cul)) < 50) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", s0, "System.Int32");
+					if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "Cell")
+					{
+						break;
+					}
+
+					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+				}
+				var__main_edittable[3] = ((s0 == ""? 0 : double.Parse(s0, cul)) - 1).ToString(cul);
+				s2 = this.Other.GetStringFromObject(__main_o.GetProperty("Row"));
+				s3 = s2;
+				while ((s0 == ""? 0 : double.Parse(s0, cul)) < 100) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", s0, "System.Int32");
+					if (CompareEqual(s3, s2))
+					{
+						if (RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((s2 == ""? 0 : double.Parse(s2, cul)) + 1).ToString(cul)))
+						{
+							s3 = ((s2 == ""? 0 : double.Parse(s2, cul)) + 1).ToString(cul);
+							s4 = s0;
+						}
+					}
+					if (CompareEqual(s3, ((s2 == ""? 0 : double.Parse(s2, cul)) + 1).ToString(cul)) && (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "None" || RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((s2 == ""? 0 : double.Parse(s2, cul)) + 2).ToString(cul))))
+					{
+						break;
+					}
+
+					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+				}
+				// This removes only the temporary row added above. AcceptChanges keeps the
+				// deletion from being seen as a pending change.
+				if (s1.ToLower(cul) == "true") {
+					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.DefaultView[1].Delete();
+					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.AcceptChanges();
+				}
+				var__main_edittable[2] = ((s0 == ""? 0 : double.Parse(s0, cul)) - (s4 == ""? 0 : double.Parse(s4, cul))).ToString(cul);
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_calcrowsize"); return ""; }
+			}
+		}
+		private string __main_btnaccept_click()
+		{			try
+			{
+				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+				// The id column is the key that saves and deletes use, so it is never written from
+				// the edit box.
+				if (!LCompareEqual(var__main_f11col, "id"))
+				{
+					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).SetCell(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.ColumnNumber].MappingName, (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.RowNumber, __main_txtedit.Text);
+					// The grid cell is updated for display, and wr_str saves the value by the id
+					// recorded at click time.
+					__main_wr_str(var__main_f11col, __main_txtedit.Text, var__main_f11id.ToString(cul));
+				}
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_btnaccept_click"); return ""; }
+		}
+		private string __main_btnrefuse_click()
+		{			try
+			{
+				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_btnrefuse_click"); return ""; }
+		}
+		private string __main_form11_show()
+		{			try
+			{
+				__main_prepresizer("11");
+				__main_form11.Text = var__main_mf11_1;
+				var__main_f11 = "true";
+				var__main_fgetdict = "false";
+				// The table name is taken from the chosen combobox item and put straight into the
+				// SQL text.
+				var__main_dictname = __main_combobox111.Items[(int)(double)__main_combobox111.SelectedIndex].ToString();
+				__main_combobox112.Items.Add("0");
+				__main_getdict(var__main_dictname, "0");
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_form11_show"); return ""; }
+		}
+		/// <summary>
+		/// Loads one page of the table. Page p holds ids p·q through (p+1)·q−1, where q is
+		/// qdictrecsinpart. Example: q 50, p 2 gives ids 100–149. The page selector lists pages 0
+		/// to count/q; 120 records give 0, 1 and 2.
+		/// </summary>
+		private string __main_getdict(string var__main_dict, string var__main_part)
+		{
+			string s0 = "";
+			string s1 = "";
+			{			try
+			{
+				Cursor.Current = bool.Parse("true".ToLower(cul))? Cursors.WaitCursor : Cursors.Default;
+				// fgetdict stays "true" while the page loads, so other handlers can tell a load
+				// from a user change.
+				var__main_fgetdict = "true";
+				__main_comric.CommandText = "SELECT count(*) FROM " + var__main_dict;
+				__main_readric.Value = __main_comric.ExecuteReader();
+				bool _readnextrow_1 = __main_readric.ReadNextRow();
+				if (_readnextrow_1.ToString(cul).ToLower(cul) == "true") {
+					var__main_dictrecs = __main_readric.GetValue(0);
+				}
+				__main_readric.Close();
+				__main_combobox112.Items.Clear();
+				s0 = "0";
+				while ((s0 == ""? 0 : double.Parse(s0, cul)) <= ((var__main_dictrecs == ""? 0 : double.Parse(var__main_dictrecs, cul)) / var__main_qdictrecsinpart)) {
+					__main_combobox112.Items.Add(s0);
+
+					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+				}
+				__main_combobox112.SelectedIndex = (int)((var__main_part == ""? 0 : double.Parse(var__main_part, cul)));
+				s1 = "SELECT * FROM " + var__main_dict + " WHERE id between " + ((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) * var__main_qdictrecsinpart).ToString(cul) + " and " + (((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) + 1) * var__main_qdictrecsinpart - 1).ToString(cul) + " ORDER BY id";
+				__main_comric.CommandText = s1;
+				__main_comric.ExecuteTable((DataGrid)CEnhancedObject.GetControlStringOrRef("main", "Table11"), 0);
+				__main_combobox113.Items.Clear();
+				s0 = "0";
+				// The field chooser lists the grid's column names in display order.
+				while ((s0 == ""? 0 : double.Parse(s0, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
+					__main_combobox113.Items.Add(__main_table11.TableStyles[0].GridColumnStyles[(int)(s0 == ""? 0 : double.Parse(s0, cul))].MappingName);
+
+					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+				}
+				__main_combobox113.SelectedIndex = 0;
+				// setedit runs again after every load, because ExecuteTable rebuilds the grid.
+				__main_setedit("Table11");
+				var__main_fgetdict = "false";
+				Cursor.Current = bool.Parse("false".ToLower(cul))? Cursors.WaitCursor : Cursors.Default;
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_getdict"); return ""; }
+			}
+		}
+		private string __main_button111_click()
+		{
+			string s0 = "";
+			string s1 = "";
+			string s2 = "";
+			string s3 = "";
+			string s4 = "";
+			{			try
+			{
+				// 6 is the numeric value of DialogResult.Yes.
+				s0 = ((int)System.Windows.Forms.MessageBox.Show(var__main_mesdel4, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+				if (LCompareEqual(s0, "6"))
+				{
+					// A new record gets the next id after the largest one. Every other column is
+					// set to an empty string.
+					s1 = "SELECT max(id)+1 FROM " + var__main_dictname;
+					__main_comric.CommandText = s1;
+					__main_readric.Value = __main_comric.ExecuteReader();
+					bool _readnextrow_1 = __main_readric.ReadNextRow();
+					if (_readnextrow_1.ToString(cul).ToLower(cul) == "true") {
+						s2 = __main_readric.GetValue(0);
+					}
+					__main_readric.Close();
+					s1 = "INSERT INTO " + var__main_dictname + " (";
+					s3 = "";
+					s4 = "0";
+					while ((s4 == ""? 0 : double.Parse(s4, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
+						if (__main_table11.TableStyles[0].GridColumnStyles[(int)(s4 == ""? 0 : double.Parse(s4, cul))].MappingName != "id")
+						{
+							s1 = s1 + __main_table11.TableStyles[0].GridColumnStyles[(int)(s4 == ""? 0 : double.Parse(s4, cul))].MappingName + ",";
+							s3 += "'',";
+						}
+
+						s4 = ((s4 == ""? 0 : double.Parse(s4, cul)) + 1).ToString(cul);
+					}
+					s1 = s1 + "id) VALUES(" + s3 + s2 + ")";
+					__main_comric.CommandText = s1;
+					__main_comric.ExecuteNonQuery();
+					__main_getdict(var__main_dictname, Math.Floor((var__main_dictrecs == ""? 0 : double.Parse(var__main_dictrecs, cul)) / var__main_qdictrecsinpart).ToString(cul));
+					// Selects the last row of the reloaded page, in its first displayed column.
+					__main_table11.CurrentCell = new DataGridCell(__main_table11.dataTable.DefaultView.Count - 1, __main_table11.dataTable.Columns[__main_table11.TableStyles[0].GridColumnStyles[0].MappingName].Ordinal);
+				}
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_button111_click"); return ""; }
+			}
+		}
+		private string __main_button112_click()
+		{
+			string s0 = "";
+			string s1 = "";
+			{			try
+			{
+				if ((this.Other.IsNumber(var__main_f11id.ToString(cul)).ToLower(cul) == "true")) {
+					// The confirmation shows the row's first column and its id, read from the row
+					// that was clicked last.
+					s0 = __main_table11.TableStyles[0].GridColumnStyles[0].MappingName + "=" + (string)__main_table11.GetCell(__main_table11.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("true".ToLower(cul))) + ",id=" + (string)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("true".ToLower(cul))) + "\r\n" + var__main_mesdel5;
+					s1 = ((int)System.Windows.Forms.MessageBox.Show(s0, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+					if (LCompareEqual(s1, "6"))
+					{
+						s0 = "DELETE FROM " + var__main_dictname + " WHERE id=" + var__main_f11id.ToString(cul);
+						__main_comric.CommandText = s0;
+						__main_comric.ExecuteNonQuery();
+						// Reloads the page stored in dictpart, so the grid no longer shows the
+						// deleted row.
+						__main_getdict(var__main_dictname, var__main_dictpart);
+					}
+				}
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_button112_click"); return ""; }
+			}
+		}
+		private string __main_button113_click()
+		{			try
+			{
+				__main_form11.close();
+
+				return "";
+			}
+			catch (Exception ex) { ShowError(ex, "_main_button113_click"); return ""; }
+		}
+}
+}

@@ -1,0 +1,48 @@
+using System;
+using Dbasic;
+using Serial;
+using System.Data.SQLite;
+using DbasicMorgen;
+using MorgenBB;
+using System.Timers;
+using MyADODB;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Media;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using HWdesktop;
+using TP = UIAutomationClient.TreeScope;
+using UIAutomationClient;
+using GPS;
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		/// <summary>
+		/// Enlarges the combo and grows it to the left, so its right edge stays where it was.
+		/// </summary>
+		private string __main_combobox163_gotfocus()
+		{
+			try
+			{
+				//Control Name: combobox163
+				//Type: CEnhancedCombo
+				//Event: GotFocus
+				__main_combobox163.BringToFront();
+				__main_combobox163.Font = new Font(__main_combobox163.Font.Name, (float)(__main_combobox163.Font.Size * var__main_dropboxscale), __main_combobox163.Font.Style);
+				// Left is moved before Width changes, because the shift uses the old width. With
+				// width 100 and scale 2, Left drops by 100.
+				__main_combobox163.Left = (int)(((__main_combobox163.Left / 1)-((__main_combobox163.Width / 1) * (var__main_dropboxscale - 1)))*1);
+				__main_combobox163.Width = (int)((__main_combobox163.Width / 1) * var__main_dropboxscale * 1);
+				__main_combobox163.Height = (int)((__main_combobox163.Height / 1) * var__main_dropboxscale * 1);
+				return "";
+			}
+			catch (Exception e)
+			{
+				ShowError(e,"_main_combobox163_gotfocus");
+				return "";
+			}
+		}
+	}
+}

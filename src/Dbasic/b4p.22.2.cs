@@ -1,0 +1,49 @@
+using System;
+using Dbasic;
+using Serial;
+using System.Data.SQLite;
+using DbasicMorgen;
+using MorgenBB;
+using System.Timers;
+using MyADODB;
+using System.Windows.Forms;
+using System.Media;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using HWdesktop;
+using TP = UIAutomationClient.TreeScope;
+using UIAutomationClient;
+using GPS;
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		/// <summary>
+		/// Sends GT with the selected index padded to three digits. Index 2 sends "GT002;" and an
+		/// empty index sends "GT000;".
+		/// </summary>
+		private string __main_combobox163_selectionchanged(string _index, string _value)
+		{
+			
+			string _s4 = "";
+			string _s5 = "";
+			string _format = "";
+			try
+			{
+				//Control Name: combobox163
+				//Type: CEnhancedCombo
+				//Event: SelectedIndexChanged
+				_s5 = "GT";
+				_format = "D3".ToLower(cul);
+				_s4 = _s5 + (_format[0] == 'd' ? ((int)(_index == "" ? 0 : double.Parse(_index, cul))).ToString(_format, cul) : (_index == "" ? 0 : double.Parse(_index, cul)).ToString(_format, cul)) + ";";
+				__main_sendss(_s4);
+				return "";
+			}
+			catch (Exception e)
+			{
+				ShowError(e,"_main_combobox163_selectionchanged");
+				return "";
+			}
+		}
+	}
+}

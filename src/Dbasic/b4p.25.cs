@@ -1,0 +1,44 @@
+using System;
+using Dbasic;
+using Serial;
+using System.Data.SQLite;
+using DbasicMorgen;
+using MorgenBB;
+using System.Timers;
+using MyADODB;
+using System.Windows.Forms;
+using System.Media;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using HWdesktop;
+using TP = UIAutomationClient.TreeScope;
+using UIAutomationClient;
+using GPS;
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		/// <summary>
+		/// Sends NR followed by the raw index text with no padding, so index 1 sends "NR1;".
+		/// </summary>
+		private string __main_combobox164_selectionchanged(string _index, string _value)
+		{
+			
+			string _s4 = "";
+			try
+			{
+				//Control Name: combobox164
+				//Type: CEnhancedCombo
+				//Event: SelectedIndexChanged
+				_s4 = "NR"+_index+";";
+				__main_sendss(_s4);
+				return "";
+			}
+			catch (Exception e)
+			{
+				ShowError(e,"_main_combobox164_selectionchanged");
+				return "";
+			}
+		}
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using Dbasic;
+using Serial;
+using System.Data.SQLite;
+using DbasicMorgen;
+using MorgenBB;
+using System.Timers;
+using MyADODB;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Media;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using HWdesktop;
+using TP = UIAutomationClient.TreeScope;
+using UIAutomationClient;
+using GPS;
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		/// <summary>
+		/// Undoes the got-focus enlargement by dividing by the same scale. The int casts can leave
+		/// the size a pixel off after repeated focus changes.
+		/// </summary>
+		private string __main_combobox165_lostfocus()
+		{
+			try
+			{
+				//Control Name: combobox165
+				//Type: CEnhancedCombo
+				//Event: LostFocus
+				__main_combobox165.Font = new Font(__main_combobox165.Font.Name, (float)(__main_combobox165.Font.Size / var__main_dropboxscale), __main_combobox165.Font.Style);
+				__main_combobox165.Width = (int)((__main_combobox165.Width / 1) / var__main_dropboxscale * 1);
+				__main_combobox165.Height = (int)((__main_combobox165.Height / 1) / var__main_dropboxscale * 1);
+				// These buttons are raised back over the area the enlarged combo covered.
+				__main_button1616.BringToFront();
+				__main_button1617.BringToFront();
+				__main_button1618.BringToFront();
+				return "";
+			}
+			catch (Exception e)
+			{
+				ShowError(e,"_main_combobox165_lostfocus");
+				return "";
+			}
+		}
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using Dbasic;
+using Serial;
+using System.Data.SQLite;
+using DbasicMorgen;
+using MorgenBB;
+using System.Timers;
+using MyADODB;
+using System.Windows.Forms;
+using System.Media;
+using Dbasic;
+using Dbasic.EnhancedControls;
+using HWdesktop;
+using TP = UIAutomationClient.TreeScope;
+using UIAutomationClient;
+using GPS;
+namespace Dbasic
+{
+	public partial class b4p
+	{
+		/// <summary>
+		/// Toggles the port: an open port is closed, otherwise the port is opened. On an error the
+		/// method calls itself with the saved _command and opens the port with mode "2".
+		/// </summary>
+		private string __main_button165_click()
+		{
+			
+			int _on_error = 0;
+			string _command = "";
+			try
+			{
+				bool _resume = false;
+				//βββErr(1) section βββ
+				if (err_main_button165_click > 0)
+				{
+					_command = (string)(localVars[((int)(0))]);
+					if (err_main_button165_click == 1)
+					{
+						err_main_button165_click = 0;
+						_resume = true;
+					}
+				}
+				//Control Name: button165
+				//Type: Button
+				//Event: Click
+				if (!_resume)
+				{
+					// A first pass starts at "0". It gets +1 here and +2 below, so openprt1
+					// receives "3" and reconfigures the existing port.
+					_command = "0";
+					_on_error = 1;
+					if (__main_serial1.PortOpen.ToString(cul).ToLower(cul) == "true")
+					{
+						__main_closeport1();
+						return "";
+					}
+					_command = ((_command == "" ? 0 : double.Parse(_command, cul)) + 1).ToString(cul);
+				}
+				// After a recovered error the +1 is skipped, so the value is 0+2 = "2", which
+				// makes openprt1 create a new Serial object.
+				_command = ((_command == "" ? 0 : double.Parse(_command, cul)) + 2).ToString(cul);
+				// Lets pending UI messages run before the port is opened.
+				Application.DoEvents();
+				__main_openprt1(_command);
+				return "";
+			}
+			catch (Exception e)
+			{
+				if (_on_error > 0)
+				{
+					lastError = e;
+					err_main_button165_click = _on_error;
+					localVars = new object[] { _command };
+					return __main_button165_click();
+				}
+				ShowError(e,"_main_button165_click");
+				return "";
+			}
+		}
+	}
+}
