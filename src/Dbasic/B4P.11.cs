@@ -562,7 +562,7 @@ private string __main_combobox41_selectionchanged(string var__main_index,string 
 {
 try
 {
-__main_textbox41.Text = ((Dbasic.EnhancedControls.CEnhancedComboBox)htControls["__main_combobox41"]).Items[(int)((double)(__main_combobox41.SelectedIndex))].ToString();
+__main_textbox41.Text = ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__main_combobox41"]).Items[(int)((double)(__main_combobox41.SelectedIndex))].ToString();
 __main_textbox41.BringToFront();
 __main_label46.Visible =  bool.Parse("true".ToLower(cul));
 return "";

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using System.Data.SQLite;
 using System.Windows.Forms;
 using System.Drawing;
 

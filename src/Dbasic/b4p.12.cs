@@ -5,11 +5,7 @@ using System.ComponentModel.Design;
 using System.Data;
 using System.Media;
 using System.Runtime.InteropServices;
-using System.Data.SQLite;
 using Dbasic.EnhancedControls;
-using Dbasic.EnhancedObject;
-using b4pa.dz.Logic;
-using Dbasic.EnhancedObject.Objects;
 
 namespace Dbasic
 {

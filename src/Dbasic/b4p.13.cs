@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.SQLite;
-using B4PackageName;
 namespace Dbasic
 {
-	public partial class b4p : CEnhancedObject
+	public partial class b4p
 	{
 		
 		#region internal_functions&subs

@@ -10,68 +10,7 @@ namespace Dbasic
 {
   public partial class b4p
   {
-    Other Other;
-    private Dbasic.EnhancedControls.CEnhancedForm __main_form9;
-    private Dbasic.EnhancedControls.CEnhancedButton __main_button931;
-    private Dbasic.EnhancedControls.CEnhancedLabel __main_label91;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox1;
-    private Dbasic.EnhancedControls.CEnhancedCombo __main_combobox3;
-    private Dbasic.EnhancedControls.CEnhancedCombo __main_combobox7;
-    private Dbasic.EnhancedControls.CEnhancedCombo __main_combobox6;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox3;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox2;
-    private Dbasic.EnhancedControls.CEnhancedCombo __main_combobox8;
-    private Dbasic.EnhancedControls.CEnhancedForm __main_form10;
-    private Dbasic.EnhancedControls.CEnhancedCheckBox __main_checkbox106;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox112;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox113;
-    private Dbasic.EnhancedControls.CEnhancedCheckBox __main_checkbox105;
-    private Dbasic.EnhancedControls.CEnhancedCheckBox __main_checkbox104;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox101;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox109;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox105;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox104;
-    private Dbasic.EnhancedControls.CEnhancedLabel __main_label109;
-    private Dbasic.EnhancedControls.CEnhancedLabel __main_label108;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox108;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox100;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox107;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox106;
-    private Dbasic.EnhancedControls.CEnhancedLabel __main_label100;
-    private Dbasic.EnhancedControls.CEnhancedLabel __main_label107;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox103;
-    private Dbasic.EnhancedControls.CEnhancedTextBox __main_textbox102;
-    private Dbasic.EnhancedControls.CEnhancedButton __main_button101;
-    private Dbasic.EnhancedControls.CEnhancedCheckBox __main_checkbox101;
-    private Dbasic.EnhancedControls.CEnhancedCheckBox __main_checkbox103;
-    private WebBrowser.WebBrowser __main_web;
-    private int[] var__main_widt1;
-    private int var__main_rereadtable1;
-    private int var__main_numbersend;
-    private int var__main_conteststate;
-    private int var__main_savef;
-    private int var__main_gpsinterval;
-    private int var__main_bigkbdtype;
-    private int var__main_cwfreq;
-    private int var__main_cwdot;
-    private int var__main_cwdashcorr;
-    private int var__main_cwpausecorr;
-    private double var__main_xscale;
-    private double var__main_yexpand;
-    private int var__main_currentform;
-    private int var__main_swl2way;
-    private int var__main_dropboxscale;
-    private string var__main_rstsen;
-    private string var__main_rstsend;
-    private string var__main_voyager;
-    private string var__main_form2mode;
-    private string var__main_fwlog;
-    private string var__main_diapazon;
-    private string var__main_spotcall;
-    private string var__main_spotf;
-    private string var__main_mf10_1;
-    private string var__main_mf15_4;
-    public static System.Globalization.CultureInfo cul;
+    public static System.Globalization.CultureInfo cul = System.Globalization.CultureInfo.InvariantCulture;
     private string __main_diap(string var__main_ff) {
     try {
     if (this.Other.IsNumber(var__main_ff) == "false") {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Resources;
-using System.Data.SQLite;
 
 
 namespace Dbasic

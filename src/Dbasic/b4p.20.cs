@@ -4,11 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dbasic;
 using Dbasic.EnhancedControls;
-using wrapper_dzHWdesktop;
-using wrapper_SysTimeDesktop;
-using wrapper_WebBrowser;
-using wrapper_MorgenBB;
-using wrapper_GPS;
 namespace Dbasic {
 	public partial class b4p {
 	private string __main_button114_click(){

@@ -2,12 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using SQLite.ADO;
-using Dezert;
-using Dezert.HardWare;
-using Dezert.SysTime;
-using MorgenBB;
-using Dbasic.WebBrowser2;
 using GPS;
 namespace Dbasic
 {

@@ -1,19 +1,12 @@
 using System;
 using Dbasic;
 using Serial;
-using System.Data.SQLite;
-using DbasicMorgen;
-using MorgenBB;
 using System.Timers;
-using MyADODB;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Media;
 using Dbasic;
 using Dbasic.EnhancedControls;
-using HWdesktop;
-using TP = UIAutomationClient.TreeScope;
-using UIAutomationClient;
 using GPS;
 namespace Dbasic
 {

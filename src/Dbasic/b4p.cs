@@ -3,7 +3,6 @@ using System.Collections;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -13,11 +12,11 @@ namespace Dbasic {
 	public partial class b4p {
 		/// <summary>
 		/// Declared const, so the compiler substitutes the value 1 wherever these are used. Scaling
-		/// a coordinate by them leaves it unchanged, for example 240 * fixX gives 240. A changed
+		/// a coordinate by them leaves it unchanged, for example 240 * scaleX gives 240. A changed
 		/// value only takes effect after every part of the class is rebuilt.
 		/// </summary>
-		public const double	fixX		= 1;
-		public const double	fixY		= 1;
+		public const double	scaleX		= 1;
+		public const double	scaleY		= 1;
 		/// <summary>
 		/// The rest of the class refers to this form through the field itself. Reassigning the
 		/// field changes every later use, not a copied snapshot.

@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 using System.Text;
-using SysTimeDesktop.Desktop;
 
 namespace Dbasic {
 	public partial class b4p {

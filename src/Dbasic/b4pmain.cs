@@ -2,15 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using System.Data.SQLite;
 
-using Door;
 using Dbasic;
 using FormLib;
-using SQLiteDb;
-using MorgenB;
-using ComPort;
-using DnsD;
 using Dbasic.EnhancedControls;
 
 namespace Dbasic

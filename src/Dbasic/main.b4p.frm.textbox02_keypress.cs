@@ -1,6 +1,5 @@
 using Dbasic.EnhancedControls;
 using System;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 

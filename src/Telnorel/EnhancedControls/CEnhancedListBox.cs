@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace Telnorel.EnhancedControls
+namespace Dbasic.EnhancedControls
 {
     /// <summary>
     /// Summary description for CEnhancedListBox.

@@ -1,0 +1,42 @@
+using System.IO;
+using System.Windows.Forms;
+using Dbasic.EnhancedControls;
+using Xunit;
+
+namespace Dbasic.Tests
+{
+    public class StartupTests
+    {
+        [Fact]
+        public void StartsWithSplashThenMainWindowAndCreatesTheLog()
+        {
+            using (var h = new ProgramHarness().Start())
+            {
+                Assert.True(h.Run(() => h.Get<CEnhancedForm>("form4").Visible));
+                h.Wait(1500);
+                Assert.True(h.Run(() => h.Get<CEnhancedForm>("form1").Visible));
+                Assert.Empty(h.Errors());
+                Assert.True(File.Exists(Path.Combine(h.Dir, "N0TEST")));
+                Assert.Equal(0, h.Run(() => h.Get<CEnhancedTable>("table1").dataTable.DefaultView.Count));
+            }
+        }
+    
+        [Fact]
+        public void ClosingTheMainWindowAsksWritesTheSettingsAndEnds()
+        {
+            using (var h = new ProgramHarness(ini => ini.Replace("[Voyager]\nno", "[Voyager]\nno\n\n[LastExit]\n200001010000")).Start())
+            {
+                h.Wait(1500);
+                h.Answers.Enqueue(DialogResult.No);
+                h.Run(() => h.Get<CEnhancedForm>("form1").Close());
+                h.Wait(500);
+                Assert.True(h.Run(() => h.Get<CEnhancedForm>("form1").Visible));
+                h.Answers.Enqueue(DialogResult.Yes);
+                h.Post(() => h.Get<CEnhancedForm>("form1").Close());
+                Assert.True(h.Ended(10000));
+                Assert.Equal(2, h.Messages.Count - h.Messages.FindAll(m => m.Contains("N0TEST")).Count);
+                Assert.DoesNotContain("200001010000", File.ReadAllText(Path.Combine(h.Dir, "log_ini.txt")));
+            }
+        }
+    }
+}
