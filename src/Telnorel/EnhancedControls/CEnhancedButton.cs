@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Dbasic.EnhancedControls
@@ -10,7 +11,6 @@ namespace Dbasic.EnhancedControls
     {
         public string name;
         private b4p b4p;
-        private b4p.del0 delClick;
 
         public CEnhancedButton(b4p b4p)
         {
@@ -19,26 +19,7 @@ namespace Dbasic.EnhancedControls
 
         public void AddRunTimeEvent(string eventName, string subName)
         {
-            try
-            {
-                switch (eventName)
-                {
-                    case "click":
-                        delClick = (b4p.del0)b4p.htSubs[subName];
-                        this.Click += new EventHandler(ClickEvent);
-                        break;
-                }
-            }
-            catch
-            {
-                throw EnhancedEvents.AssignError(name);
-            }
-        }
-
-        private void ClickEvent(Object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delClick();
+            EnhancedEvents.AddRunTimeEvent(this, b4p, name, eventName, subName);
         }
 
         public void AddEvents()

@@ -10,8 +10,6 @@ namespace Dbasic.EnhancedControls
     {
         public string name;
         private b4p b4p;
-        private b4p.del0 delGotFocus;
-        private b4p.del0 delLostFocus;
         private b4p.del2 delIndexChanged;
 
         public CEnhancedCombo(b4p b4p)
@@ -26,17 +24,12 @@ namespace Dbasic.EnhancedControls
             {
                 switch (eventName)
                 {
-                    case "gotfocus":
-                        delGotFocus = (b4p.del0)b4p.htSubs[subName];
-                        this.GotFocus += new EventHandler(GotFocusEvent);
-                        break;
-                    case "lostfocus":
-                        delLostFocus = (b4p.del0)b4p.htSubs[subName];
-                        this.LostFocus += new EventHandler(LostFocusEvent);
-                        break;
                     case "selectionchanged":
                         delIndexChanged = (b4p.del2)b4p.htSubs[subName];
                         this.SelectedIndexChanged += new EventHandler(SelectedIndexChangedEvent);
+                        break;
+                    default:
+                        EnhancedEvents.AddRunTimeEvent(this, b4p, name, eventName, subName);
                         break;
                 }
             }
@@ -44,18 +37,6 @@ namespace Dbasic.EnhancedControls
             {
                 throw EnhancedEvents.AssignError(name);
             }
-        }
-
-        private void GotFocusEvent(Object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delGotFocus();
-        }
-
-        private void LostFocusEvent(Object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delLostFocus();
         }
 
         private void SelectedIndexChangedEvent(Object sender, EventArgs e)

@@ -11,7 +11,6 @@ namespace Dbasic.EnhancedControls
     {
         public string name;
         private b4p b4p;
-        private b4p.del0 delClick;
 
         public CEnhancedImageButton(b4p b4p)
         {
@@ -30,26 +29,7 @@ namespace Dbasic.EnhancedControls
 
         public void AddRunTimeEvent(string eventName, string subName)
         {
-            try
-            {
-                switch (eventName)
-                {
-                    case "click":
-                        delClick = (b4p.del0)b4p.htSubs[subName];
-                        this.Click += new EventHandler(ClickEvent);
-                        break;
-                }
-            }
-            catch
-            {
-                throw EnhancedEvents.AssignError(name);
-            }
-        }
-
-        private void ClickEvent(Object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delClick();
+            EnhancedEvents.AddRunTimeEvent(this, b4p, name, eventName, subName);
         }
 
         public void AddEvents()

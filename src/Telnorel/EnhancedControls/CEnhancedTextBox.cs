@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Dbasic.EnhancedControls
@@ -10,9 +11,6 @@ namespace Dbasic.EnhancedControls
     {
         public string name;
         private b4p b4p;
-        private b4p.del0 delGotFocus;
-        private b4p.del0 delLostFocus;
-        private b4p.del1 delKeyPress;
 
         public CEnhancedTextBox(b4p b4p)
         {
@@ -21,46 +19,7 @@ namespace Dbasic.EnhancedControls
 
         public void AddRunTimeEvent(string eventName, string subName)
         {
-            try
-            {
-                switch (eventName)
-                {
-                    case "gotfocus":
-                        delGotFocus = (b4p.del0)b4p.htSubs[subName];
-                        this.GotFocus += new EventHandler(GotFocusEvent);
-                        break;
-                    case "lostfocus":
-                        delLostFocus = (b4p.del0)b4p.htSubs[subName];
-                        this.LostFocus += new EventHandler(LostFocusEvent);
-                        break;
-                    case "keypress":
-                        delKeyPress = (b4p.del1)b4p.htSubs[subName];
-                        this.KeyPress += new KeyPressEventHandler(KeyPressEvent);
-                        break;
-                }
-            }
-            catch
-            {
-                throw EnhancedEvents.AssignError(name);
-            }
-        }
-
-        private void GotFocusEvent(Object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delGotFocus();
-        }
-
-        private void LostFocusEvent(Object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delLostFocus();
-        }
-
-        private void KeyPressEvent(Object sender, KeyPressEventArgs e)
-        {
-            b4p.sender = name;
-            delKeyPress(e.KeyChar.ToString());
+            EnhancedEvents.AddRunTimeEvent(this, b4p, name, eventName, subName);
         }
 
         public void AddEvents()

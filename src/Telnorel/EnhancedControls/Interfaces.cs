@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace Dbasic.EnhancedControls
 {
@@ -29,6 +30,40 @@ namespace Dbasic.EnhancedControls
             {
                 if (b4p.htSubs.Contains(name + "_" + eventName))
                     control.AddRunTimeEvent(eventName, name + "_" + eventName);
+            }
+        }
+
+        /// <summary>
+        /// Wires subName to the click, gotfocus, lostfocus or keypress event of a control; other names are
+        /// left to the control.
+        /// </summary>
+        public static void AddRunTimeEvent(Control control, b4p b4p, string name, string eventName, string subName)
+        {
+            try
+            {
+                switch (eventName)
+                {
+                    case "click":
+                        b4p.del0 delClick = (b4p.del0)b4p.htSubs[subName];
+                        control.Click += delegate { b4p.sender = name; delClick(); };
+                        break;
+                    case "gotfocus":
+                        b4p.del0 delGotFocus = (b4p.del0)b4p.htSubs[subName];
+                        control.GotFocus += delegate { b4p.sender = name; delGotFocus(); };
+                        break;
+                    case "lostfocus":
+                        b4p.del0 delLostFocus = (b4p.del0)b4p.htSubs[subName];
+                        control.LostFocus += delegate { b4p.sender = name; delLostFocus(); };
+                        break;
+                    case "keypress":
+                        b4p.del1 delKeyPress = (b4p.del1)b4p.htSubs[subName];
+                        control.KeyPress += delegate (object sender, KeyPressEventArgs e) { b4p.sender = name; delKeyPress(e.KeyChar.ToString()); };
+                        break;
+                }
+            }
+            catch
+            {
+                throw AssignError(name);
             }
         }
 
