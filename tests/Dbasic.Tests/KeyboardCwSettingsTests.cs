@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Dbasic.EnhancedControls;
+using Xunit;
+
+namespace Dbasic.Tests
+{
+    public class KeyboardCwSettingsTests
+    {
+        private static ProgramHarness Started(Func<string, string> settings)
+        {
+            ProgramHarness h = new ProgramHarness(settings).Start();
+            h.Wait(1500);
+            return h;
+        }
+
+        private static void Click(ProgramHarness h, params string[] buttons)
+        {
+            foreach (string button in buttons)
+                h.Run(() => h.Get<CEnhancedButton>(button).PerformClick());
+        }
+
+        /// <summary>A user's click on a check box: it toggles, then its click sub runs.</summary>
+        private static void Tick(ProgramHarness h, string box)
+        {
+            h.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(h.Get<CheckBox>(box), new object[] { EventArgs.Empty }));
+        }
+
+        private static string Text(ProgramHarness h, string control)
+        {
+            return h.Run(() => h.Get<Control>(control).Text);
+        }
+
+        [Fact]
+        public void BigKeyboardTypesFieldsWritesTheQsoAndReopens()
+        {
+            using (var h = Started(ini => ini.Replace("TYPE=0\nFIELDS=call,rsts,rstr,name,qth", "TYPE=1\nFIELDS=call,f,rsts,name")))
+            {
+                Click(h, "button1");
+                Assert.True(h.Run(() => h.Get<CEnhancedForm>("form8").Visible));
+                // N 0 A B C, backspace, D: "N0ABD"
+                Click(h, "button823", "button800", "button810", "button811", "button812", "button845", "button813");
+                Assert.Equal("N0ABD", Text(h, "textbox81"));
+                Click(h, "button841");
+                Assert.Equal("N0ABD", Text(h, "textbox1"));
+                Assert.True(h.Run(() => h.Get<CEnhancedCombo>("combobox81").Visible));
+                h.Run(() => h.Get<CEnhancedCombo>("combobox81").SelectedIndex = 2);
+                Assert.Equal("7.050", Text(h, "combobox3"));
+                Click(h, "button841", "button841");
+                Assert.Equal("599", Text(h, "textbox2"));
+                Click(h, "button819", "button824", "button823", "button840", "button810", "button850");
+                h.Wait(300);
+                Assert.Empty(h.Errors());
+                Assert.Equal("", Text(h, "textbox1"));
+                Assert.True(h.Run(() => h.Get<CEnhancedForm>("form8").Visible));
+                var table = h.Run(() => h.Get<CEnhancedTable>("table1").dataTable);
+                Assert.Equal(1, table.Rows.Count);
+                Assert.Equal("N0ABD", table.Rows[0]["call"]);
+                Assert.Equal("7.050", table.Rows[0]["F"]);
+                Assert.Equal("Jon a", table.Rows[0]["name"]);
+            }
+        }
+
+        [Fact]
+        public void CwKeyerSendsPhraseButtonsWithTheCwTimingAndTone()
+        {
+            string wav = Path.Combine(Path.GetTempPath(), "cw_keyer_test.wav");
+            Environment.SetEnvironmentVariable("CW_WAV", wav);
+            try
+            {
+                using (var h = Started(ini => ini.Replace("DOT=60\nFREQ=700\nDASH_CORR=100\nPAUSE_CORR=100\nTEXT1=CQ CQ DE N0TEST N0TEST K", "DOT=50\nFREQ=700\nDASH_CORR=200\nPAUSE_CORR=50\nTEXT1=ET")))
+                {
+                    Click(h, "button1");
+                    h.Run(() => h.Get<CEnhancedCombo>("combobox8").SelectedIndex = 2);
+                    Assert.True(h.Run(() => h.Get<CEnhancedForm>("form13").Visible));
+                    Assert.Equal("et", Text(h, "button137"));
+                    File.Delete(wav);
+                    Click(h, "button137");
+                    // " et": word gap 7*0.5, E 1, letter gap 3*0.5, T 3*2 = 12 dots of 50 ms; 350 ms of 700 Hz tone
+                    byte[] data = File.ReadAllBytes(wav);
+                    Assert.Equal(600.0, (data.Length - 44) / 2 * 1000.0 / BitConverter.ToInt32(data, 24), 0);
+                    int rises = 0;
+                    for (int i = 46; i < data.Length - 1; i += 2)
+                        if (BitConverter.ToInt16(data, i - 2) < 0 && BitConverter.ToInt16(data, i) >= 0)
+                            rises++;
+                    Assert.InRange(rises, 240, 250);
+                    Assert.Empty(h.Errors());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("CW_WAV", null);
+            }
+        }
+    }
+}
