@@ -656,6 +656,7 @@ private string __main_form8_show()
 		__main_form8.Text = var__main_mf8_1;
 		var__main_bigkbdnum = 0;
 		var__main_form7str = "";
+		__main_textbox81.Text = var__main_form7str;
 		// With no fields configured, the user is told and the form is closed.
 		if (var__main_bigkbdfields.GetLength(0).ToString() == "0")
 		{

@@ -64,6 +64,33 @@ namespace Dbasic.Tests
         }
 
         [Fact]
+        public void BigKeyboardClearFormFiveAndLayoutSwitch()
+        {
+            using (var h = Started(ini => ini.Replace("TYPE=0\n", "TYPE=1\n") + "\n[Button]\nKBD=2\n"))
+            {
+                Assert.True(h.Run(() => h.Get<CEnhancedButton>("button6").Visible));
+                Assert.Equal(103, h.Run(() => h.Get<Control>("button810").Top));
+                Click(h, "button6");
+                Assert.Equal(171, h.Run(() => h.Get<Control>("button810").Top));
+                Click(h, "button6");
+                Assert.Equal(103, h.Run(() => h.Get<Control>("button810").Top));
+                Click(h, "button1", "button823", "button841", "button823");
+                h.Answers.Enqueue(DialogResult.No);
+                Click(h, "button851");
+                h.Wait(400);
+                Assert.Equal("N", Text(h, "textbox1"));
+                h.Answers.Enqueue(DialogResult.Yes);
+                Click(h, "button851");
+                h.Wait(400);
+                Assert.Equal("", Text(h, "textbox1"));
+                Assert.Equal("", Text(h, "textbox81"));
+                Click(h, "button842");
+                Assert.True(h.Run(() => h.Get<CEnhancedForm>("form5").Visible));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
         public void CwKeyerSendsPhraseButtonsWithTheCwTimingAndTone()
         {
             string wav = Path.Combine(Path.GetTempPath(), "cw_keyer_test.wav");
