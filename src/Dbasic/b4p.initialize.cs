@@ -272,6 +272,8 @@ public partial class b4p {
 		htSubs["__main_eventmousedown_newevent"] = new del0(__main_eventmousedown_newevent);
 		htSubs["__main_eventscrollh_newevent"] = new del0(__main_eventscrollh_newevent);
 		htSubs["__main_eventscrollv_newevent"] = new del0(__main_eventscrollv_newevent);
+		htSubs["__main_f13closeev"] = new del0(__main_f13closeev);
+		htSubs["__main_f14closeev"] = new del0(__main_f14closeev);
 		htSubs["__main_flb_resize"] = new del0(__main_flb_resize);
 		htSubs["__main_form10_close"] = new del0(__main_form10_close);
 		htSubs["__main_form10_show"] = new del0(__main_form10_show);

@@ -16,21 +16,24 @@ namespace Dbasic.Tests
             return h;
         }
 
-        private static void Click(ProgramHarness h, params string[] buttons)
+        /// <summary>A user's click on each control in turn (a check box toggles first).</summary>
+        private static void Click(ProgramHarness h, params string[] controls)
         {
-            foreach (string button in buttons)
-                h.Run(() => h.Get<CEnhancedButton>(button).PerformClick());
-        }
-
-        /// <summary>A user's click on a check box: it toggles, then its click sub runs.</summary>
-        private static void Tick(ProgramHarness h, string box)
-        {
-            h.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(h.Get<CheckBox>(box), new object[] { EventArgs.Empty }));
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (string control in controls)
+                h.Run(() => onClick.Invoke(h.Get<Control>(control), new object[] { EventArgs.Empty }));
         }
 
         private static string Text(ProgramHarness h, string control)
         {
             return h.Run(() => h.Get<Control>(control).Text);
+        }
+
+        /// <summary>Length of the sound in the WAV file (16-bit mono PCM).</summary>
+        private static double Milliseconds(string wav)
+        {
+            byte[] data = File.ReadAllBytes(wav);
+            return (data.Length - 44) / 2 * 1000.0 / BitConverter.ToInt32(data, 24);
         }
 
         [Fact]
@@ -107,12 +110,25 @@ namespace Dbasic.Tests
                     Click(h, "button137");
                     // " et": word gap 7*0.5, E 1, letter gap 3*0.5, T 3*2 = 12 dots of 50 ms; 350 ms of 700 Hz tone
                     byte[] data = File.ReadAllBytes(wav);
-                    Assert.Equal(600.0, (data.Length - 44) / 2 * 1000.0 / BitConverter.ToInt32(data, 24), 0);
+                    Assert.Equal(600.0, Milliseconds(wav), 0);
                     int rises = 0;
                     for (int i = 46; i < data.Length - 1; i += 2)
                         if (BitConverter.ToInt16(data, i - 2) < 0 && BitConverter.ToInt16(data, i) >= 0)
                             rises++;
                     Assert.InRange(rises, 240, 250);
+                    // typed text and the Form14 keys send one character each: T = 3*2 dots, E = 1 dot
+                    h.Raise("textbox131_keypress", "t");
+                    Assert.Equal(300.0, Milliseconds(wav), 0);
+                    Click(h, "button130");
+                    Assert.True(h.Run(() => h.Get<CEnhancedForm>("form14").Visible));
+                    Click(h, "button1413");
+                    Assert.Equal(50.0, Milliseconds(wav), 0);
+                    Click(h, "button1450");
+                    Assert.False(h.Run(() => h.Get<CEnhancedForm>("form14").Visible));
+                    Click(h, "button130");
+                    Assert.True(h.Run(() => h.Get<CEnhancedForm>("form14").Visible));
+                    Click(h, "bclose");
+                    Assert.False(h.Run(() => h.Get<CEnhancedForm>("form13").Visible));
                     Assert.Empty(h.Errors());
                 }
             }
