@@ -1,17 +1,20 @@
 // Replacement for the FormLib library (FormLib.FormLib): forwards a form's Resize and sets text alignment.
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace FormLib
 {
     /// <summary>
-    /// Wraps one form and raises Resize with the sender {this, "Resize"} whenever that form is
-    /// resized. The owner (the program) is not used.
+    /// Wraps one form and raises Resize with the sender {this, "Resize"} whenever the user resizes
+    /// that form, and when the handler of such a Resize resizes it again. A size the program sets
+    /// at any other time (rescaling, layouts) raises nothing. The owner (the program) is not used.
     /// </summary>
     public class FormLib
     {
         public event EventHandler Resize;
+        private bool handling;
 
         public FormLib(Form form, object owner)
         {
@@ -60,7 +63,28 @@ namespace FormLib
 
         private void form_Resize(object sender, EventArgs e)
         {
-            if (Resize != null) Resize(new object[] { this, "Resize" }, null);
+            if (Resize == null || (!handling && SetByCode()))
+                return;
+            handling = true;
+            try
+            {
+                Resize(new object[] { this, "Resize" }, null);
+            }
+            finally
+            {
+                handling = false;
+            }
+        }
+
+        /// <summary>
+        /// True when the size comes from code (Control.SetBounds), not from the window system.
+        /// </summary>
+        private static bool SetByCode()
+        {
+            foreach (StackFrame frame in new StackTrace().GetFrames())
+                if (frame.GetMethod().Name == "SetBounds" && frame.GetMethod().DeclaringType == typeof(Control))
+                    return true;
+            return false;
         }
     }
 }

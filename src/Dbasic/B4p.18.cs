@@ -414,7 +414,7 @@ namespace Dbasic
 				Result = (parseDouble(Result)+1d) + "";
 				__main_button63.Left=(int)(var__main_elrot[(int)(parseDouble(Result))]*1d);
 				Result = (parseDouble(Result)+1d) + "";
-				__main_button64.Left=(int)(var__main_elrot[(int)(parseDouble(Result))]*1d);
+				__main_button64.Top=(int)(var__main_elrot[(int)(parseDouble(Result))]*1d);
 				Result = (parseDouble(Result)+1d) + "";
 				__main_label61.Top=(int)(var__main_elrot[(int)(parseDouble(Result))]*1d);
 				Result = (parseDouble(Result)+1d) + "";
@@ -438,7 +438,7 @@ namespace Dbasic
 				Result = (parseDouble(Result)+1d) + "";
 				__main_button806.Top=(int)(var__main_elrot[(int)(parseDouble(Result))]*1d);
 				Result = (parseDouble(Result)+1d) + "";
-				__main_button845.Left=(int)(var__main_elrot[(int)(parseDouble(Result))]*1d);
+				__main_button806.Left=(int)(var__main_elrot[(int)(parseDouble(Result))]*1d);
 				Result = (parseDouble(Result)+1d) + "";
 				__main_button807.Top=(int)(var__main_elrot[(int)(parseDouble(Result))]*1d);
 				Result = (parseDouble(Result)+1d) + "";

@@ -554,21 +554,21 @@ namespace Dbasic
     }
 
     /// <summary>
-    /// swl2way 0 forces checkbox101 off. States 1 and 2 follow the box when it is turned on or off.
+    /// swl2way 0 forces checkbox102 off. States 1 and 2 follow the box when it is turned on or off.
     /// Any other value is left alone.
     /// </summary>
     private string __main_checkbox102_click() {
     try {
     if (LCompareEqual((var__main_swl2way).ToString(cul), "0")) {
-    __main_checkbox101.Checked = bool.Parse("false".ToLower(cul));
+    __main_checkbox102.Checked = bool.Parse("false".ToLower(cul));
     }
     if (LCompareEqual((var__main_swl2way).ToString(cul), "1")) {
-    if ((__main_checkbox101.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if ((__main_checkbox102.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
     var__main_swl2way = 2;
     }
     }
     if (LCompareEqual((var__main_swl2way).ToString(cul), "2")) {
-    if ((__main_checkbox101.Checked.ToString(cul).ToLower(cul)) == "false") {
+    if ((__main_checkbox102.Checked.ToString(cul).ToLower(cul)) == "false") {
     var__main_swl2way = 1;
     }
     }

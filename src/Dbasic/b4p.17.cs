@@ -378,7 +378,7 @@ namespace Dbasic
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_table6.Height / 1)));
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
                 // button62 and button63 use slots 154 to 157 as Top then Left. button64 stores
-                // only Left, in slot 158, so the next pair starts at an even slot again.
+                // only Top, in slot 158, so the next pair starts at an even slot again.
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button62.Top / 1)));
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button62.Left / 1)));
@@ -387,7 +387,7 @@ namespace Dbasic
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button63.Left / 1)));
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
-                var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button64.Left / 1)));
+                var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button64.Top / 1)));
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
                 // label61, label62 and label64 store Top then Left, in slots 159 to 164.
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_label61.Top / 1)));
@@ -414,9 +414,7 @@ namespace Dbasic
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button806.Top / 1)));
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
-                // This slot, 170, is filled from button845.Left, not from button806. The same
-                // value of button845.Left is also in slot 166. Slot 169 holds button806.Top.
-                var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button845.Left / 1)));
+                var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button806.Left / 1)));
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button807.Top / 1)));
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);

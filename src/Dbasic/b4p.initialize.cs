@@ -672,7 +672,7 @@ public partial class b4p {
 		Place(__main_form10, __main_checkbox105 = new EnhancedControls.CEnhancedCheckBox(this) { name = "__main_checkbox105" }, "__main_checkbox105", "checkbox105", 4, 52, 72, 18);
 		Place(__main_form10, __main_checkbox104 = new EnhancedControls.CEnhancedCheckBox(this) { name = "__main_checkbox104" }, "__main_checkbox104", "checkbox104", 80, 52, 72, 18);
 		Place(__main_form10, __main_textbox101 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox101" }, "__main_textbox101", "", 156, 52, 72, 20);
-		Place(__main_form10, __main_textbox109 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox109" }, "__main_textbox109", "", 4, 76, 72, 20);
+		Place(__main_form10, __main_textbox109 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox109" }, "__main_textbox109", "0", 4, 76, 72, 20);
 		Place(__main_form10, __main_textbox105 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox105" }, "__main_textbox105", "", 80, 76, 72, 20);
 		Place(__main_form10, __main_textbox104 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox104" }, "__main_textbox104", "", 156, 76, 72, 20);
 		Place(__main_form10, __main_textbox111 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox111" }, "__main_textbox111", "", 4, 100, 72, 20);
@@ -682,9 +682,9 @@ public partial class b4p {
 		Place(__main_form10, __main_button103 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button103" }, "__main_button103", "button103", 80, 124, 56, 20);
 		Place(__main_form10, __main_label109 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label109" }, "__main_label109", "label109", 140, 124, 56, 16);
 		Place(__main_form10, __main_label108 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label108" }, "__main_label108", "label108", 4, 148, 56, 16);
-		Place(__main_form10, __main_textbox108 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox108" }, "__main_textbox108", "", 64, 148, 72, 20);
-		Place(__main_form10, __main_textbox100 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox100" }, "__main_textbox100", "", 140, 148, 72, 20);
-		Place(__main_form10, __main_textbox107 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox107" }, "__main_textbox107", "", 4, 172, 72, 20);
+		Place(__main_form10, __main_textbox108 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox108" }, "__main_textbox108", "0", 64, 148, 72, 20);
+		Place(__main_form10, __main_textbox100 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox100" }, "__main_textbox100", "1", 140, 148, 72, 20);
+		Place(__main_form10, __main_textbox107 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox107" }, "__main_textbox107", "1", 4, 172, 72, 20);
 		Place(__main_form10, __main_textbox106 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox106" }, "__main_textbox106", "", 80, 172, 72, 20);
 		Place(__main_form10, __main_label100 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label100" }, "__main_label100", "label100", 156, 172, 56, 16);
 		Place(__main_form10, __main_label107 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label107" }, "__main_label107", "label107", 4, 196, 56, 16);

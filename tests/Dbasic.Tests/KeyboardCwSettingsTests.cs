@@ -137,5 +137,77 @@ namespace Dbasic.Tests
                 Environment.SetEnvironmentVariable("CW_WAV", null);
             }
         }
+
+        private static void OpenSettings(ProgramHarness h)
+        {
+            h.Run(() => h.Get<CEnhancedCombo>("combobox1").SelectedIndex = 9);
+            Click(h, "button5");
+            Assert.True(h.Run(() => h.Get<CEnhancedForm>("form10").Visible));
+        }
+
+        [Fact]
+        public void SettingsAreShownClampedKeptOnCloseAndSavedOnExit()
+        {
+            using (var h = Started(null))
+            {
+                OpenSettings(h);
+                Assert.Equal(new[] { "5", "0", "700", "60", "100", "100", "1", "599 №" },
+                    Array.ConvertAll(new[] { "101", "102", "103", "104", "105", "106", "112", "113" }, n => Text(h, "textbox" + n)));
+                string[] typed = { "9000", "5", "20", "350", "7" };
+                string[] boxes = { "103", "104", "105", "106", "112" };
+                for (int i = 0; i < boxes.Length; i++)
+                    h.Run(() => h.Get<Control>("textbox" + boxes[i]).Text = typed[i]);
+                Click(h, "checkbox102", "button102");
+                Assert.False(h.Run(() => h.Get<CEnhancedForm>("form10").Visible));
+                OpenSettings(h);
+                Assert.Equal(new[] { "4000", "10", "30", "300", "7" }, Array.ConvertAll(boxes, n => Text(h, "textbox" + n)));
+                Assert.Empty(h.Errors());
+                h.Answers.Enqueue(DialogResult.Yes);
+                h.Post(() => h.Get<CEnhancedForm>("form1").Close());
+                Assert.True(h.Ended(10000));
+                string ini = File.ReadAllText(Path.Combine(h.Dir, "log_ini.txt"));
+                foreach (string line in new[] { "freq=4000", "dot=10", "dash_corr=30", "pause_corr=300", "number=7", "2way=yes" })
+                    Assert.Contains(line + "\n", ini);
+            }
+        }
+
+        [Fact]
+        public void SettingsReloadTheLogGridRescaleAndRotateTheLayout()
+        {
+            using (var h = Started(ini => ini + "\n[Table1]\nWIDTH=60,60,60\n"))
+            {
+                h.Run(() =>
+                {
+                    var command = (B4PSQL.Command)h.Field("__main_command");
+                    command.CommandText = "INSERT INTO qso (call,N) VALUES ('N0NEW',1)";
+                    command.ExecuteNonQuery();
+                });
+                OpenSettings(h);
+                Assert.Equal(0, h.Run(() => h.Get<CEnhancedTable>("table1").dataTable.Rows.Count));
+                Click(h, "button101");
+                Assert.Equal(1, h.Run(() => h.Get<CEnhancedTable>("table1").dataTable.Rows.Count));
+                // a non-numeric factor is refused with a message; kx=2 doubles sizes and places
+                int width = h.Run(() => h.Get<Control>("button1").Width), left = h.Run(() => h.Get<Control>("button1").Left);
+                h.Run(() => h.Get<Control>("textbox107").Text = "x");
+                Click(h, "button103");
+                Assert.Single(h.Messages.FindAll(m => m.Contains(Text(h, "label107"))));
+                h.Run(() => h.Get<Control>("textbox107").Text = "2");
+                Click(h, "button103");
+                Assert.Equal(2.0, (double)h.Field("var__main_xscale"));
+                Assert.Equal(new[] { 2 * width, 2 * left }, h.Run(() => new[] { h.Get<Control>("button1").Width, h.Get<Control>("button1").Left }));
+                // mode 3 turns the layout and the screen; turning back restores every saved place
+                string[] moved = { "button806", "button64", "button845", "textbox1" };
+                Func<int[]> places = () => h.Run(() => Array.ConvertAll(moved, n => h.Get<Control>(n).Left * 10000 + h.Get<Control>(n).Top));
+                int[] before = places();
+                h.Run(() => h.Get<Control>("textbox114").Text = "3");
+                Click(h, "button104");
+                Assert.Equal(3, h.Run(() => ((Mrgn.ManaClass)h.Field("__main_mcorien")).Orient));
+                Assert.NotEqual(before, places());
+                Click(h, "button104");
+                Assert.Equal(0, h.Run(() => ((Mrgn.ManaClass)h.Field("__main_mcorien")).Orient));
+                Assert.Equal(before, places());
+                Assert.Empty(h.Errors());
+            }
+        }
     }
 }

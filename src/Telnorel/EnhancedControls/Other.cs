@@ -89,7 +89,7 @@ namespace Dbasic
         public string[] GetControls(string module, string form)
         {
             ArrayList names = new ArrayList();
-            string prefix = "_" + module.ToLower(b4p.cul) + "_";
+            string prefix = "__" + module.ToLower(b4p.cul) + "_";
             foreach (DictionaryEntry entry in b4p.htControls)
             {
                 string key = (string)entry.Key;
