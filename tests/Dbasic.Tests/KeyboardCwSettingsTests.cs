@@ -39,7 +39,7 @@ namespace Dbasic.Tests
         [Fact]
         public void BigKeyboardTypesFieldsWritesTheQsoAndReopens()
         {
-            using (var h = Started(ini => ini.Replace("TYPE=0\nFIELDS=call,rsts,rstr,name,qth", "TYPE=1\nFIELDS=call,f,rsts,name")))
+            using (var h = Started(ini => ini.Replace("TYPE=0\nFIELDS=call,rsts,rstr,name,qth", "TYPE=1\nFIELDS=call,f,mode,rsts,name")))
             {
                 Click(h, "button1");
                 Assert.True(h.Run(() => h.Get<CEnhancedForm>("form8").Visible));
@@ -51,8 +51,10 @@ namespace Dbasic.Tests
                 Assert.True(h.Run(() => h.Get<CEnhancedCombo>("combobox81").Visible));
                 h.Run(() => h.Get<CEnhancedCombo>("combobox81").SelectedIndex = 2);
                 Assert.Equal("7.050", Text(h, "combobox3"));
+                Click(h, "button841");
+                h.Run(() => h.Get<CEnhancedCombo>("combobox82").SelectedIndex = 0);
                 Click(h, "button841", "button841");
-                Assert.Equal("599", Text(h, "textbox2"));
+                Assert.Equal("59", Text(h, "textbox2"));
                 Click(h, "button819", "button824", "button823", "button840", "button810", "button850");
                 h.Wait(300);
                 Assert.Empty(h.Errors());
@@ -62,6 +64,7 @@ namespace Dbasic.Tests
                 Assert.Equal(1, table.Rows.Count);
                 Assert.Equal("N0ABD", table.Rows[0]["call"]);
                 Assert.Equal("7.050", table.Rows[0]["F"]);
+                Assert.Equal("SSB", table.Rows[0]["mode"]);
                 Assert.Equal("Jon a", table.Rows[0]["name"]);
             }
         }
@@ -103,8 +106,10 @@ namespace Dbasic.Tests
                 using (var h = Started(ini => ini.Replace("DOT=60\nFREQ=700\nDASH_CORR=100\nPAUSE_CORR=100\nTEXT1=CQ CQ DE N0TEST N0TEST K", "DOT=50\nFREQ=700\nDASH_CORR=200\nPAUSE_CORR=50\nTEXT1=ET")))
                 {
                     Click(h, "button1");
+                    h.Run(() => h.Get<Control>("textbox1").Text = "N0ABC");
                     h.Run(() => h.Get<CEnhancedCombo>("combobox8").SelectedIndex = 2);
                     Assert.True(h.Run(() => h.Get<CEnhancedForm>("form13").Visible));
+                    Assert.Equal("n0abc de n0test", Text(h, "button131"));
                     Assert.Equal("et", Text(h, "button137"));
                     File.Delete(wav);
                     Click(h, "button137");
@@ -157,7 +162,7 @@ namespace Dbasic.Tests
                 string[] boxes = { "103", "104", "105", "106", "112" };
                 for (int i = 0; i < boxes.Length; i++)
                     h.Run(() => h.Get<Control>("textbox" + boxes[i]).Text = typed[i]);
-                Click(h, "checkbox102", "button102");
+                Click(h, "checkbox102", "checkbox104", "button102");
                 Assert.False(h.Run(() => h.Get<CEnhancedForm>("form10").Visible));
                 OpenSettings(h);
                 Assert.Equal(new[] { "4000", "10", "30", "300", "7" }, Array.ConvertAll(boxes, n => Text(h, "textbox" + n)));
@@ -166,7 +171,7 @@ namespace Dbasic.Tests
                 h.Post(() => h.Get<CEnhancedForm>("form1").Close());
                 Assert.True(h.Ended(10000));
                 string ini = File.ReadAllText(Path.Combine(h.Dir, "log_ini.txt"));
-                foreach (string line in new[] { "freq=4000", "dot=10", "dash_corr=30", "pause_corr=300", "number=7", "2way=yes" })
+                foreach (string line in new[] { "freq=4000", "dot=10", "dash_corr=30", "pause_corr=300", "number=7", "2way=yes", "[Voyager]\nyes" })
                     Assert.Contains(line + "\n", ini);
             }
         }
