@@ -912,7 +912,7 @@ string __main_form16_show()
 {
 	string __rt=""; //set default return value for all event methods;
 	//freq scrollbar;
-try{__main_prepresizer("15");;
+try{__main_prepresizer("16");;
 if(htControls[ "__main_bar" ] != null){CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_bar" ]);};
 // Two bars of 0–2000 are built on Form16. Any earlier ones are first removed from the name table.
 // The first bar tunes from the base band, and the second starts at its midpoint of 1000.

@@ -21,6 +21,7 @@ public partial class b4p {
 	/// registers each under its name, wires the event subs, and fills the thread slots scaleX and scaleY.
 	/// </summary>
 	private void initialize() {
+		htSubs["__main_bar_valuechanged"] = new del0(__main_bar_valuechanged);
 		htSubs["__main_bar2_valuechanged"] = new del0(__main_bar2_valuechanged);
 		htSubs["__main_btnaccept_click"] = new del0(__main_btnaccept_click);
 		htSubs["__main_btnrefuse_click"] = new del0(__main_btnrefuse_click);
@@ -73,6 +74,7 @@ public partial class b4p {
 		htSubs["__main_button51_click"] = new del0(__main_button51_click);
 		htSubs["__main_button52_click"] = new del0(__main_button52_click);
 		htSubs["__main_button53_click"] = new del0(__main_button53_click);
+		htSubs["__main_button5_click"] = new del0(__main_button5_click);
 		htSubs["__main_button61_click"] = new del0(__main_button61_click);
 		htSubs["__main_button62_click"] = new del0(__main_button62_click);
 		htSubs["__main_button63_click"] = new del0(__main_button63_click);
@@ -217,6 +219,7 @@ public partial class b4p {
 		htSubs["__main_form11_show"] = new del0(__main_form11_show);
 		htSubs["__main_form12_close"] = new del0(__main_form12_close);
 		htSubs["__main_form12_show"] = new del0(__main_form12_show);
+		htSubs["__main_form16_show"] = new del0(__main_form16_show);
 		htSubs["__main_form1_close"] = new del0(__main_form1_close);
 		htSubs["__main_form1_show"] = new del0(__main_form1_show);
 		htSubs["__main_form2_close"] = new del0(__main_form2_close);
@@ -702,6 +705,10 @@ public partial class b4p {
 		__main_form6.ClientSize = new System.Drawing.Size(240, 268);
 		__main_form10.ClientSize = new System.Drawing.Size(240, 414);
 		__main_form16.ClientSize = new System.Drawing.Size(240, 384);
+		// CAT lists (their items were designer data): index 0-10 sends SL00-SL10, 11-21 SH00-SH10; GTnnn; NRn.
+		for (int i = 0; i <= 21; i++) __main_combobox162.Items.Add((i < 11 ? "SL" : "SH") + (i % 11).ToString("D2"));
+		for (int i = 0; i <= 20; i++) __main_combobox163.Items.Add("GT" + i.ToString("D3"));
+		for (int i = 0; i <= 2; i++) __main_combobox164.Items.Add("NR" + i);
 		__main_opendialog1 = new OpenFileDialog();
 		__main_savedialog1 = new SaveFileDialog();
 		Thread.SetData(Thread.GetNamedDataSlot("scaleX"), scaleX);
