@@ -12,9 +12,8 @@ try {
 // 4 to 10 are the check boxes, slots 11 and 12 are the numeric values, and slots 13 and 14 are the
 // last two selections.
 string __ref174 = var__main_f16_1[0];
-// Both a null and an empty slot are read as "" here, so neither is treated as an unused preset.
-// Only a value that LCompareEqual matches with "0" skips the load, and in that case no control
-// changes.
+// Both a null and an empty slot are read as "" here, which LCompareEqual matches with "0", so a
+// preset never stored skips the load, as "0" does, and in that case no control changes.
 if (LCompareEqual(__ref174 == null ? "" : __ref174,"0")) {
 return "";
 }

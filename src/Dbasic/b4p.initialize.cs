@@ -653,7 +653,7 @@ public partial class b4p {
 		Place(__main_form16, __main_textbox162 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox162" }, "__main_textbox162", "", 140, 50, 72, 20);
 		Place(__main_form16, __main_combobox161 = new EnhancedControls.CEnhancedCombo(this) { name = "__main_combobox161" }, "__main_combobox161", "", 4, 74, 72, 21);
 		Place(__main_form16, __main_combobox164 = new EnhancedControls.CEnhancedCombo(this) { name = "__main_combobox164" }, "__main_combobox164", "", 80, 74, 72, 21);
-		Place(__main_form16, __main_textbox163 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox163" }, "__main_textbox163", "", 156, 74, 72, 20);
+		Place(__main_form16, __main_textbox163 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox163" }, "__main_textbox163", "0", 156, 74, 72, 20);
 		Place(__main_form16, __main_label162 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label162" }, "__main_label162", "label162", 4, 99, 56, 16);
 		Place(__main_form16, __main_num161 = new EnhancedControls.CEnhancedNumUpDown(this) { name = "__main_num161" }, "__main_num161", "", 64, 99, 56, 20);
 		Place(__main_form16, __main_button1623 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button1623" }, "__main_button1623", "button1623", 124, 99, 56, 20);
