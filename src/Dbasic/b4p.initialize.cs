@@ -648,12 +648,12 @@ public partial class b4p {
 		Place(__main_form16, __main_checkbox163 = new EnhancedControls.CEnhancedCheckBox(this) { name = "__main_checkbox163" }, "__main_checkbox163", "checkbox163", 4, 26, 72, 18);
 		Place(__main_form16, __main_button1622 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button1622" }, "__main_button1622", "button1622", 80, 26, 56, 20);
 		Place(__main_form16, __main_button1621 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button1621" }, "__main_button1621", "button1621", 140, 26, 56, 20);
-		Place(__main_form16, __main_checkbox161 = new EnhancedControls.CEnhancedCheckBox(this) { name = "__main_checkbox161" }, "__main_checkbox161", "checkbox161", 4, 50, 72, 18);
-		Place(__main_form16, __main_button165 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button165" }, "__main_button165", "button165", 80, 50, 56, 20);
-		Place(__main_form16, __main_textbox162 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox162" }, "__main_textbox162", "", 140, 50, 72, 20);
-		Place(__main_form16, __main_combobox161 = new EnhancedControls.CEnhancedCombo(this) { name = "__main_combobox161" }, "__main_combobox161", "", 4, 74, 72, 21);
-		Place(__main_form16, __main_combobox164 = new EnhancedControls.CEnhancedCombo(this) { name = "__main_combobox164" }, "__main_combobox164", "", 80, 74, 72, 21);
-		Place(__main_form16, __main_textbox163 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox163" }, "__main_textbox163", "0", 156, 74, 72, 20);
+		Place(__main_form16, __main_checkbox161 = new EnhancedControls.CEnhancedCheckBox(this) { name = "__main_checkbox161" }, "__main_checkbox161", "checkbox161", 4, 384, 72, 18);
+		Place(__main_form16, __main_button165 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button165" }, "__main_button165", "button165", 80, 384, 56, 20);
+		Place(__main_form16, __main_textbox162 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox162" }, "__main_textbox162", "", 140, 384, 72, 20);
+		Place(__main_form16, __main_combobox161 = new EnhancedControls.CEnhancedCombo(this) { name = "__main_combobox161" }, "__main_combobox161", "", 4, 408, 72, 21);
+		Place(__main_form16, __main_combobox164 = new EnhancedControls.CEnhancedCombo(this) { name = "__main_combobox164" }, "__main_combobox164", "", 80, 408, 72, 21);
+		Place(__main_form16, __main_textbox163 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox163" }, "__main_textbox163", "0", 156, 408, 72, 20);
 		Place(__main_form16, __main_label162 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label162" }, "__main_label162", "label162", 4, 99, 56, 16);
 		Place(__main_form16, __main_num161 = new EnhancedControls.CEnhancedNumUpDown(this) { name = "__main_num161" }, "__main_num161", "", 64, 99, 56, 20);
 		Place(__main_form16, __main_button1623 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button1623" }, "__main_button1623", "button1623", 124, 99, 56, 20);
@@ -704,7 +704,7 @@ public partial class b4p {
 		__main_form2.ClientSize = new System.Drawing.Size(240, 732);
 		__main_form6.ClientSize = new System.Drawing.Size(240, 268);
 		__main_form10.ClientSize = new System.Drawing.Size(240, 414);
-		__main_form16.ClientSize = new System.Drawing.Size(240, 384);
+		__main_form16.ClientSize = new System.Drawing.Size(240, 432);
 		// CAT lists (their items were designer data): index 0-10 sends SL00-SL10, 11-21 SH00-SH10; GTnnn; NRn.
 		for (int i = 0; i <= 21; i++) __main_combobox162.Items.Add((i < 11 ? "SL" : "SH") + (i % 11).ToString("D2"));
 		for (int i = 0; i <= 20; i++) __main_combobox163.Items.Add("GT" + i.ToString("D3"));
