@@ -26,7 +26,8 @@ namespace Dbasic.Tests
             public Radio()
             {
                 Directory.CreateDirectory(dir);
-                File.Delete(Path.Combine(dir, "log"));
+                foreach (string name in new[] { "log", "a", "b" })
+                    File.Delete(Path.Combine(dir, name));
                 socat = Process.Start(new ProcessStartInfo("socat", "-T 120 pty,raw,echo=0,link=" + dir + "/a pty,raw,echo=0,link=" + dir + "/b") { UseShellExecute = false });
                 for (int i = 0; i < 50 && !File.Exists(Path.Combine(dir, "b")); i++)
                     Thread.Sleep(100);
@@ -53,6 +54,7 @@ namespace Dbasic.Tests
                         process.Kill();
                     process.WaitForExit();
                 }
+                Directory.Delete(dir, true);
             }
         }
 
