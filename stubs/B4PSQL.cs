@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 
@@ -115,9 +116,11 @@ namespace B4PSQL
             }
         }
 
+        /// <summary>The file path of an "attach database '...'" is given with "\", read as "/" as in Open.</summary>
         private SqliteCommand NewCommand()
         {
-            SqliteCommand command = new SqliteCommand(CommandText, connection);
+            string text = Regex.Replace(CommandText, @"(?i)(attach\s+database\s+')([^']*)", m => m.Groups[1].Value + m.Groups[2].Value.Replace('\\', '/'));
+            SqliteCommand command = new SqliteCommand(text, connection);
             SqliteTransaction transaction;
             if (Connection.openTransactions.TryGetValue(connection, out transaction))
             {

@@ -40,6 +40,8 @@ public partial class b4p {
 		htSubs["__main_button113_click"] = new del0(__main_button113_click);
 		htSubs["__main_button114_click"] = new del0(__main_button114_click);
 		htSubs["__main_button127_click"] = new del0(__main_button127_click);
+		htSubs["__main_button151_click"] = new del0(__main_button151_click);
+		htSubs["__main_button152_click"] = new del0(__main_button152_click);
 		htSubs["__main_button1611_click"] = new del0(__main_button1611_click);
 		htSubs["__main_button1612_click"] = new del0(__main_button1612_click);
 		htSubs["__main_button1613_click"] = new del0(__main_button1613_click);
@@ -73,6 +75,7 @@ public partial class b4p {
 		htSubs["__main_button51_click"] = new del0(__main_button51_click);
 		htSubs["__main_button52_click"] = new del0(__main_button52_click);
 		htSubs["__main_button53_click"] = new del0(__main_button53_click);
+		htSubs["__main_button5_click"] = new del0(__main_button5_click);
 		htSubs["__main_button61_click"] = new del0(__main_button61_click);
 		htSubs["__main_button62_click"] = new del0(__main_button62_click);
 		htSubs["__main_button63_click"] = new del0(__main_button63_click);
@@ -217,6 +220,7 @@ public partial class b4p {
 		htSubs["__main_form11_show"] = new del0(__main_form11_show);
 		htSubs["__main_form12_close"] = new del0(__main_form12_close);
 		htSubs["__main_form12_show"] = new del0(__main_form12_show);
+		htSubs["__main_form15_show"] = new del0(__main_form15_show);
 		htSubs["__main_form1_close"] = new del0(__main_form1_close);
 		htSubs["__main_form1_show"] = new del0(__main_form1_show);
 		htSubs["__main_form2_close"] = new del0(__main_form2_close);
@@ -244,6 +248,7 @@ public partial class b4p {
 		htSubs["__main_table1_selectionchanged"] = new del2(__main_table1_selectionchanged);
 		htSubs["__main_table6_selectionchanged"] = new del2(__main_table6_selectionchanged);
 		htSubs["__main_textbox10_gotfocus"] = new del0(__main_textbox10_gotfocus);
+		htSubs["__main_textbox150_gotfocus"] = new del0(__main_textbox150_gotfocus);
 		htSubs["__main_textbox111_keypress"] = new del1(__main_textbox111_keypress);
 		htSubs["__main_textbox161_keypress"] = new del1(__main_textbox161_keypress);
 		htSubs["__main_textbox161_lostfocus"] = new del0(__main_textbox161_lostfocus);
