@@ -169,13 +169,8 @@ private string __main_collect_dxcc_call()
 		{
 		var__main_dxccpref = "?";
 		var__main_call =(string)__main_table1.GetCell("call",(int) (var__main_i == "" ? 0d : double.Parse(var__main_i,cul)),true);
-		// find_dxcc sets dxccpref for this call sign. It is set to "?" first, so a failed lookup
-		// leaves a visible placeholder.
+		// find_dxcc sets dxccpref for this call sign; a call with no prefix leaves it "".
 		__main_find_dxcc(var__main_call);
-			if (LCompareEqual(var__main_dxccpref, ""))
-			{
-				var__main_qsl = "0";
-			}
 			if (!CompareEqual(var__main_dxcc,var__main_dxccpref))
 			{
 			// Label61 counts only newly inserted countries, because add_upd_stat returns "true"
