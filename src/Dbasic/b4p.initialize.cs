@@ -515,10 +515,10 @@ public partial class b4p {
 		Place(__main_form11, __main_button114 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button114" }, "__main_button114", "button114", 80, 29, 56, 20);
 		Place(__main_form11, __main_textbox110 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox110" }, "__main_textbox110", "", 140, 29, 72, 20);
 		Place(__main_form11, __main_button111 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button111" }, "__main_button111", "button111", 4, 54, 56, 20);
-		Place(__main_form11, __main_pnledit = new EnhancedControls.CEnhancedPanel(this) { name = "__main_pnledit" }, "__main_pnledit", "", 4, 78, 232, 24);
-		Place(__main_form11, __main_btnrefuse = new EnhancedControls.CEnhancedImageButton(this) { name = "__main_btnrefuse" }, "__main_btnrefuse", "", 4, 106, 48, 48);
-		Place(__main_form11, __main_btnaccept = new EnhancedControls.CEnhancedImageButton(this) { name = "__main_btnaccept" }, "__main_btnaccept", "", 56, 106, 48, 48);
-		Place(__main_form11, __main_txtedit = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_txtedit" }, "__main_txtedit", "", 108, 106, 72, 20);
+		Place(__main_form11, __main_pnledit = new EnhancedControls.CEnhancedPanel(this) { name = "__main_pnledit", Visible = false }, "__main_pnledit", "", 4, 78, 232, 24);
+		Place(__main_pnledit, __main_btnrefuse = new EnhancedControls.CEnhancedImageButton(this) { name = "__main_btnrefuse", BackColor = System.Drawing.Color.Red }, "__main_btnrefuse", "", 207, 12, 24, 10);
+		Place(__main_pnledit, __main_btnaccept = new EnhancedControls.CEnhancedImageButton(this) { name = "__main_btnaccept", BackColor = System.Drawing.Color.Green }, "__main_btnaccept", "", 207, 0, 24, 10);
+		Place(__main_pnledit, __main_txtedit = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_txtedit" }, "__main_txtedit", "", 0, 0, 205, 20);
 		Register(__main_timer11 = new EnhancedControls.CEnhancedTimer(this) { name = "__main_timer11" }, "__main_timer11");
 		Place(__main_form11, __main_button112 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button112" }, "__main_button112", "button112", 4, 158, 56, 20);
 		Place(__main_form11, __main_label11 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label11" }, "__main_label11", "label11", 64, 158, 56, 16);
