@@ -38,7 +38,7 @@ namespace Dbasic.Tests
             });
         }
 
-        /// <summary>Rows of a query (or of a grid, when sql is null) as "a|b|c" lines.</summary>
+        /// <summary>The first three columns of a query's rows as "a|b|c" lines.</summary>
         private static List<string> Rows(ProgramHarness h, string sql, string command = "__main_command")
         {
             return h.Run(() =>
@@ -66,10 +66,8 @@ namespace Dbasic.Tests
         }
 
         /// <summary>Raises a control's own event as the mouse would, e.g. Fire(grid, "OnMouseDown", args).</summary>
-        private static void Fire(Control control, string method, EventArgs e)
-        {
+        private static void Fire(Control control, string method, EventArgs e) =>
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-        }
 
         /// <summary>Presses the mouse on a grid cell; the program's timers then run for a while.</summary>
         private static void Click(ProgramHarness h, string table, int row, int column)
@@ -94,15 +92,11 @@ namespace Dbasic.Tests
             h.Wait(300);
         }
 
-        private static void Press(ProgramHarness h, string button)
-        {
-            h.Run(() => h.Get<CEnhancedButton>(button).PerformClick());
-        }
+        private static void Press(ProgramHarness h, string button) => h.Run(() => h.Get<CEnhancedButton>(button).PerformClick());
 
-        private static void Choose(ProgramHarness h, string combo, string item)
-        {
-            h.Run(() => h.Get<CEnhancedCombo>(combo).SelectedItem = item);
-        }
+        private static void Choose(ProgramHarness h, string combo, string item) => h.Run(() => h.Get<CEnhancedCombo>(combo).SelectedItem = item);
+
+        private static void TypeInto(ProgramHarness h, string textbox, string text) => h.Run(() => h.Get<CEnhancedTextBox>(textbox).Text = text);
 
         private static ProgramHarness Started(Func<string, string> settings = null)
         {
@@ -133,10 +127,10 @@ namespace Dbasic.Tests
             {
                 Log(h, "K1AA,K,Y,20240105 1200,MN", "W1BB,K,,20240106 1200,MN", "DL1ABC,DL,,20240301 1200,");
                 Menu(h, Statistics);
-                h.Run(() => h.Get<CEnhancedTextBox>("textbox61").Text = "20240101 0000-20240131 2359");
+                TypeInto(h, "textbox61", "20240101 0000-20240131 2359");
                 Press(h, "button61");
                 Assert.Equal(new[] { "K|United States|2|1" }, Grid(h, "table6"));
-                h.Run(() => h.Get<CEnhancedTextBox>("textbox61").Text = "");
+                TypeInto(h, "textbox61", "");
                 Choose(h, "combobox61", "mode");
                 Press(h, "button65");
                 Choose(h, "combobox61", "state");
@@ -203,10 +197,10 @@ namespace Dbasic.Tests
                 Menu(h, ReferenceBooks);
                 Choose(h, "combobox111", "IOTA");
                 Choose(h, "combobox113", "Naim");
-                h.Run(() => h.Get<CEnhancedTextBox>("textbox110").Text = "co");
+                TypeInto(h, "textbox110", "co");
                 Press(h, "button114");
                 Assert.Equal(new[] { "EU-014|Corsica|2" }, Grid(h, "table11"));
-                h.Run(() => h.Get<CEnhancedTextBox>("textbox110").Text = "");
+                TypeInto(h, "textbox110", "");
                 Press(h, "button114");
                 Assert.Equal(5, Grid(h, "table11").Count);
                 Assert.Empty(h.Errors());
@@ -223,12 +217,12 @@ namespace Dbasic.Tests
                 Click(h, "table11", 1, 1);
                 Assert.True(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));
                 Assert.Equal("Corsica", h.Run(() => h.Get<CEnhancedTextBox>("txtedit").Text));
-                h.Run(() => h.Get<CEnhancedTextBox>("txtedit").Text = "Corse");
+                TypeInto(h, "txtedit", "Corse");
                 h.Run(() => Fire(h.Get<CEnhancedImageButton>("btnaccept"), "OnClick", EventArgs.Empty));
                 Assert.False(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));
                 Assert.Equal("EU-014|Corse|2", Grid(h, "table11")[1]);
                 Click(h, "table11", 2, 1);
-                h.Run(() => h.Get<CEnhancedTextBox>("txtedit").Text = "Eire");
+                TypeInto(h, "txtedit", "Eire");
                 h.Run(() => Fire(h.Get<CEnhancedImageButton>("btnrefuse"), "OnClick", EventArgs.Empty));
                 Assert.False(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));
                 Assert.Equal(new[] { "EU-014|Corse|2", "EU-115|Ireland|3" }, Rows(h, "SELECT IOTA,Naim,id FROM IOTA WHERE id IN (2,3)", "__main_comric"));
@@ -247,7 +241,6 @@ namespace Dbasic.Tests
                 Press(h, "button111");
                 Assert.Equal(new[] { "D01|Berlin|1", "G01|Koeln|2", "||3" }, Grid(h, "table11"));
                 Click(h, "table11", 0, 0);
-                h.Run(() => Fire(h.Get<CEnhancedImageButton>("btnrefuse"), "OnClick", EventArgs.Empty));
                 h.Answers.Enqueue(DialogResult.Yes);
                 Press(h, "button112");
                 Assert.Equal(new[] { "G01|Koeln|2", "||3" }, Rows(h, "SELECT DOK,Naim,id FROM DOK", "__main_comric"));
@@ -266,7 +259,7 @@ namespace Dbasic.Tests
                 Log(h, "K1AA,K,Y,20240105 1200,", "W1BB,K,,20240106 1200,");
                 Menu(h, FreeSql);
                 Assert.Equal("* from qso where n>0 order by n desc", h.Run(() => h.Get<CEnhancedTextBox>("textbox150").Text));
-                h.Run(() => h.Get<CEnhancedTextBox>("textbox150").Text = "call, status from qso where n>0 order by n;");
+                TypeInto(h, "textbox150", "call, status from qso where n>0 order by n;");
                 Press(h, "button151");
                 Assert.Equal(new[] { "K1AA|Y", "W1BB|" }, Grid(h, "table15"));
                 Press(h, "button152");
@@ -285,10 +278,10 @@ namespace Dbasic.Tests
             {
                 Log(h, "K1AA,K,Y,20240105 1200,");
                 Menu(h, FreeSql);
-                h.Run(() => h.Get<CEnhancedTextBox>("textbox150").Text = "no such words");
+                TypeInto(h, "textbox150", "no such words");
                 Press(h, "button151");
                 Assert.Contains(h.Errors(), m => m.Contains("_main_runsql"));
-                h.Run(() => h.Get<CEnhancedTextBox>("textbox150").Text = "select count(*) from qso where n>0");
+                TypeInto(h, "textbox150", "select count(*) from qso where n>0");
                 Press(h, "button151");
                 Assert.Equal(new[] { "1" }, Grid(h, "table15"));
                 Assert.Single(h.Errors());
