@@ -217,6 +217,8 @@ namespace Dbasic.Tests
                 Click(h, "table11", 1, 1);
                 Assert.True(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));
                 Assert.Equal("Corsica", h.Run(() => h.Get<CEnhancedTextBox>("txtedit").Text));
+                Assert.True(h.Run(() => h.Get<CEnhancedTable>("table11").RectangleToScreen(h.Get<CEnhancedTable>("table11").GetCellBounds(1, 1))
+                    .IntersectsWith(h.Get<CEnhancedTextBox>("txtedit").RectangleToScreen(h.Get<CEnhancedTextBox>("txtedit").ClientRectangle))));
                 TypeInto(h, "txtedit", "Corse");
                 h.Run(() => Fire(h.Get<CEnhancedImageButton>("btnaccept"), "OnClick", EventArgs.Empty));
                 Assert.False(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));
