@@ -23,7 +23,6 @@ public partial class b4p {
 	private void initialize() {
 		htSubs["__main_bar_valuechanged"] = new del0(__main_bar_valuechanged);
 		htSubs["__main_bar2_valuechanged"] = new del0(__main_bar2_valuechanged);
-		htSubs["__main_bar_valuechanged"] = new del0(__main_bar_valuechanged);
 		htSubs["__main_bclose_click"] = new del0(__main_bclose_click);
 		htSubs["__main_btnaccept_click"] = new del0(__main_btnaccept_click);
 		htSubs["__main_btnrefuse_click"] = new del0(__main_btnrefuse_click);
@@ -321,7 +320,6 @@ public partial class b4p {
 		htSubs["__main_textbox150_gotfocus"] = new del0(__main_textbox150_gotfocus);
 		htSubs["__main_textbox111_keypress"] = new del1(__main_textbox111_keypress);
 		htSubs["__main_textbox131_keypress"] = new del1(__main_textbox131_keypress);
-		htSubs["__main_textbox150_gotfocus"] = new del0(__main_textbox150_gotfocus);
 		htSubs["__main_textbox161_keypress"] = new del1(__main_textbox161_keypress);
 		htSubs["__main_textbox161_lostfocus"] = new del0(__main_textbox161_lostfocus);
 		htSubs["__main_textbox163_keypress"] = new del1(__main_textbox163_keypress);
