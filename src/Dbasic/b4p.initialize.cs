@@ -73,6 +73,7 @@ public partial class b4p {
 		htSubs["__main_button51_click"] = new del0(__main_button51_click);
 		htSubs["__main_button52_click"] = new del0(__main_button52_click);
 		htSubs["__main_button53_click"] = new del0(__main_button53_click);
+		htSubs["__main_button5_click"] = new del0(__main_button5_click);
 		htSubs["__main_button61_click"] = new del0(__main_button61_click);
 		htSubs["__main_button62_click"] = new del0(__main_button62_click);
 		htSubs["__main_button63_click"] = new del0(__main_button63_click);
@@ -192,6 +193,9 @@ public partial class b4p {
 		htSubs["__main_combobox165_gotfocus"] = new del0(__main_combobox165_gotfocus);
 		htSubs["__main_combobox165_lostfocus"] = new del0(__main_combobox165_lostfocus);
 		htSubs["__main_combobox165_selectionchanged"] = new del2(__main_combobox165_selectionchanged);
+		htSubs["__main_combobox1_gotfocus"] = new del0(__main_combobox1_gotfocus);
+		htSubs["__main_combobox1_lostfocus"] = new del0(__main_combobox1_lostfocus);
+		htSubs["__main_combobox1_selectionchanged"] = new del2(__main_combobox1_selectionchanged);
 		htSubs["__main_combobox41_gotfocus"] = new del0(__main_combobox41_gotfocus);
 		htSubs["__main_combobox41_lostfocus"] = new del0(__main_combobox41_lostfocus);
 		htSubs["__main_combobox41_selectionchanged"] = new del2(__main_combobox41_selectionchanged);
@@ -243,6 +247,7 @@ public partial class b4p {
 		htSubs["__main_radiobtn21_click"] = new del0(__main_radiobtn21_click);
 		htSubs["__main_table1_selectionchanged"] = new del2(__main_table1_selectionchanged);
 		htSubs["__main_table6_selectionchanged"] = new del2(__main_table6_selectionchanged);
+		htSubs["__main_textbox02_keypress"] = new del1(__main_textbox02_keypress);
 		htSubs["__main_textbox10_gotfocus"] = new del0(__main_textbox10_gotfocus);
 		htSubs["__main_textbox111_keypress"] = new del1(__main_textbox111_keypress);
 		htSubs["__main_textbox161_keypress"] = new del1(__main_textbox161_keypress);
@@ -580,6 +585,8 @@ public partial class b4p {
 		Place(__main_form2, __main_textbox3 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox3" }, "__main_textbox3", "", 4, 687, 72, 20);
 		Place(__main_form2, __main_textbox2 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox2" }, "__main_textbox2", "", 80, 687, 72, 20);
 		Place(__main_form2, __main_combobox8 = new EnhancedControls.CEnhancedCombo(this) { name = "__main_combobox8" }, "__main_combobox8", "", 156, 687, 72, 21);
+		// The tools menu (items 1-4 run button125, button023, button124, button127); dolang replaces item 4.
+		__main_combobox8.Items.AddRange(new object[] { "...", "Место", "CW", "Споты", "Дубли" });
 		Place(__main_form2, __main_label4 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label4" }, "__main_label4", "label4", 4, 712, 56, 16);
 		__main_form6 = NewForm("__main_form6", "Form6");
 		Place(__main_form6, __main_button65 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button65" }, "__main_button65", "button65", 4, 4, 56, 20);

@@ -129,6 +129,16 @@ namespace Dbasic.Tests
                 {
                     foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
                     {
+                        // A Save/Open file dialog takes the FileName the test set on it (its accept button),
+                        // or is cancelled when Cancel is the next queued answer.
+                        if (form.GetType().Name == "DialogForm" && form.Visible)
+                        {
+                            bool cancel = Answers.Count > 0 && Answers.Peek() == DialogResult.Cancel;
+                            if (cancel)
+                                Answers.Dequeue();
+                            (cancel ? form.CancelButton : form.AcceptButton).PerformClick();
+                            continue;
+                        }
                         if (form.GetType().Name != "MessageBoxForm" || !form.Visible)
                             continue;
                         lock (Messages)
