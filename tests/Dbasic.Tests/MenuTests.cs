@@ -40,14 +40,14 @@ namespace Dbasic.Tests
             return h;
         }
 
-        /// <summary>Chooses a field and a menu item, types the text and clicks button5, as a user does.</summary>
+        /// <summary>Types the text, chooses the menu item and the field and clicks button5, as a user does.</summary>
         private static void Menu(ProgramHarness h, int item, int field, string text)
         {
             h.Run(() =>
             {
-                h.Get<CEnhancedCombo>("combobox2").SelectedIndex = field;
-                h.Get<CEnhancedCombo>("combobox1").SelectedIndex = item;
                 h.Get<CEnhancedTextBox>("textbox02").Text = text;
+                h.Get<CEnhancedCombo>("combobox1").SelectedIndex = item;
+                h.Get<CEnhancedCombo>("combobox2").SelectedIndex = field;
                 h.Get<CEnhancedButton>("button5").PerformClick();
             });
             h.Wait(300);
@@ -81,7 +81,13 @@ namespace Dbasic.Tests
                 Assert.Equal(1, Count(h));
                 Menu(h, 0, 22, "3");
                 Assert.Equal("N1AAA/P", Row(h, 0, "call"));
-                Menu(h, 0, 0, "");
+                // Enter in textbox02 runs the same dispatcher as button5.
+                h.Run(() =>
+                {
+                    h.Get<CEnhancedTextBox>("textbox02").Text = "";
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(h.Get<CEnhancedTextBox>("textbox02"), new object[] { new KeyPressEventArgs('\r') });
+                });
                 Assert.Equal(3, Count(h));
                 Assert.Empty(h.Errors());
             }
