@@ -119,6 +119,10 @@ namespace Dbasic.Tests
                 string file = Path.Combine(h.Dir, "range.adi");
                 File.Delete(file);
                 SetFile(h, "savedialog1", file);
+                h.Answers.Enqueue(DialogResult.Cancel);
+                Menu(h, 5, 0, "20240601 0000-20241130 2359");
+                Assert.False(File.Exists(file));
+                Assert.Equal(5, h.Run(() => h.Get<CEnhancedCombo>("combobox1").SelectedIndex));
                 Menu(h, 5, 0, "20240601 0000-20241130 2359");
                 string adif = File.ReadAllText(file);
                 Assert.Contains("<EOH>", adif);
