@@ -73,6 +73,7 @@ public partial class b4p {
 		htSubs["__main_button51_click"] = new del0(__main_button51_click);
 		htSubs["__main_button52_click"] = new del0(__main_button52_click);
 		htSubs["__main_button53_click"] = new del0(__main_button53_click);
+		htSubs["__main_button5_click"] = new del0(__main_button5_click);
 		htSubs["__main_button61_click"] = new del0(__main_button61_click);
 		htSubs["__main_button62_click"] = new del0(__main_button62_click);
 		htSubs["__main_button63_click"] = new del0(__main_button63_click);
