@@ -23,7 +23,7 @@ namespace WebBrowser
         private System.Windows.Forms.TextBox address;
         private System.Windows.Forms.TextBox page;
         private System.Windows.Forms.ListBox links;
-        private System.Windows.Forms.WindowsFormsSynchronizationContext context;
+        private System.Windows.Forms.Control owner;
         private string url = "";
         private int navigation;
         private WebRequest request;
@@ -34,7 +34,9 @@ namespace WebBrowser
 
         public WebBrowser(System.Windows.Forms.Control parent, int left, int top, int width, int height)
         {
-            context = new System.Windows.Forms.WindowsFormsSynchronizationContext();
+            // Results go back through the parent's own thread: Mono's WindowsFormsSynchronizationContext
+            // posts to the first UI thread of the process only.
+            owner = parent;
             panel = new System.Windows.Forms.Panel();
             panel.SetBounds(left, top, width, height);
             page = new System.Windows.Forms.TextBox();
@@ -121,7 +123,14 @@ namespace WebBrowser
             {
                 error = ex.Message;
             }
-            context.Post(delegate { Show(number, shown, html, error); }, null);
+            try
+            {
+                owner.BeginInvoke((System.Windows.Forms.MethodInvoker)delegate { Show(number, shown, html, error); });
+            }
+            catch (InvalidOperationException)
+            {
+                // The parent is gone; there is nothing left to show the page in.
+            }
         }
 
         private void Show(int number, string shown, string html, string error)

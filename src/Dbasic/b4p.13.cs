@@ -859,7 +859,7 @@ namespace Dbasic
 					// other band is used as it is.
 					var__main_diapazon = __main_diap(var__main_spotf);
 					if (LCompareEqual(var__main_diapazon,"2200")) {
-						var__main_diapazon = "WLF";
+						var__main_diapazon = "VLF";
 					}
 					if (LCompareEqual(var__main_diapazon,"6")) {
 						var__main_diapazon = "50";

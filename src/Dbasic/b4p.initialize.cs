@@ -581,6 +581,7 @@ public partial class b4p {
 		Place(__main_form2, __main_textbox3 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox3" }, "__main_textbox3", "", 4, 687, 72, 20);
 		Place(__main_form2, __main_textbox2 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox2" }, "__main_textbox2", "", 80, 687, 72, 20);
 		Place(__main_form2, __main_combobox8 = new EnhancedControls.CEnhancedCombo(this) { name = "__main_combobox8" }, "__main_combobox8", "", 156, 687, 72, 21);
+		__main_combobox8.Items.AddRange(new object[] { "_____", "GPS", "CW", "73.ru", "Дубли" });
 		Place(__main_form2, __main_label4 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label4" }, "__main_label4", "label4", 4, 712, 56, 16);
 		__main_form6 = NewForm("__main_form6", "Form6");
 		Place(__main_form6, __main_button65 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button65" }, "__main_button65", "button65", 4, 4, 56, 20);
