@@ -90,6 +90,7 @@ def main():
     server.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
     server.bind(("127.0.0.1", port))
     server.listen(5)
+    print("listening on 127.0.0.1:%d" % port, flush=True)
     end = time.time() + seconds
     while connections > 0 and time.time() < end:
         server.settimeout(max(0.1, end - time.time()))

@@ -78,6 +78,7 @@ def main():
     seconds = float(sys.argv[2]) if len(sys.argv) > 2 else 120
     requests = int(sys.argv[3]) if len(sys.argv) > 3 else 100
     server = ThreadingHTTPServer(("127.0.0.1", port), Handler)
+    print("listening on 127.0.0.1:%d" % port, flush=True)
     end = time.time() + seconds
     while requests > 0 and time.time() < end:
         server.timeout = max(0.1, end - time.time())

@@ -20,23 +20,10 @@ namespace Dbasic.Tests
 
         private void Serve(string script, int port)
         {
-            servers.Add(Process.Start(new ProcessStartInfo("python3", Path.Combine(ProgramHarness.Root, "stubs", script) + " " + port + " 60")
-                { UseShellExecute = false }));
-            for (int i = 0; i < 50 && !Listening(port); i++)
-                System.Threading.Thread.Sleep(100);
-        }
-
-        private static bool Listening(int port)
-        {
-            try
-            {
-                using (new System.Net.Sockets.TcpClient("127.0.0.1", port)) { }
-                return true;
-            }
-            catch (System.Net.Sockets.SocketException)
-            {
-                return false;
-            }
+            Process server = Process.Start(new ProcessStartInfo("python3", Path.Combine(ProgramHarness.Root, "stubs", script) + " " + port + " 60")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            servers.Add(server);
+            Assert.StartsWith("listening", server.StandardOutput.ReadLine());
         }
 
         public void Dispose()
@@ -57,7 +44,7 @@ namespace Dbasic.Tests
             typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
-        /// <summary>Picks entry index of a main menu (combobox1, run by button5) or the Form2 tools menu (combobox8).</summary>
+        /// <summary>Runs entry index of the main menu (combobox1, then button5).</summary>
         private static void Menu(ProgramHarness h, int index)
         {
             h.Run(() => h.Get<CEnhancedCombo>("combobox1").SelectedIndex = index);
@@ -99,6 +86,7 @@ namespace Dbasic.Tests
                 h.Run(() => h.Get<CEnhancedCombo>("combobox122").SelectedIndex = 1);
                 h.Run(() => h.Get<CEnhancedButton>("lhelp").PerformClick());
                 h.Wait(500);
+                Assert.StartsWith("DX de N0SPOT:  14025.0  DL1ABC  CW", Text(h, "lmessage"));
                 h.Run(() => h.Get<CEnhancedButton>("buclose").PerformClick());
                 Assert.Equal("", Text(h, "lmessage"));
                 Assert.True(h.Run(() => h.Get<CEnhancedButton>("buopen").Enabled));
@@ -107,7 +95,7 @@ namespace Dbasic.Tests
                 Assert.Empty(h.Errors());
             }
         }
-    
+
         [Fact]
         public void RefusedConnectionTakesTheErrorPathAndLeavesTheLinkClosed()
         {
