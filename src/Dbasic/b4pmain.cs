@@ -52,27 +52,25 @@ namespace Dbasic
                         var__main_tmps = new DateTime((DateTime.Now).Ticks).ToString(dateFormat, cul).Split(" ".ToCharArray());
                         thedate = var__main_tmps[0];
                         dateFormat = "yyyymmdd".ToLower(cul).Replace("m", "M");
-                        timeFormat = "HHmm".Replace("M", "m").Replace("S", "s").Replace("T", "t");
                         // Each part is cut from a fixed-width string: "yyyyMMdd" gives year at
                         // 0-4, month at 4-2 and day at 6-2, for example "20240315" gives 2024, 03,
                         // 15.
                         year = Other.SubString(new DateTime((long)(thetime == "" ? 0 : double.Parse(thetime, cul))).ToString(dateFormat, cul), 0, 4);
                         month = Other.SubString(new DateTime((long)(thetime == "" ? 0 : double.Parse(thetime, cul))).ToString(dateFormat, cul), 4, 2);
                         day = Other.SubString(new DateTime((long)(thetime == "" ? 0 : double.Parse(thetime, cul))).ToString(dateFormat, cul), 6, 2);
-                        // Hours, minutes and seconds are cut from the "HHmm" string, which is only
-                        // four characters long, so the minute and second offsets run past the hour
-                        // digits; what they return depends on Other.SubString.
+                        // Hours, minutes and seconds are cut from the "HH:mm:ss" string set above,
+                        // at 0, 3 and 6.
                         hours = Other.SubString(new DateTime((long)(thetime == "" ? 0 : double.Parse(thetime, cul))).ToString(timeFormat, cul), 0, 2);
                         minutes = Other.SubString(new DateTime((long)(thetime == "" ? 0 : double.Parse(thetime, cul))).ToString(timeFormat, cul), 3, 2);
                         seconds = Other.SubString(new DateTime((long)(thetime == "" ? 0 : double.Parse(thetime, cul))).ToString(timeFormat, cul), 6, 2);
                         __main_wlog("GPS_GPSDecoded", thetime + ";" + year + "/" + month + "/" + day + ";" + hours + ":" + minutes + ":" + seconds);
                         // The offset is added as a number, so hours can leave the 0-23 range here,
-                        // for example 23 + 2 gives 25.
+                        // for example 23 + 2 gives 25 and 1 - 5 gives -4; the carry below brings them back.
                         hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + (thedate == "" ? 0 : double.Parse(thedate, cul))).ToString(cul);
                         
                         // The carry is a chain: a second overflow adds a minute, a minute overflow
-                        // adds an hour, an hour overflow adds a day, then month, then year. An
-                        // hour overflow is handled only when the seconds overflow first.
+                        // adds an hour; an hour past 23 adds a day, then month, then year, and an
+                        // hour below 0 takes a day, then month, then year.
                         if ((seconds == "" ? 0 : double.Parse(seconds, cul)) > 59)
                         {
                             seconds = (60 - (seconds == "" ? 0 : double.Parse(seconds, cul))).ToString(cul);
@@ -81,24 +79,39 @@ namespace Dbasic
                             {
                                 minutes = (60 - (minutes == "" ? 0 : double.Parse(minutes, cul))).ToString(cul);
                                 hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + 1).ToString(cul);
-                                if ((hours == "" ? 0 : double.Parse(hours, cul)) > 23)
+                            }
+                        }
+                        if ((hours == "" ? 0 : double.Parse(hours, cul)) > 23)
+                        {
+                            hours = ((hours == "" ? 0 : double.Parse(hours, cul)) - 24).ToString(cul);
+                            day = ((day == "" ? 0 : double.Parse(day, cul)) + 1).ToString(cul);
+                            // var__main_daysinmonth is indexed by month number 1-12, so it
+                            // needs at least 13 entries; the table is fixed and does not
+                            // allow for leap years.
+                            if ((day == "" ? 0 : double.Parse(day, cul)) > var__main_daysinmonth[(int)(month == "" ? 0 : double.Parse(month, cul))])
+                            {
+                                day = "1";
+                                month = ((month == "" ? 0 : double.Parse(month, cul)) + 1).ToString(cul);
+                                if ((month == "" ? 0 : double.Parse(month, cul)) > 12)
                                 {
-                                    hours = (24 - (hours == "" ? 0 : double.Parse(hours, cul))).ToString(cul);
-                                    day = ((day == "" ? 0 : double.Parse(day, cul)) + 1).ToString(cul);
-                                    // var__main_daysinmonth is indexed by month number 1-12, so it
-                                    // needs at least 13 entries; the table is fixed and does not
-                                    // allow for leap years.
-                                    if ((day == "" ? 0 : double.Parse(day, cul)) > var__main_daysinmonth[(int)(month == "" ? 0 : double.Parse(month, cul))])
-                                    {
-                                        day = "1";
-                                        month = ((month == "" ? 0 : double.Parse(month, cul)) + 1).ToString(cul);
-                                        if ((month == "" ? 0 : double.Parse(month, cul)) > 12)
-                                        {
-                                            month = "1";
-                                            year = ((year == "" ? 0 : double.Parse(year, cul)) + 1).ToString(cul);
-                                        }
-                                    }
+                                    month = "1";
+                                    year = ((year == "" ? 0 : double.Parse(year, cul)) + 1).ToString(cul);
                                 }
+                            }
+                        }
+                        else if ((hours == "" ? 0 : double.Parse(hours, cul)) < 0)
+                        {
+                            hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + 24).ToString(cul);
+                            day = ((day == "" ? 0 : double.Parse(day, cul)) - 1).ToString(cul);
+                            if ((day == "" ? 0 : double.Parse(day, cul)) < 1)
+                            {
+                                month = ((month == "" ? 0 : double.Parse(month, cul)) - 1).ToString(cul);
+                                if ((month == "" ? 0 : double.Parse(month, cul)) < 1)
+                                {
+                                    month = "12";
+                                    year = ((year == "" ? 0 : double.Parse(year, cul)) - 1).ToString(cul);
+                                }
+                                day = var__main_daysinmonth[(int)(month == "" ? 0 : double.Parse(month, cul))].ToString(cul);
                             }
                         }
                         // The parts are set as integers after the carry; SetTime comes before
