@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Windows.Forms;
 using Dbasic.EnhancedControls;
 using Xunit;
 
@@ -17,10 +16,17 @@ namespace Dbasic.Tests
             return ini.Replace("INTERVAL=5", "INTERVAL=0");
         }
 
+        // Waits (the machine may be busy) until the condition holds or 30 s have passed.
+        private static void Until(ProgramHarness h, Func<bool> condition)
+        {
+            for (int i = 0; i < 150 && !h.Run(condition); i++)
+                h.Wait(200);
+        }
+
         // Opens Form5 from Form2's tools list (item 1; the list holds no items to pick) and switches GPS on.
         private static void SwitchOn(ProgramHarness h, int type)
         {
-            h.Wait(1500);
+            Until(h, () => h.Get<CEnhancedForm>("form1").Visible);
             h.Raise("combobox8_selectionchanged", "1", "");
             h.Run(() => h.Get<CEnhancedCombo>("combobox51").SelectedIndex = type - 1);
             h.Run(() => h.Get<CEnhancedButton>("button51").PerformClick());
@@ -45,10 +51,10 @@ namespace Dbasic.Tests
                 using (var h = new ProgramHarness(Settings).Start())
                 {
                     SwitchOn(h, type);
-                    h.Wait(2500);
+                    Until(h, () => h.Get<CEnhancedListBox>("listbox51").Items.Count > 0);
                     h.Run(() => h.Get<CEnhancedButton>("button53").PerformClick());
-                    h.Wait(2500);
-                    Assert.True(h.Errors().Count == 0, string.Join("\n----\n", h.Errors()));
+                    Until(h, () => printed.ToString().Contains("SetDate"));
+                    Assert.Empty(h.Errors());
                 }
             }
             finally
@@ -67,7 +73,7 @@ namespace Dbasic.Tests
             using (var h = new ProgramHarness(Settings).Start())
             {
                 SwitchOn(h, 1);
-                h.Wait(3500);
+                Until(h, () => (string)h.Field("var__main_operloc") == "JO62QM");
                 string[] shown = Shown(h);
                 Assert.Empty(h.Errors());
                 foreach (string value in new[] { "A", "08", "123456", "5230.0000N", "01324.0000E", "52.5", "13.4", "35.0", "18.52", "87.5" })
@@ -86,6 +92,7 @@ namespace Dbasic.Tests
             using (var h = new ProgramHarness(Settings).Start())
             {
                 SwitchOn(h, 1);
+                Until(h, () => h.Get<CEnhancedTextBox>("textbox52").Text.EndsWith("?"));
                 h.Wait(2500);
                 Assert.Equal("JO62QM?", h.Run(() => h.Get<CEnhancedTextBox>("textbox52").Text));
                 Assert.Equal("EN34IX", h.Field("var__main_operloc"));
@@ -99,7 +106,7 @@ namespace Dbasic.Tests
             using (var h = new ProgramHarness(Settings).Start())
             {
                 SwitchOn(h, 2);
-                h.Wait(4500);
+                Until(h, () => (string)h.Field("var__main_operloc") == "FF46PC");
                 string[] shown = Shown(h);
                 Assert.Empty(h.Errors());
                 Assert.Equal(h.Field("var__main_mesgpson"), h.Run(() => h.Get<CEnhancedButton>("button51").Text));
@@ -151,7 +158,7 @@ namespace Dbasic.Tests
         {
             using (var h = new ProgramHarness(Settings).Start())
             {
-                h.Wait(1500);
+                Until(h, () => h.Get<CEnhancedForm>("form1").Visible);
                 h.Raise("button842_click");
                 Assert.Equal("EN34IX", h.Run(() => h.Get<CEnhancedTextBox>("textbox52").Text));
                 h.Run(() => h.Get<CEnhancedTextBox>("textbox52").Text = "ko85ts");
@@ -175,13 +182,13 @@ namespace Dbasic.Tests
     internal sealed class GpsDevice : IDisposable
     {
         private readonly string variable;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "gps" + Guid.NewGuid().ToString("N"));
         private readonly Process socat;
         private readonly Process script;
 
         public GpsDevice(string variable, params string[] arguments)
         {
             this.variable = variable;
-            string folder = Path.Combine(Path.GetTempPath(), "gps" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string near = Path.Combine(folder, "near"), far = Path.Combine(folder, "far");
             socat = Process.Start("socat", "pty,raw,echo=0,link=" + near + " pty,raw,echo=0,link=" + far);
@@ -200,6 +207,7 @@ namespace Dbasic.Tests
                     process.Kill();
                 process.WaitForExit();
             }
+            Directory.Delete(folder, true);
         }
     }
 }
