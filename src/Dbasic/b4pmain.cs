@@ -65,7 +65,8 @@ namespace Dbasic
                         seconds = Other.SubString(new DateTime((long)(thetime == "" ? 0 : double.Parse(thetime, cul))).ToString(timeFormat, cul), 6, 2);
                         __main_wlog("GPS_GPSDecoded", thetime + ";" + year + "/" + month + "/" + day + ";" + hours + ":" + minutes + ":" + seconds);
                         // The offset is added as a number, so hours can leave the 0-23 range here,
-                        // for example 23 + 2 gives 25 and 1 - 5 gives -4; the carry below brings them back.
+                        // for example 23 + 2 gives 25 and 1 - 5 gives -4; the carry below brings
+                        // them back.
                         hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + (thedate == "" ? 0 : double.Parse(thedate, cul))).ToString(cul);
                         
                         // The carry is a chain: a second overflow adds a minute, a minute overflow
