@@ -114,8 +114,8 @@ namespace Dbasic
                     var__main_j = "0";
                     
                 {
-                    // This is the same find-or-append scan for the mode list, but only combobox4
-                    // receives the new value.
+                    // This is the same find-or-append scan for the mode list; an unknown mode goes
+                    // into combobox4 and its Form8 twin combobox82, which readsets keeps in step.
                     double last = __main_combobox4.Items.Count - 1d;
                     double idx = var__main_j == "" ? 0d : double.Parse( var__main_j,cul);
                     
@@ -130,6 +130,7 @@ namespace Dbasic
                 }
                 if (LCompareEqual(var__main_n,"0")) {
                     __main_combobox4.Items.Add(var__main_qso[2] ?? "");
+                    __main_combobox82.Items.Add(var__main_qso[2] ?? "");
                 }
                     __main_combobox4.SelectedIndex = (int)(var__main_j == "" ? 0d : double.Parse( var__main_j,cul));
                     // __main_setrstrs runs after mode and band are set and before the RST boxes

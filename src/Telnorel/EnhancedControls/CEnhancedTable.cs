@@ -81,7 +81,9 @@ namespace Dbasic.EnhancedControls
 
         public void AddRow(params object[] values)
         {
+            this.DataSource = null;
             table.Rows.Add(values);
+            this.DataSource = table;
         }
 
         /// <summary>

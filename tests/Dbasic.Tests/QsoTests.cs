@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Dbasic.EnhancedControls;
+using Xunit;
+
+namespace Dbasic.Tests
+{
+    /// <summary>Logging QSOs in Form1 and Form2 (issue 5), on made-up QSOs in the log DB N0TEST.</summary>
+    public class QsoTests
+    {
+
+        /// <summary>Runs SQL on the log DB (Mono.Data.Sqlite from Mono's GAC); rows come back as "a|b|c".</summary>
+        private static List<string> Sql(ProgramHarness h, string sql)
+        {
+            var rows = new List<string>();
+            var type = System.Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756");
+            using (var connection = (IDbConnection)Activator.CreateInstance(type, "Data Source=" + Path.Combine(h.Dir, "N0TEST")))
+            {
+                connection.Open();
+                var command = connection.CreateCommand();
+                command.CommandText = sql;
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read())
+                    {
+                        var values = new string[reader.FieldCount];
+                        for (int i = 0; i < values.Length; i++)
+                            values[i] = Convert.ToString(reader.GetValue(i));
+                        rows.Add(string.Join("|", values));
+                    }
+            }
+            return rows;
+        }
+
+        /// <summary>Lays out the program's folder with a log holding the QSOs given as "call,F,mode,name,qth,rsts,rstr,N".</summary>
+        private static ProgramHarness Start(Func<string, string> settings, params string[] qsos)
+        {
+            var h = new ProgramHarness(settings);
+            if (qsos.Length > 0)
+                Sql(h, "CREATE TABLE qso (call varchar(30), F varchar(10), mode varchar(10), name varchar(30), qth varchar(30), rsts varchar(30), rstr varchar(30), dat varchar(15), comment varchar(200), locator varchar(10), state varchar(15), iota varchar(15), via varchar(50), prim varchar(50), dop varchar(50), inf varchar(50), addd varchar(50), zap varchar(50), myloc varchar(10), myrda varchar(10), dxcc varchar(10), status varchar(10), N INTEGER PRIMARY KEY)");
+            foreach (string qso in qsos)
+                Sql(h, "INSERT INTO qso (call,F,mode,name,qth,rsts,rstr,N,dat,comment,locator,state,iota,via,prim,dop,inf,addd,zap,myloc,myrda,dxcc,status) VALUES ('"
+                    + qso.Replace(",", "','") + "','20250101 1200','','','','','','','','','','','','','','')");
+            h.Start();
+            h.Wait(1500);
+            Console.WriteLine(string.Join("\n", h.Messages));
+            return h;
+        }
+
+        private static void Enter(ProgramHarness h, string box, string text)
+        {
+            h.Run(() => { var t = h.Get<TextBox>(box); t.Focus(); t.Text = text; });
+        }
+
+        private static void Focus(ProgramHarness h, string control)
+        {
+            h.Run(() => h.Get<Control>(control).Focus());
+            h.Wait(100);
+        }
+
+        private static void Click(ProgramHarness h, string button)
+        {
+            h.Run(() => { var b = h.Get<Control>(button); b.GetType().GetMethod("PerformClick").Invoke(b, null); });
+            h.Wait(200);
+        }
+
+        private static string Text(ProgramHarness h, string control)
+        {
+            return h.Run(() => h.Get<Control>(control).Text);
+        }
+
+        private static void Select(ProgramHarness h, string combo, string item)
+        {
+            h.Run(() => { var c = h.Get<ComboBox>(combo); c.SelectedIndex = c.Items.IndexOf(item); });
+        }
+
+        /// <summary>Form1 New, the call typed and left.</summary>
+        private static void NewQso(ProgramHarness h, string call)
+        {
+            Click(h, "button1");
+            Enter(h, "textbox1", call);
+            Focus(h, "textbox4");
+        }
+
+        private static int Count(ProgramHarness h, string table)
+        {
+            return h.Run(() => h.Get<CEnhancedTable>(table).dataTable.Rows.Count);
+        }
+
+        [Fact]
+        public void NewQsoIsInsertedWithTheNextNumberTheContestSerialAndStat()
+        {
+            using (var h = Start(ini => ini.Replace("ON=NO", "ON=YES"), "K1ABC,14.074,FT8,Bob,Boston,-10,-12,1"))
+            {
+                NewQso(h, "dl1abc");
+                Assert.Equal("599 1", Text(h, "textbox2"));
+                Enter(h, "textbox10", "20251301 1200");
+                Click(h, "button23");
+                Assert.Contains(h.Messages, m => m.Contains("(13)"));
+                Assert.Single(Sql(h, "SELECT N FROM qso"));
+                Enter(h, "textbox10", "2025 0101 1200");
+                Click(h, "button23");
+                Assert.Equal("DL1ABC|14.074|FT8|Hans|Berlin|599 1|599|JO62QM|EN34IX|MN|DL",
+                    Sql(h, "SELECT call,F,mode,name,qth,rsts,rstr,locator,myloc,myrda,dxcc FROM qso WHERE N=2")[0]);
+                Assert.Equal(2, Count(h, "table1"));
+                Assert.Equal(new[] { "DL|1|0" }, Sql(h, "SELECT dxcc,qqso,qqsl FROM stat WHERE dxcc='DL'"));
+                Assert.Equal("", Text(h, "textbox1"));
+                Assert.Equal("599 2", Text(h, "textbox2"));
+                Select(h, "combobox4", "SSB");
+                Assert.Equal("59 2", Text(h, "textbox2"));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void EditShowsTheRowInTable2AndSavesAnUpdateKeepingTheModeListsInStep()
+        {
+            using (var h = Start(null, "UA3XYZ,10.136,PSK31,Ivan,Podolsk,579,559,1", "G4XYZ,7.050,CW,Peter,London,599,599,2"))
+            {
+                Console.WriteLine(string.Join("\n", Sql(h, "SELECT * FROM qso")));
+                Assert.Equal(2, Count(h, "table1"));
+                h.Run(() => h.Get<CEnhancedTable>("table1").CurrentCell = new DataGridCell(1, 0));
+                h.Wait(100);
+                Assert.Equal("UA3XYZ|10.136|PSK31|579", h.Run(() => string.Join("|", h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["call"],
+                    h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["F"], h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["mode"], h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["rsts"])));
+                Click(h, "button2");
+                Console.WriteLine("DBG2 " + string.Join("\n", h.Messages));
+                Assert.True(h.Run(() => h.Get<Form>("form2").Visible));
+                Assert.Equal("UA3XYZ", Text(h, "textbox1"));
+                Assert.Equal("10.136", Text(h, "combobox3"));
+                Assert.Equal("PSK31", Text(h, "combobox4"));
+                Assert.True(h.Run(() => h.Get<ComboBox>("combobox82").Items.Contains("PSK31")));
+                Assert.Equal("579", Text(h, "textbox2"));
+                Enter(h, "textbox4", "oleg");
+                Focus(h, "textbox5");
+                Click(h, "button23");
+                Assert.False(h.Run(() => h.Get<Form>("form2").Visible));
+                Assert.Equal("UA3XYZ|10.136|PSK31|Oleg|579|559|20250101 1200",
+                    Sql(h, "SELECT call,F,mode,name,rsts,rstr,dat FROM qso WHERE N=1")[0]);
+                Assert.Equal("Oleg", h.Run(() => h.Get<CEnhancedTable>("table1").dataTable.Select("N=1")[0]["name"]));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void DeleteNeedsTwoYesAnswers()
+        {
+            using (var h = Start(null, "UA3XYZ,7.050,CW,Ivan,Podolsk,599,599,1", "G4XYZ,7.050,CW,Peter,London,599,599,2"))
+            {
+                h.Answers.Enqueue(DialogResult.Yes);
+                h.Answers.Enqueue(DialogResult.No);
+                Click(h, "button3");
+                Console.WriteLine("DBG3 " + string.Join("\n", h.Messages));
+                Assert.Equal(2, Sql(h, "SELECT N FROM qso").Count);
+                h.Answers.Enqueue(DialogResult.Yes);
+                h.Answers.Enqueue(DialogResult.Yes);
+                Click(h, "button3");
+                Assert.Equal(new[] { "UA3XYZ" }, Sql(h, "SELECT call FROM qso"));
+                Assert.Equal(1, Count(h, "table1"));
+                Assert.Equal(4, h.Messages.Count);
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void LeavingTheCallLooksUpEarlierQsosTheCallbookAndTheDxcc()
+        {
+            using (var h = Start(null, "K1ABC,14.074,FT8,Bob,Boston,-10,-12,1", "K1ABC/P,14.074,FT8,,Cape Cod,-10,-12,2"))
+            {
+                NewQso(h, "k1abc");
+                Assert.Equal(2, Count(h, "table5"));
+                Assert.Equal("Bob|Cape Cod", Text(h, "textbox4") + "|" + Text(h, "textbox5"));
+                Assert.Equal("United States NA K", Text(h, "textbox22"));
+                Enter(h, "textbox1", "ua3xyz");
+                Focus(h, "textbox4");
+                Assert.True(h.Run(() => h.Get<Control>("table3").Visible));
+                Assert.Equal(2, Count(h, "table3"));
+                Assert.Equal("Ivan|Podolsk|KO85SS|MO-12", string.Join("|", Text(h, "textbox4"), Text(h, "textbox5"), Text(h, "textbox7"), Text(h, "textbox8")));
+                Assert.Equal("European Russia EU UA", Text(h, "textbox22"));
+                Assert.Equal(Color.FromArgb(255, 215, 0).ToArgb(), h.Run(() => h.Get<Control>("textbox22").BackColor.ToArgb()));
+                Click(h, "button23");
+                NewQso(h, "ra3abc");
+                Assert.Equal("Olga|Klin", Text(h, "textbox4") + "|" + Text(h, "textbox5"));
+                Assert.Equal(Color.White.ToArgb(), h.Run(() => h.Get<Control>("textbox22").BackColor.ToArgb()));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void ReportListsFollowTheMode()
+        {
+            using (var h = Start(null))
+            {
+                NewQso(h, "G4XYZ");
+                Select(h, "combobox4", "SSB");
+                Console.WriteLine("DBG " + h.Run(() => h.Get<ComboBox>("combobox4").SelectedIndex + " " + h.Field("var__main_savemode") + " " + h.Get<ComboBox>("combobox4").Text+ " " + h.Field("var__main_form2mode")) + string.Join("\n", h.Messages));
+                Assert.Equal("59", Text(h, "textbox2"));
+                h.Run(() => h.Get<ComboBox>("combobox6").SelectedIndex = 2);
+                h.Run(() => h.Get<ComboBox>("combobox7").SelectedIndex = 1);
+                Assert.Equal("57|58", Text(h, "textbox2") + "|" + Text(h, "textbox3"));
+                Click(h, "button23");
+                Select(h, "combobox4", "CW");
+                Assert.Equal("599|599", Text(h, "textbox2") + "|" + Text(h, "textbox3"));
+                Assert.Equal("599", h.Run(() => h.Get<ComboBox>("combobox6").Items[0]));
+                Assert.Equal(new[] { "G4XYZ|SSB|57|58" }, Sql(h, "SELECT call,mode,rsts,rstr FROM qso WHERE N>0"));
+                Assert.Empty(h.Errors());
+            }
+        }
+    }
+}
