@@ -473,7 +473,7 @@ namespace Dbasic {
 					// Matches the value as typed with the rest in lower case, all lower, and all
 					// upper. For "иВАН" that gives "иван", "иван" and "ИВАН". The first character
 					// keeps its own case.
-					_sql = Convert.ToString((_sql + var__main_dubfieldname + "=" ) + "'" + Convert.ToString(Convert.ToString(Convert.ToString(var__main_dubfieldvalue[0]))) + Convert.ToString(Other.SubString(var__main_dubfieldvalue, 1, (int)(Convert.ToDouble(var__main_dubfieldvalue.Length-1))).ToLower(cul)) + "'" + " OR " + var__main_dubfieldname + "=" + "'" + Convert.ToString(var__main_dubfieldvalue.ToLower(cul)) + "'" + " OR " + var__main_dubfieldname + "=" + "'" + Convert.ToString(var__main_dubfieldvalue.ToUpper(cul)) + "'");
+					_sql = Convert.ToString((_sql + var__main_dubfieldname + "=" ) + "'" + Convert.ToString(Convert.ToString(Convert.ToString(var__main_dubfieldvalue[0]))) + Convert.ToString(Other.SubString(var__main_dubfieldvalue, 1, (int)(Convert.ToDouble(var__main_dubfieldvalue.Length-1))).ToLower(cul)) + "'" + " OR " + var__main_dubfieldname + "=" + "'" + Convert.ToString(var__main_dubfieldvalue.ToLower(cul)) + "'" + " OR " + var__main_dubfieldname + "=" + "'" + Convert.ToString(var__main_dubfieldvalue.ToUpper(cul)));
 					// The Latin form is compared with upper(field), so the transliteration table
 					// is expected to produce upper-case text. An empty result adds no clause.
 					_tslat = Convert.ToString((__main_rtolat(var__main_dubfieldvalue)));

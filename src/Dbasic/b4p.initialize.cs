@@ -592,6 +592,7 @@ public partial class b4p {
 		Place(__main_form2, __main_label13 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label13" }, "__main_label13", "label13", 80, 275, 56, 16);
 		Place(__main_form2, __main_table7 = new EnhancedControls.CEnhancedTable(this) { name = "__main_table7" }, "__main_table7", "", 4, 297, 232, 72);
 		Place(__main_form2, __main_table4 = new EnhancedControls.CEnhancedTable(this) { name = "__main_table4" }, "__main_table4", "", 4, 373, 232, 72);
+		__main_table7.Visible = __main_table4.Visible = false;
 		Place(__main_form2, __main_table5 = new EnhancedControls.CEnhancedTable(this) { name = "__main_table5" }, "__main_table5", "", 4, 449, 232, 72);
 		Place(__main_form2, __main_table3 = new EnhancedControls.CEnhancedTable(this) { name = "__main_table3" }, "__main_table3", "", 4, 525, 232, 72);
 		Place(__main_form2, __main_textbox23 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox23" }, "__main_textbox23", "", 4, 601, 232, 60);
@@ -603,6 +604,7 @@ public partial class b4p {
 		Place(__main_form2, __main_textbox3 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox3" }, "__main_textbox3", "", 4, 687, 72, 20);
 		Place(__main_form2, __main_textbox2 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox2" }, "__main_textbox2", "", 80, 687, 72, 20);
 		Place(__main_form2, __main_combobox8 = new EnhancedControls.CEnhancedCombo(this) { name = "__main_combobox8" }, "__main_combobox8", "", 156, 687, 72, 21);
+		__main_combobox8.Items.AddRange(new object[] { "...", "GPS", "CW", "Web", "Dupes" });
 		Place(__main_form2, __main_label4 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label4" }, "__main_label4", "label4", 4, 712, 56, 16);
 		__main_form6 = NewForm("__main_form6", "Form6");
 		Place(__main_form6, __main_button65 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button65" }, "__main_button65", "button65", 4, 4, 56, 20);

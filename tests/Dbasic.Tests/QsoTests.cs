@@ -46,7 +46,6 @@ namespace Dbasic.Tests
                     + qso.Replace(",", "','") + "','20250101 1200','','','','','','','','','','','','','','')");
             h.Start();
             h.Wait(1500);
-            Console.WriteLine(string.Join("\n", h.Messages));
             return h;
         }
 
@@ -111,6 +110,10 @@ namespace Dbasic.Tests
                 Assert.Equal("599 2", Text(h, "textbox2"));
                 Select(h, "combobox4", "SSB");
                 Assert.Equal("59 2", Text(h, "textbox2"));
+                Sql(h, "INSERT INTO qso (call,N) VALUES ('W1AW',9)");
+                Click(h, "button26");
+                Assert.False(h.Run(() => h.Get<Form>("form2").Visible));
+                Assert.Equal(3, h.Run(() => h.Get<CEnhancedTable>("table1").dataTable.DefaultView.Count));
                 Assert.Empty(h.Errors());
             }
         }
@@ -120,14 +123,12 @@ namespace Dbasic.Tests
         {
             using (var h = Start(null, "UA3XYZ,10.136,PSK31,Ivan,Podolsk,579,559,1", "G4XYZ,7.050,CW,Peter,London,599,599,2"))
             {
-                Console.WriteLine(string.Join("\n", Sql(h, "SELECT * FROM qso")));
                 Assert.Equal(2, Count(h, "table1"));
                 h.Run(() => h.Get<CEnhancedTable>("table1").CurrentCell = new DataGridCell(1, 0));
                 h.Wait(100);
                 Assert.Equal("UA3XYZ|10.136|PSK31|579", h.Run(() => string.Join("|", h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["call"],
                     h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["F"], h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["mode"], h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["rsts"])));
                 Click(h, "button2");
-                Console.WriteLine("DBG2 " + string.Join("\n", h.Messages));
                 Assert.True(h.Run(() => h.Get<Form>("form2").Visible));
                 Assert.Equal("UA3XYZ", Text(h, "textbox1"));
                 Assert.Equal("10.136", Text(h, "combobox3"));
@@ -153,7 +154,6 @@ namespace Dbasic.Tests
                 h.Answers.Enqueue(DialogResult.Yes);
                 h.Answers.Enqueue(DialogResult.No);
                 Click(h, "button3");
-                Console.WriteLine("DBG3 " + string.Join("\n", h.Messages));
                 Assert.Equal(2, Sql(h, "SELECT N FROM qso").Count);
                 h.Answers.Enqueue(DialogResult.Yes);
                 h.Answers.Enqueue(DialogResult.Yes);
@@ -196,7 +196,6 @@ namespace Dbasic.Tests
             {
                 NewQso(h, "G4XYZ");
                 Select(h, "combobox4", "SSB");
-                Console.WriteLine("DBG " + h.Run(() => h.Get<ComboBox>("combobox4").SelectedIndex + " " + h.Field("var__main_savemode") + " " + h.Get<ComboBox>("combobox4").Text+ " " + h.Field("var__main_form2mode")) + string.Join("\n", h.Messages));
                 Assert.Equal("59", Text(h, "textbox2"));
                 h.Run(() => h.Get<ComboBox>("combobox6").SelectedIndex = 2);
                 h.Run(() => h.Get<ComboBox>("combobox7").SelectedIndex = 1);
@@ -206,6 +205,136 @@ namespace Dbasic.Tests
                 Assert.Equal("599|599", Text(h, "textbox2") + "|" + Text(h, "textbox3"));
                 Assert.Equal("599", h.Run(() => h.Get<ComboBox>("combobox6").Items[0]));
                 Assert.Equal(new[] { "G4XYZ|SSB|57|58" }, Sql(h, "SELECT call,mode,rsts,rstr FROM qso WHERE N>0"));
+                Assert.Empty(h.Errors());
+            }
+        }
+        [Fact]
+        public void ExtraFieldsAreEditedThroughTheFieldListAndSaved()
+        {
+            using (var h = Start(null))
+            {
+                NewQso(h, "G4XYZ");
+                Enter(h, "textbox21", "M0ABC");
+                Focus(h, "textbox6");
+                Select(h, "combobox5", "prim");
+                Assert.Equal("", Text(h, "textbox21"));
+                Enter(h, "textbox21", "sked");
+                Focus(h, "textbox6");
+                Select(h, "combobox5", "via");
+                Assert.Equal("M0ABC", Text(h, "textbox21"));
+                Click(h, "button23");
+                Assert.Equal(new[] { "G4XYZ|M0ABC|sked|" }, Sql(h, "SELECT call,via,prim,dop FROM qso WHERE N>0"));
+                Click(h, "button26");
+                Click(h, "button2");
+                Assert.Equal("M0ABC", Text(h, "textbox21"));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void DuplicateSearchMatchesCaseAndLatinOrCyrillicSpelling()
+        {
+            using (var h = Start(null, "UA3XYZ,7.050,CW,Иван,Podolsk,599,599,1", "UA9AAA,7.050,CW,IVAN,Omsk,599,599,2", "G4XYZ,7.050,CW,Peter,London,599,599,3"))
+            {
+                foreach (string name in new[] { "ivan", "иван" })
+                {
+                    NewQso(h, "R3XYZ");
+                    Enter(h, "textbox4", name);
+                    Focus(h, "textbox5");
+                    h.Run(() => h.Get<ComboBox>("combobox8").SelectedIndex = 4);
+                    Focus(h, "textbox4");
+                    Assert.True(h.Run(() => h.Get<Control>("table5").Visible));
+                    Assert.Equal("2|1", h.Run(() => string.Join("|", h.Get<CEnhancedTable>("table5").dataTable.Rows[0]["N"], h.Get<CEnhancedTable>("table5").dataTable.Rows[1]["N"])));
+                    h.Run(() => h.Get<ComboBox>("combobox8").SelectedIndex = 0);
+                }
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void RdaAndLocatorLookupFillsTheFieldsAndAPickedCellGoesIntoTheNextField()
+        {
+            using (var h = Start(ini => ini.Replace("[AutoFill]\nyes", "[AutoFill]\nno")))
+            {
+                NewQso(h, "UA3XYZ");
+                Assert.Equal("", Text(h, "textbox7"));
+                Click(h, "radiobtn21");
+                Assert.True(h.Run(() => h.Get<Control>("table7").Visible));
+                Assert.Equal("KO85SS|MO-12", Text(h, "textbox7") + "|" + Text(h, "textbox8"));
+                h.Run(() => h.Get<CEnhancedTable>("table7").CurrentCell = new DataGridCell(1, 5));
+                Click(h, "button27");
+                Focus(h, "textbox6");
+                Assert.Equal("RA3ABC", Text(h, "textbox6"));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void SessionListKeepsTheFormsQsoAndGivesItBack()
+        {
+            using (var h = Start(null))
+            {
+                NewQso(h, "G4XYZ");
+                Click(h, "button24");
+                Assert.Equal("", Text(h, "textbox1"));
+                Assert.Equal("G4XYZ|Peter|London", h.Run(() => string.Join("|", h.Get<CEnhancedTable>("table4").dataTable.Rows[0].ItemArray).Substring(0, 18)));
+                Click(h, "radiobtn2");
+                Assert.True(h.Run(() => h.Get<Control>("table4").Visible));
+                Click(h, "button27");
+                Assert.Equal("G4XYZ|Peter", Text(h, "textbox1") + "|" + Text(h, "textbox4"));
+                Click(h, "radiobtn2");
+                Assert.False(h.Run(() => h.Get<Control>("table4").Visible));
+                Assert.Empty(Sql(h, "SELECT N FROM qso WHERE N>0"));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void SwlTwoWayLogsBothSidesThenClears()
+        {
+            using (var h = Start(ini => ini.Replace("2way=no", "2way=yes")))
+            {
+                NewQso(h, "DL1ABC");
+                foreach (var slot in new[] { "prim:UA3XYZ", "dop:Ivan", "inf:Podolsk" })
+                {
+                    Select(h, "combobox5", slot.Split(':')[0]);
+                    Enter(h, "textbox21", slot.Split(':')[1]);
+                    Focus(h, "textbox6");
+                }
+                Click(h, "button23");
+                Assert.Equal("UA3XYZ|Ivan|Podolsk", Text(h, "textbox1") + "|" + Text(h, "textbox4") + "|" + Text(h, "textbox5"));
+                Click(h, "button23");
+                Assert.Equal(new[] { "DL1ABC|Hans|Berlin|UA3XYZ|Ivan|Podolsk", "UA3XYZ|Ivan|Podolsk|.DL1ABC|Hans|Berlin" },
+                    Sql(h, "SELECT call,name,qth,prim,dop,inf FROM qso WHERE N>0 ORDER BY N"));
+                Assert.Equal("", Text(h, "textbox1"));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void DistanceAndBearingShowWithAPointerThatIsErasedAgain()
+        {
+            using (var h = Start(null))
+            {
+                NewQso(h, "DL1ABC");
+                Func<int> redPixels = () => h.Run(() =>
+                {
+                    var bitmap = ((ImageLib.Bitmap)h.Program.htControls["__main_bitmap1"]).Value;
+                    int red = 0;
+                    for (int x = 0; x < bitmap.Width; x++)
+                        for (int y = 0; y < bitmap.Height; y++)
+                            if (bitmap.GetPixel(x, y).ToArgb() == Color.Red.ToArgb())
+                                red++;
+                    return red;
+                });
+                Focus(h, "textbox22");
+                Assert.Equal("7123 км, 40 град", Text(h, "textbox22"));
+                Assert.True(h.Run(() => h.Get<Control>("imagebutton1").Visible));
+                Assert.True(redPixels() > 100);
+                Focus(h, "textbox6");
+                Assert.Equal(0, redPixels());
+                Assert.Equal("Fed. Rep. of Germany EU DL", Text(h, "textbox22"));
+                Assert.False(h.Run(() => h.Get<Control>("imagebutton1").Visible));
                 Assert.Empty(h.Errors());
             }
         }
