@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -336,6 +337,45 @@ namespace Dbasic.Tests
                 Assert.Equal("Fed. Rep. of Germany EU DL", Text(h, "textbox22"));
                 Assert.False(h.Run(() => h.Get<Control>("imagebutton1").Visible));
                 Assert.Empty(h.Errors());
+            }
+        }
+        [Fact]
+        public void CompanionProgramIsStartedThenItsQsoFileIsReadAndDeleted()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "dbasic-qsotests-registry"));
+            var h = new ProgramHarness();
+            string script = Path.Combine(h.Dir, "pocketdigi.sh"), file = Path.Combine(h.Dir, "pocketdigi_log.txt");
+            File.WriteAllText(script, "#!/bin/sh\nprintf 'ua3xyz\\nIvan\\nPodolsk\\n579\\n599\\nFT8\\n14.074\\n' > \"$(dirname \"$0\")/pocketdigi_log.txt\"\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\XY1ZZZ\PocketDigi"))
+            {
+                key.SetValue("InstallPath", h.Dir);
+                key.SetValue("ProgramName", "pocketdigi.sh");
+            }
+            try
+            {
+                using (h.Start())
+                {
+                    h.Wait(1500);
+                    Click(h, "button1");
+                    Click(h, "button22");
+                    for (int i = 0; i < 50 && !File.Exists(file); i++)
+                        h.Wait(100);
+                    Assert.True(File.Exists(file));
+                    Assert.Equal("", Text(h, "textbox1"));
+                    Click(h, "button22");
+                    Assert.False(File.Exists(file));
+                    Assert.Equal("UA3XYZ|Ivan|Podolsk|579|599|FT8.14.074|European Russia EU UA", string.Join("|", Text(h, "textbox1"), Text(h, "textbox4"),
+                        Text(h, "textbox5"), Text(h, "textbox2"), Text(h, "textbox3"), Text(h, "textbox6"), Text(h, "textbox22")));
+                    Click(h, "button23");
+                    Assert.Equal(new[] { "UA3XYZ|Ivan|Podolsk|FT8.14.074|UA" }, Sql(h, "SELECT call,name,qth,comment,dxcc FROM qso WHERE N>0"));
+                    Assert.Empty(h.Errors());
+                }
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\XY1ZZZ");
+                File.Delete(script);
             }
         }
     }
