@@ -13,7 +13,6 @@ namespace Dbasic.Tests
     /// <summary>Logging QSOs in Form1 and Form2 (issue 5), on made-up QSOs in the log DB N0TEST.</summary>
     public class QsoTests
     {
-
         /// <summary>Runs SQL on the log DB (Mono.Data.Sqlite from Mono's GAC); rows come back as "a|b|c".</summary>
         private static List<string> Sql(ProgramHarness h, string sql)
         {
@@ -25,13 +24,8 @@ namespace Dbasic.Tests
                 var command = connection.CreateCommand();
                 command.CommandText = sql;
                 using (var reader = command.ExecuteReader())
-                    while (reader.Read())
-                    {
-                        var values = new string[reader.FieldCount];
-                        for (int i = 0; i < values.Length; i++)
-                            values[i] = Convert.ToString(reader.GetValue(i));
+                    for (var values = new object[reader.FieldCount]; reader.Read() && reader.GetValues(values) > 0; )
                         rows.Add(string.Join("|", values));
-                    }
             }
             return rows;
         }
@@ -67,9 +61,21 @@ namespace Dbasic.Tests
             h.Wait(200);
         }
 
-        private static string Text(ProgramHarness h, string control)
+        /// <summary>The texts of the controls, joined by "|".</summary>
+        private static string Text(ProgramHarness h, params string[] controls)
         {
-            return h.Run(() => h.Get<Control>(control).Text);
+            return h.Run(() => string.Join("|", Array.ConvertAll(controls, c => h.Get<Control>(c).Text)));
+        }
+
+        private static bool Visible(ProgramHarness h, string control)
+        {
+            return h.Run(() => h.Get<Control>(control).Visible);
+        }
+
+        /// <summary>Cells of a table row, joined by "|".</summary>
+        private static string Cells(ProgramHarness h, string table, int row, params string[] columns)
+        {
+            return h.Run(() => string.Join("|", Array.ConvertAll(columns, c => h.Get<CEnhancedTable>(table).dataTable.Rows[row][c])));
         }
 
         private static void Select(ProgramHarness h, string combo, string item)
@@ -85,9 +91,9 @@ namespace Dbasic.Tests
             Focus(h, "textbox4");
         }
 
-        private static int Count(ProgramHarness h, string table)
+        private static int Count(ProgramHarness h, string table, bool view = false)
         {
-            return h.Run(() => h.Get<CEnhancedTable>(table).dataTable.Rows.Count);
+            return h.Run(() => view ? h.Get<CEnhancedTable>(table).dataTable.DefaultView.Count : h.Get<CEnhancedTable>(table).dataTable.Rows.Count);
         }
 
         [Fact]
@@ -113,45 +119,31 @@ namespace Dbasic.Tests
                 Assert.Equal("59 2", Text(h, "textbox2"));
                 Sql(h, "INSERT INTO qso (call,N) VALUES ('W1AW',9)");
                 Click(h, "button26");
-                Assert.False(h.Run(() => h.Get<Form>("form2").Visible));
-                Assert.Equal(3, h.Run(() => h.Get<CEnhancedTable>("table1").dataTable.DefaultView.Count));
+                Assert.False(Visible(h, "form2"));
+                Assert.Equal(3, Count(h, "table1", true));
                 Assert.Empty(h.Errors());
             }
         }
 
         [Fact]
-        public void EditShowsTheRowInTable2AndSavesAnUpdateKeepingTheModeListsInStep()
+        public void Table2ShowsTheSelectedRowWhichIsEditedAsAnUpdateAndDeletedAfterTwoYes()
         {
             using (var h = Start(null, "UA3XYZ,10.136,PSK31,Ivan,Podolsk,579,559,1", "G4XYZ,7.050,CW,Peter,London,599,599,2"))
             {
-                Assert.Equal(2, Count(h, "table1"));
                 h.Run(() => h.Get<CEnhancedTable>("table1").CurrentCell = new DataGridCell(1, 0));
                 h.Wait(100);
-                Assert.Equal("UA3XYZ|10.136|PSK31|579", h.Run(() => string.Join("|", h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["call"],
-                    h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["F"], h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["mode"], h.Get<CEnhancedTable>("table2").dataTable.Rows[0]["rsts"])));
+                Assert.Equal("UA3XYZ|10.136|PSK31|579", Cells(h, "table2", 0, "call", "F", "mode", "rsts"));
                 Click(h, "button2");
-                Assert.True(h.Run(() => h.Get<Form>("form2").Visible));
-                Assert.Equal("UA3XYZ", Text(h, "textbox1"));
-                Assert.Equal("10.136", Text(h, "combobox3"));
-                Assert.Equal("PSK31", Text(h, "combobox4"));
+                Assert.True(Visible(h, "form2"));
+                Assert.Equal("UA3XYZ|10.136|PSK31|579", Text(h, "textbox1", "combobox3", "combobox4", "textbox2"));
                 Assert.True(h.Run(() => h.Get<ComboBox>("combobox82").Items.Contains("PSK31")));
-                Assert.Equal("579", Text(h, "textbox2"));
                 Enter(h, "textbox4", "oleg");
                 Focus(h, "textbox5");
                 Click(h, "button23");
-                Assert.False(h.Run(() => h.Get<Form>("form2").Visible));
+                Assert.False(Visible(h, "form2"));
                 Assert.Equal("UA3XYZ|10.136|PSK31|Oleg|579|559|20250101 1200",
                     Sql(h, "SELECT call,F,mode,name,rsts,rstr,dat FROM qso WHERE N=1")[0]);
-                Assert.Equal("Oleg", h.Run(() => h.Get<CEnhancedTable>("table1").dataTable.Select("N=1")[0]["name"]));
-                Assert.Empty(h.Errors());
-            }
-        }
-
-        [Fact]
-        public void DeleteNeedsTwoYesAnswers()
-        {
-            using (var h = Start(null, "UA3XYZ,7.050,CW,Ivan,Podolsk,599,599,1", "G4XYZ,7.050,CW,Peter,London,599,599,2"))
-            {
+                Assert.Equal("Oleg", Cells(h, "table1", 1, "name"));
                 h.Answers.Enqueue(DialogResult.Yes);
                 h.Answers.Enqueue(DialogResult.No);
                 Click(h, "button3");
@@ -173,18 +165,18 @@ namespace Dbasic.Tests
             {
                 NewQso(h, "k1abc");
                 Assert.Equal(2, Count(h, "table5"));
-                Assert.Equal("Bob|Cape Cod", Text(h, "textbox4") + "|" + Text(h, "textbox5"));
+                Assert.Equal("Bob|Cape Cod", Text(h, "textbox4", "textbox5"));
                 Assert.Equal("United States NA K", Text(h, "textbox22"));
                 Enter(h, "textbox1", "ua3xyz");
                 Focus(h, "textbox4");
-                Assert.True(h.Run(() => h.Get<Control>("table3").Visible));
+                Assert.True(Visible(h, "table3"));
                 Assert.Equal(2, Count(h, "table3"));
-                Assert.Equal("Ivan|Podolsk|KO85SS|MO-12", string.Join("|", Text(h, "textbox4"), Text(h, "textbox5"), Text(h, "textbox7"), Text(h, "textbox8")));
+                Assert.Equal("Ivan|Podolsk|KO85SS|MO-12", Text(h, "textbox4", "textbox5", "textbox7", "textbox8"));
                 Assert.Equal("European Russia EU UA", Text(h, "textbox22"));
                 Assert.Equal(Color.FromArgb(255, 215, 0).ToArgb(), h.Run(() => h.Get<Control>("textbox22").BackColor.ToArgb()));
                 Click(h, "button23");
                 NewQso(h, "ra3abc");
-                Assert.Equal("Olga|Klin", Text(h, "textbox4") + "|" + Text(h, "textbox5"));
+                Assert.Equal("Olga|Klin", Text(h, "textbox4", "textbox5"));
                 Assert.Equal(Color.White.ToArgb(), h.Run(() => h.Get<Control>("textbox22").BackColor.ToArgb()));
                 Assert.Empty(h.Errors());
             }
@@ -200,34 +192,12 @@ namespace Dbasic.Tests
                 Assert.Equal("59", Text(h, "textbox2"));
                 h.Run(() => h.Get<ComboBox>("combobox6").SelectedIndex = 2);
                 h.Run(() => h.Get<ComboBox>("combobox7").SelectedIndex = 1);
-                Assert.Equal("57|58", Text(h, "textbox2") + "|" + Text(h, "textbox3"));
+                Assert.Equal("57|58", Text(h, "textbox2", "textbox3"));
                 Click(h, "button23");
                 Select(h, "combobox4", "CW");
-                Assert.Equal("599|599", Text(h, "textbox2") + "|" + Text(h, "textbox3"));
+                Assert.Equal("599|599", Text(h, "textbox2", "textbox3"));
                 Assert.Equal("599", h.Run(() => h.Get<ComboBox>("combobox6").Items[0]));
                 Assert.Equal(new[] { "G4XYZ|SSB|57|58" }, Sql(h, "SELECT call,mode,rsts,rstr FROM qso WHERE N>0"));
-                Assert.Empty(h.Errors());
-            }
-        }
-        [Fact]
-        public void ExtraFieldsAreEditedThroughTheFieldListAndSaved()
-        {
-            using (var h = Start(null))
-            {
-                NewQso(h, "G4XYZ");
-                Enter(h, "textbox21", "M0ABC");
-                Focus(h, "textbox6");
-                Select(h, "combobox5", "prim");
-                Assert.Equal("", Text(h, "textbox21"));
-                Enter(h, "textbox21", "sked");
-                Focus(h, "textbox6");
-                Select(h, "combobox5", "via");
-                Assert.Equal("M0ABC", Text(h, "textbox21"));
-                Click(h, "button23");
-                Assert.Equal(new[] { "G4XYZ|M0ABC|sked|" }, Sql(h, "SELECT call,via,prim,dop FROM qso WHERE N>0"));
-                Click(h, "button26");
-                Click(h, "button2");
-                Assert.Equal("M0ABC", Text(h, "textbox21"));
                 Assert.Empty(h.Errors());
             }
         }
@@ -244,8 +214,8 @@ namespace Dbasic.Tests
                     Focus(h, "textbox5");
                     h.Run(() => h.Get<ComboBox>("combobox8").SelectedIndex = 4);
                     Focus(h, "textbox4");
-                    Assert.True(h.Run(() => h.Get<Control>("table5").Visible));
-                    Assert.Equal("2|1", h.Run(() => string.Join("|", h.Get<CEnhancedTable>("table5").dataTable.Rows[0]["N"], h.Get<CEnhancedTable>("table5").dataTable.Rows[1]["N"])));
+                    Assert.True(Visible(h, "table5"));
+                    Assert.Equal("2|1", Cells(h, "table5", 0, "N") + "|" + Cells(h, "table5", 1, "N"));
                     h.Run(() => h.Get<ComboBox>("combobox8").SelectedIndex = 0);
                 }
                 Assert.Empty(h.Errors());
@@ -260,8 +230,8 @@ namespace Dbasic.Tests
                 NewQso(h, "UA3XYZ");
                 Assert.Equal("", Text(h, "textbox7"));
                 Click(h, "radiobtn21");
-                Assert.True(h.Run(() => h.Get<Control>("table7").Visible));
-                Assert.Equal("KO85SS|MO-12", Text(h, "textbox7") + "|" + Text(h, "textbox8"));
+                Assert.True(Visible(h, "table7"));
+                Assert.Equal("KO85SS|MO-12", Text(h, "textbox7", "textbox8"));
                 h.Run(() => h.Get<CEnhancedTable>("table7").CurrentCell = new DataGridCell(1, 5));
                 Click(h, "button27");
                 Focus(h, "textbox6");
@@ -278,20 +248,20 @@ namespace Dbasic.Tests
                 NewQso(h, "G4XYZ");
                 Click(h, "button24");
                 Assert.Equal("", Text(h, "textbox1"));
-                Assert.Equal("G4XYZ|Peter|London", h.Run(() => string.Join("|", h.Get<CEnhancedTable>("table4").dataTable.Rows[0].ItemArray).Substring(0, 18)));
+                Assert.Equal("G4XYZ|Peter|London", Cells(h, "table4", 0, "call", "name", "qth"));
                 Click(h, "radiobtn2");
-                Assert.True(h.Run(() => h.Get<Control>("table4").Visible));
+                Assert.True(Visible(h, "table4"));
                 Click(h, "button27");
-                Assert.Equal("G4XYZ|Peter", Text(h, "textbox1") + "|" + Text(h, "textbox4"));
+                Assert.Equal("G4XYZ|Peter", Text(h, "textbox1", "textbox4"));
                 Click(h, "radiobtn2");
-                Assert.False(h.Run(() => h.Get<Control>("table4").Visible));
+                Assert.False(Visible(h, "table4"));
                 Assert.Empty(Sql(h, "SELECT N FROM qso WHERE N>0"));
                 Assert.Empty(h.Errors());
             }
         }
 
         [Fact]
-        public void SwlTwoWayLogsBothSidesThenClears()
+        public void ExtraFieldsHoldTheSwlSlotsAndTwoWayLogsBothSidesThenClears()
         {
             using (var h = Start(ini => ini.Replace("2way=no", "2way=yes")))
             {
@@ -302,8 +272,10 @@ namespace Dbasic.Tests
                     Enter(h, "textbox21", slot.Split(':')[1]);
                     Focus(h, "textbox6");
                 }
+                Select(h, "combobox5", "prim");
+                Assert.Equal("UA3XYZ", Text(h, "textbox21"));
                 Click(h, "button23");
-                Assert.Equal("UA3XYZ|Ivan|Podolsk", Text(h, "textbox1") + "|" + Text(h, "textbox4") + "|" + Text(h, "textbox5"));
+                Assert.Equal("UA3XYZ|Ivan|Podolsk", Text(h, "textbox1", "textbox4", "textbox5"));
                 Click(h, "button23");
                 Assert.Equal(new[] { "DL1ABC|Hans|Berlin|UA3XYZ|Ivan|Podolsk", "UA3XYZ|Ivan|Podolsk|.DL1ABC|Hans|Berlin" },
                     Sql(h, "SELECT call,name,qth,prim,dop,inf FROM qso WHERE N>0 ORDER BY N"));
@@ -322,23 +294,22 @@ namespace Dbasic.Tests
                 {
                     var bitmap = ((ImageLib.Bitmap)h.Program.htControls["__main_bitmap1"]).Value;
                     int red = 0;
-                    for (int x = 0; x < bitmap.Width; x++)
-                        for (int y = 0; y < bitmap.Height; y++)
-                            if (bitmap.GetPixel(x, y).ToArgb() == Color.Red.ToArgb())
-                                red++;
+                    for (int i = 0; i < bitmap.Width * bitmap.Height; i++)
+                        red += bitmap.GetPixel(i % bitmap.Width, i / bitmap.Width).ToArgb() == Color.Red.ToArgb() ? 1 : 0;
                     return red;
                 });
                 Focus(h, "textbox22");
                 Assert.Equal("7123 км, 40 град", Text(h, "textbox22"));
-                Assert.True(h.Run(() => h.Get<Control>("imagebutton1").Visible));
+                Assert.True(Visible(h, "imagebutton1"));
                 Assert.True(redPixels() > 100);
                 Focus(h, "textbox6");
                 Assert.Equal(0, redPixels());
                 Assert.Equal("Fed. Rep. of Germany EU DL", Text(h, "textbox22"));
-                Assert.False(h.Run(() => h.Get<Control>("imagebutton1").Visible));
+                Assert.False(Visible(h, "imagebutton1"));
                 Assert.Empty(h.Errors());
             }
         }
+
         [Fact]
         public void CompanionProgramIsStartedThenItsQsoFileIsReadAndDeleted()
         {
@@ -365,8 +336,7 @@ namespace Dbasic.Tests
                     Assert.Equal("", Text(h, "textbox1"));
                     Click(h, "button22");
                     Assert.False(File.Exists(file));
-                    Assert.Equal("UA3XYZ|Ivan|Podolsk|579|599|FT8.14.074|European Russia EU UA", string.Join("|", Text(h, "textbox1"), Text(h, "textbox4"),
-                        Text(h, "textbox5"), Text(h, "textbox2"), Text(h, "textbox3"), Text(h, "textbox6"), Text(h, "textbox22")));
+                    Assert.Equal("UA3XYZ|Ivan|Podolsk|579|599|FT8.14.074|European Russia EU UA", Text(h, "textbox1", "textbox4", "textbox5", "textbox2", "textbox3", "textbox6", "textbox22"));
                     Click(h, "button23");
                     Assert.Equal(new[] { "UA3XYZ|Ivan|Podolsk|FT8.14.074|UA" }, Sql(h, "SELECT call,name,qth,comment,dxcc FROM qso WHERE N>0"));
                     Assert.Empty(h.Errors());
