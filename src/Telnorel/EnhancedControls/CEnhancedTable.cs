@@ -79,6 +79,10 @@ namespace Dbasic.EnhancedControls
             this.DataSource = table;
         }
 
+        /// <summary>
+        /// Rebinds around the add: Mono's grid otherwise keeps a stale row list when a row is added
+        /// before it was laid out, and the next header change throws.
+        /// </summary>
         public void AddRow(params object[] values)
         {
             this.DataSource = null;
