@@ -229,7 +229,6 @@ public partial class b4p {
 		htSubs["__main_eventmousedown_newevent"] = new del0(__main_eventmousedown_newevent);
 		htSubs["__main_eventscrollh_newevent"] = new del0(__main_eventscrollh_newevent);
 		htSubs["__main_eventscrollv_newevent"] = new del0(__main_eventscrollv_newevent);
-		htSubs["__main_imagebutton1_click"] = new del0(__main_imagebutton1_click);
 		htSubs["__main_flb_resize"] = new del0(__main_flb_resize);
 		htSubs["__main_form10_close"] = new del0(__main_form10_close);
 		htSubs["__main_form10_show"] = new del0(__main_form10_show);
@@ -256,6 +255,7 @@ public partial class b4p {
 		htSubs["__main_gps_gpsdecoded"] = new del0(__main_gps_gpsdecoded);
 		htSubs["__main_gps_show"] = new del0(__main_gps_show);
 		htSubs["__main_gpsold_gpsdecoded"] = new del0(__main_gpsold_gpsdecoded);
+		htSubs["__main_imagebutton1_click"] = new del0(__main_imagebutton1_click);
 		htSubs["__main_lhelp_click"] = new del0(__main_lhelp_click);
 		htSubs["__main_nettimer_tick"] = new del0(__main_nettimer_tick);
 		htSubs["__main_num161_valuechanged"] = new del0(__main_num161_valuechanged);
