@@ -132,7 +132,6 @@ public partial class b4p {
 		htSubs["__main_button2_click"] = new del0(__main_button2_click);
 		htSubs["__main_button3_click"] = new del0(__main_button3_click);
 		htSubs["__main_button31_click"] = new del0(__main_button31_click);
-		htSubs["__main_button3_click"] = new del0(__main_button3_click);
 		htSubs["__main_button41_click"] = new del0(__main_button41_click);
 		htSubs["__main_button42_click"] = new del0(__main_button42_click);
 		htSubs["__main_button51_click"] = new del0(__main_button51_click);
