@@ -21,7 +21,7 @@ namespace Dbasic.Tests
         /// <summary>Starts the program on a log N0TEST holding the given QSOs, main window shown.</summary>
         private static ProgramHarness Start(string settings, params string[] qsos)
         {
-            var h = new ProgramHarness(ini => ini.Replace("[Voyager]\nno", "[Voyager]\nno\n\n" + settings));
+            var h = new ProgramHarness(ini => ini.Replace("[prim]\nTEXT=prim\n", "").Replace("[Voyager]\nno", "[Voyager]\nno\n\n" + settings));
             string sql = "CREATE TABLE qso (call,F,mode,name,qth,rsts,rstr,dat,comment,locator,state,iota,via,prim,dop,inf,addd,zap,myloc,myrda,dxcc,status,N INTEGER PRIMARY KEY);";
             foreach (string q in qsos)
             {

@@ -55,6 +55,9 @@ namespace Dbasic.Tests
             thread.Start();
             Assert.True(started.WaitOne(30000), "the program did not start");
             Assert.NotNull(Program);
+            // The splash closes itself on the first tick of timer1; the login form (label41 shown) waits for the user.
+            for (int i = 0; i < 200 && !Run(() => Get<Control>("form1").Visible || Get<Control>("label41").Visible); i++)
+                Thread.Sleep(100);
             return this;
         }
 

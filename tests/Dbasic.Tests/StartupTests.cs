@@ -12,8 +12,7 @@ namespace Dbasic.Tests
         {
             using (var h = new ProgramHarness().Start())
             {
-                Assert.True(h.Run(() => h.Get<CEnhancedForm>("form4").Visible));
-                h.Wait(1500);
+                Assert.Same(h.Get<CEnhancedForm>("form4"), h.Program.mainForm);
                 Assert.True(h.Run(() => h.Get<CEnhancedForm>("form1").Visible));
                 Assert.Empty(h.Errors());
                 Assert.True(File.Exists(Path.Combine(h.Dir, "N0TEST")));
