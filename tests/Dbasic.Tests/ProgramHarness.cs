@@ -56,13 +56,17 @@ namespace Dbasic.Tests
             Assert.True(started.WaitOne(30000), "the program did not start");
             Assert.NotNull(Program);
             // The splash closes itself on the first tick of timer1; the login form (label41 shown) waits for the user.
-            for (int i = 0; i < 200 && !Run(() => Get<Control>("form1").Visible || Get<Control>("label41").Visible); i++)
+            // It is watched from this thread: a call into the program's thread while it starts can run its start-up twice.
+            for (int i = 0; i < 200 && !Get<Control>("form1").Visible && !Get<Control>("label41").Visible; i++)
                 Thread.Sleep(100);
             return this;
         }
 
         private void OnIdle(object sender, EventArgs e)
         {
+            // Mono raises Idle on every UI thread of the process, also on an earlier program's.
+            if (Thread.CurrentThread != thread)
+                return;
             Application.Idle -= OnIdle;
             Program = (b4p)Thread.GetData(Thread.GetNamedDataSlot("b4p"));
             ui = new Control();
@@ -132,6 +136,9 @@ namespace Dbasic.Tests
                 {
                     foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
                     {
+                        // Forms of another program instance (an earlier test's) are left alone.
+                        if (form.InvokeRequired)
+                            continue;
                         // A Save/Open file dialog takes the FileName the test set on it (its accept button),
                         // or is cancelled when Cancel is the next queued answer.
                         if (form.GetType().Name == "DialogForm" && form.Visible)

@@ -33,7 +33,7 @@ namespace Dbasic.Tests
                 h.Answers.Enqueue(DialogResult.Yes);
                 h.Post(() => h.Get<CEnhancedForm>("form1").Close());
                 Assert.True(h.Ended(10000));
-                Assert.Equal(2, h.Messages.Count - h.Messages.FindAll(m => m.Contains("N0TEST")).Count);
+                Assert.Equal(2, h.Messages.FindAll(m => m == (string)h.Field("var__main_messure")).Count);
                 Assert.DoesNotContain("200001010000", File.ReadAllText(Path.Combine(h.Dir, "log_ini.txt")));
             }
         }
