@@ -182,7 +182,13 @@ namespace Dbasic.Tests
                 catch (Exception)
                 {
                 }
-                thread.Join(10000);
+                // A program thread left running would be aborted when the test host ends, and its
+                // "Error loading program" box would then hold the host.
+                if (!thread.Join(10000))
+                {
+                    Post(() => Application.ExitThread());
+                    thread.Join(10000);
+                }
             }
         }
 
