@@ -59,6 +59,8 @@ namespace Dbasic.Tests
             // It is watched from this thread: a call into the program's thread while it starts can run its start-up twice.
             for (int i = 0; i < 200 && !Get<Control>("form1").Visible && !Get<Control>("label41").Visible; i++)
                 Thread.Sleep(100);
+            // Form1 shows before its show sub has opened the log (and answered the box of a new log).
+            Thread.Sleep(1500);
             return this;
         }
 
@@ -171,8 +173,7 @@ namespace Dbasic.Tests
 
         public void Dispose()
         {
-            if (watcher != null)
-                watcher.Dispose();
+            // Message boxes are still answered while the program closes, so a late one cannot hold it.
             if (Program != null && thread.IsAlive)
             {
                 try
@@ -190,6 +191,8 @@ namespace Dbasic.Tests
                     thread.Join(10000);
                 }
             }
+            if (watcher != null)
+                watcher.Dispose();
         }
 
         private static string FindRoot()
