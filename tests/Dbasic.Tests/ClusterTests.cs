@@ -51,13 +51,6 @@ namespace Dbasic.Tests
             h.Run(() => h.Get<CEnhancedButton>("button5").PerformClick());
         }
 
-        /// <summary>Lets the program run until the condition holds, at most 10 s.</summary>
-        private static void Until(ProgramHarness h, Func<bool> condition)
-        {
-            for (int i = 0; i < 100 && !h.Run(condition); i++)
-                h.Wait(100);
-        }
-
         private static string Text(ProgramHarness h, string name)
         {
             return h.Run(() => h.Get<Control>(name).Text);
@@ -188,13 +181,13 @@ namespace Dbasic.Tests
                 h.Wait(1500);
                 h.Run(() => h.Get<CEnhancedButton>("button1").PerformClick());
                 h.Run(() => h.Get<CEnhancedCombo>("combobox8").SelectedIndex = 3);
-                Until(h, () => h.Get<Control>("label91").Text == "OK");
+                h.Until(() => h.Get<Control>("label91").Text == "OK", 10000);
                 Assert.True(h.Run(() => h.Get<CEnhancedForm>("form9").Visible));
                 Assert.Contains("http://203.0.113.10/html/shdx/20", Page(h));
                 Assert.Contains("DX spots 20\r\n14025.0 DL1ABC", Page(h));
                 Assert.Equal("OK", Text(h, "label91"));
                 h.Run(() => h.Get<CEnhancedButton>("button903").PerformClick());
-                Until(h, () => h.Get<Control>("label91").Text == "OK");
+                h.Until(() => h.Get<Control>("label91").Text == "OK", 10000);
                 Assert.Contains("http://spots.example/shspots/UA3AAA/40/", Page(h));
                 Assert.False(h.Run(() => h.Get<CEnhancedButton>("button931").Visible));
                 h.Run(() =>
@@ -203,7 +196,7 @@ namespace Dbasic.Tests
                     links.SelectedIndex = 0;
                     User(links, "OnDoubleClick", EventArgs.Empty);
                 });
-                Until(h, () => h.Get<Control>("label91").Text == "OK");
+                h.Until(() => h.Get<Control>("label91").Text == "OK", 10000);
                 Assert.Contains("Spots of UA3AAA", Page(h));
                 Assert.True(h.Run(() => h.Get<CEnhancedButton>("button931").Visible));
                 h.Run(() => h.Get<CEnhancedButton>("button931").PerformClick());
@@ -246,7 +239,7 @@ namespace Dbasic.Tests
             {
                 h.Wait(1500);
                 Menu(h, 12);
-                Until(h, () => h.Get<Control>("label91").Text == "OK");
+                h.Until(() => h.Get<Control>("label91").Text == "OK", 10000);
                 h.Run(() =>
                 {
                     h.Get<CEnhancedButton>("button903").PerformClick();
@@ -267,7 +260,7 @@ namespace Dbasic.Tests
                 h.Wait(1500);
                 h.Run(() => h.Get<CEnhancedCombo>("combobox3").SelectedIndex = 0);
                 Menu(h, 12);
-                Until(h, () => h.Get<Control>("label91").Text == "OK");
+                h.Until(() => h.Get<Control>("label91").Text == "OK", 10000);
                 Assert.Contains("DK7ABC", Page(h));
             }
         }

@@ -16,17 +16,10 @@ namespace Dbasic.Tests
             return ini.Replace("INTERVAL=5", "INTERVAL=0");
         }
 
-        // Waits (the machine may be busy) until the condition holds or 30 s have passed.
-        private static void Until(ProgramHarness h, Func<bool> condition)
-        {
-            for (int i = 0; i < 150 && !h.Run(condition); i++)
-                h.Wait(200);
-        }
-
-        // Opens Form5 from Form2's tools list (item 1; the list holds no items to pick) and switches GPS on.
+        // Opens Form5 from Form2's tools list (item 1) and switches GPS on.
         private static void SwitchOn(ProgramHarness h, int type)
         {
-            Until(h, () => h.Get<CEnhancedForm>("form1").Visible);
+            h.Until(() => h.Get<CEnhancedForm>("form1").Visible, 30000);
             h.Raise("combobox8_selectionchanged", "1", "");
             h.Run(() => h.Get<CEnhancedCombo>("combobox51").SelectedIndex = type - 1);
             h.Run(() => h.Get<CEnhancedButton>("button51").PerformClick());
@@ -51,9 +44,9 @@ namespace Dbasic.Tests
                 using (var h = new ProgramHarness(Settings).Start())
                 {
                     SwitchOn(h, type);
-                    Until(h, () => h.Get<CEnhancedListBox>("listbox51").Items.Count > 0);
+                    h.Until(() => h.Get<CEnhancedListBox>("listbox51").Items.Count > 0, 30000);
                     h.Run(() => h.Get<CEnhancedButton>("button53").PerformClick());
-                    Until(h, () => printed.ToString().Contains("SetDate"));
+                    h.Until(() => printed.ToString().Contains("SetDate"), 30000);
                     Assert.Empty(h.Errors());
                 }
             }
@@ -73,7 +66,7 @@ namespace Dbasic.Tests
             using (var h = new ProgramHarness(Settings).Start())
             {
                 SwitchOn(h, 1);
-                Until(h, () => (string)h.Field("var__main_operloc") == "JO62QM");
+                h.Until(() => (string)h.Field("var__main_operloc") == "JO62QM", 30000);
                 string[] shown = Shown(h);
                 Assert.Empty(h.Errors());
                 foreach (string value in new[] { "A", "08", "123456", "5230.0000N", "01324.0000E", "52.5", "13.4", "35.0", "18.52", "87.5" })
@@ -92,7 +85,7 @@ namespace Dbasic.Tests
             using (var h = new ProgramHarness(Settings).Start())
             {
                 SwitchOn(h, 1);
-                Until(h, () => h.Get<CEnhancedTextBox>("textbox52").Text.EndsWith("?"));
+                h.Until(() => h.Get<CEnhancedTextBox>("textbox52").Text.EndsWith("?"), 30000);
                 h.Wait(2500);
                 Assert.Equal("JO62QM?", h.Run(() => h.Get<CEnhancedTextBox>("textbox52").Text));
                 Assert.Equal("EN34IX", h.Field("var__main_operloc"));
@@ -106,7 +99,7 @@ namespace Dbasic.Tests
             using (var h = new ProgramHarness(Settings).Start())
             {
                 SwitchOn(h, 2);
-                Until(h, () => (string)h.Field("var__main_operloc") == "FF46PC");
+                h.Until(() => (string)h.Field("var__main_operloc") == "FF46PC", 30000);
                 string[] shown = Shown(h);
                 Assert.Empty(h.Errors());
                 Assert.Equal(h.Field("var__main_mesgpson"), h.Run(() => h.Get<CEnhancedButton>("button51").Text));
@@ -158,7 +151,7 @@ namespace Dbasic.Tests
         {
             using (var h = new ProgramHarness(Settings).Start())
             {
-                Until(h, () => h.Get<CEnhancedForm>("form1").Visible);
+                h.Until(() => h.Get<CEnhancedForm>("form1").Visible, 30000);
                 h.Raise("button842_click");
                 Assert.Equal("EN34IX", h.Run(() => h.Get<CEnhancedTextBox>("textbox52").Text));
                 h.Run(() => h.Get<CEnhancedTextBox>("textbox52").Text = "ko85ts");

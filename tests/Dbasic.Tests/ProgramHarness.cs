@@ -121,6 +121,13 @@ namespace Dbasic.Tests
             });
         }
 
+        /// <summary>Lets the program run until the condition holds or the time given has passed.</summary>
+        public void Until(Func<bool> condition, int milliseconds)
+        {
+            for (int waited = 0; waited < milliseconds && !Run(condition); waited += 100)
+                Wait(100);
+        }
+
         /// <summary>Lets the program's queued work and timers run for a while.</summary>
         public void Wait(int milliseconds)
         {
