@@ -1,0 +1,128 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Dbasic.EnhancedControls;
+using Xunit;
+
+namespace Dbasic.Tests
+{
+    public class LayoutTests
+    {
+        /// <summary>
+        /// Faults of a shown form: a visible control whose caption is its own name, or two visible controls,
+        /// neither inside the other, that overlap.
+        /// </summary>
+        private static List<string> Faults(ProgramHarness h, string form)
+        {
+            return h.Run(() =>
+            {
+                var faults = new List<string>();
+                var names = new Dictionary<Control, string>();
+                foreach (DictionaryEntry entry in h.Program.htControls)
+                {
+                    // A library control (the scroll bars of Form16) holds its WinForms control in ControlRef.
+                    var library = entry.Value.GetType().GetProperty("ControlRef");
+                    object control = library != null ? library.GetValue(entry.Value) : entry.Value;
+                    if (control is Control)
+                        names[(Control)control] = ((string)entry.Key).Substring("__main_".Length);
+                }
+                Form shown = h.Get<Form>(form);
+                Assert.True(shown.Visible, form + " is not shown");
+                var controls = new List<Control>();
+                var stack = new Stack<Control>(new[] { (Control)shown });
+                while (stack.Count > 0)
+                    foreach (Control child in stack.Pop().Controls)
+                        if (child.Visible && names.ContainsKey(child))
+                        {
+                            controls.Add(child);
+                            stack.Push(child);
+                        }
+                if (string.Equals(shown.Text, form, StringComparison.OrdinalIgnoreCase))
+                    faults.Add(form + ": title is its name");
+                foreach (Control control in controls)
+                    if (string.Equals(control.Text, names[control], StringComparison.OrdinalIgnoreCase))
+                        faults.Add(form + ": " + names[control] + " shows its name");
+                for (int i = 0; i < controls.Count; i++)
+                    for (int j = i + 1; j < controls.Count; j++)
+                    {
+                        Control a = controls[i], b = controls[j];
+                        if (a.Contains(b) || b.Contains(a))
+                            continue;
+                        Rectangle ra = shown.RectangleToClient(a.Parent.RectangleToScreen(a.Bounds));
+                        Rectangle rb = shown.RectangleToClient(b.Parent.RectangleToScreen(b.Bounds));
+                        if (ra.IntersectsWith(rb))
+                            faults.Add(form + ": " + names[a] + " " + ra + " overlaps " + names[b] + " " + rb);
+                    }
+                return faults;
+            });
+        }
+
+        private static void Menu(ProgramHarness h, int index)
+        {
+            h.Run(() => h.Get<CEnhancedCombo>("combobox1").SelectedIndex = index);
+            h.Run(() => h.Get<CEnhancedButton>("button5").PerformClick());
+            h.Wait(300);
+        }
+
+        private static void Tools(ProgramHarness h, int index)
+        {
+            h.Run(() => h.Get<CEnhancedCombo>("combobox8").SelectedIndex = index);
+            h.Wait(300);
+        }
+
+        private static void Close(ProgramHarness h, string form)
+        {
+            h.Run(() => h.Get<Form>(form).Close());
+            h.Wait(300);
+        }
+
+        [Fact]
+        public void EveryFormShowsDistinctCaptionsAndNoControlCoversAnother()
+        {
+            var faults = new List<string>();
+            using (var h = new ProgramHarness(ini => ini.Replace("[Voyager]\nno", "[Voyager]\nyes")).Start())
+            {
+                faults.AddRange(Faults(h, "form4"));
+                h.Run(() => { h.Get<CEnhancedTextBox>("textbox41").Text = "N0TEST"; h.Get<CEnhancedButton>("button41").PerformClick(); });
+                h.Wait(500);
+                faults.AddRange(Faults(h, "form1"));
+                h.Run(() => h.Get<CEnhancedButton>("button1").PerformClick());
+                h.Wait(300);
+                faults.AddRange(Faults(h, "form2"));
+                h.Run(() => h.Get<Control>("textbox1").Text = "N0ABC");
+                Tools(h, 1);
+                faults.AddRange(Faults(h, "form5"));
+                Close(h, "form5");
+                Tools(h, 2);
+                faults.AddRange(Faults(h, "form13"));
+                h.Run(() => h.Get<CEnhancedButton>("button130").PerformClick());
+                h.Wait(300);
+                faults.AddRange(Faults(h, "form14"));
+                Close(h, "form14");
+                Close(h, "form13");
+                Tools(h, 3);
+                faults.AddRange(Faults(h, "form9"));
+                Close(h, "form9");
+                h.Run(() => h.Get<CEnhancedButton>("button26").PerformClick());
+                h.Wait(300);
+                foreach (var item in new[] { Tuple.Create(7, "form6"), Tuple.Create(8, "form3"), Tuple.Create(9, "form10"), Tuple.Create(10, "form11"),
+                    Tuple.Create(11, "form12"), Tuple.Create(13, "form15"), Tuple.Create(14, "form16") })
+                {
+                    Menu(h, item.Item1);
+                    faults.AddRange(Faults(h, item.Item2));
+                    Close(h, item.Item2);
+                }
+                // The big keyboard of [BigKbd] TYPE=1.
+                h.Run(() => typeof(b4p).GetField("var__main_bigkbdtype", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(h.Program, 1));
+                h.Run(() => h.Get<CEnhancedButton>("button1").PerformClick());
+                h.Wait(300);
+                faults.AddRange(Faults(h, "form8"));
+                Close(h, "form8");
+                Assert.Empty(h.Errors());
+            }
+            Assert.True(faults.Count == 0, string.Join("\n", faults));
+        }
+    }
+}
