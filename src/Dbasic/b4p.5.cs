@@ -291,7 +291,7 @@ namespace Dbasic
                     if ((!LCompareEqual(var__main_who, "\r\n"))) 
                     {
                         var__main_ntiks = ((Int32)__main_dzhwo.GetTickCount());
-                        Double numItiks = (((Double)var__main_otiks)-((Double)var__main_ntiks));
+                        Double numItiks = (((Double)var__main_ntiks)-((Double)var__main_otiks));
                         varItiks = numItiks.ToString(cul);
                         var__main_otiks = ((Int32)var__main_ntiks);
                     }

@@ -186,7 +186,12 @@ namespace Dbasic.Tests
                     h.Get<CEnhancedCombo>("combobox1").Items[0], h.Get<CEnhancedCombo>("combobox1").Items[8],
                     h.Get<CEnhancedButton>("buexit").Text, h.Get<CEnhancedButton>("button31").Text, h.Field("var__main_mesfnotf"))));
                 Menu(h, 0, 0, "X");
-                Assert.Contains("|Button5_Click||", File.ReadAllText(Path.Combine(h.Dir, "log.log")));
+                string[] lines = File.ReadAllLines(Path.Combine(h.Dir, "log.log"));
+                Assert.Contains(lines, l => l.Contains("|Button5_Click||"));
+                // Each entry ends with "|~" and the milliseconds since the entry before it.
+                int[] deltas = lines.Where(l => l.Contains("|~")).Skip(1).Select(l => int.Parse(l.Substring(l.LastIndexOf('~') + 1))).ToArray();
+                Assert.All(deltas, d => Assert.True(d >= 0));
+                Assert.Contains(deltas, d => d > 0);
                 Assert.Empty(h.Errors());
             }
         }
