@@ -239,8 +239,8 @@ private string __main_table6_selectionchanged(string var__main_colname,string va
 	}
 }
 /// <summary>
-/// Builds statistics for the chosen field. For dxcc, the grid's first four columns are also copied
-/// into the stat table, all in one transaction.
+/// Builds statistics for the chosen field. For dxcc without a second field (four columns), the grid's
+/// columns are also copied into the stat table, all in one transaction.
 /// </summary>
 private string __main_button61_click()
 {
@@ -250,7 +250,7 @@ private string __main_button61_click()
 		Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
 		__main_cretable6(var__main_fldstat);
 		__main_collectstat(var__main_fldstat);
-		if (LCompareEqual(var__main_fldstat,"dxcc"))
+		if (LCompareEqual(var__main_fldstat,"dxcc") && __main_table6.dataTable.Columns.Count == 4)
 		{
 			__main_connection.BeginTransaction();
 			__main_command.CommandText = "DELETE FROM stat";

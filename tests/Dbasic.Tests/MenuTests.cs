@@ -222,6 +222,22 @@ namespace Dbasic.Tests
         }
 
         [Fact]
+        public void DxccStatisticsWithASecondFieldShowWithoutAnError()
+        {
+            using (var h = Start("", Log))
+            {
+                // mode as the second field, then dxcc.
+                Menu(h, 7, 0, "");
+                h.Run(() => h.Get<CEnhancedCombo>("combobox61").SelectedIndex = 4);
+                h.Raise("button65_click");
+                h.Run(() => h.Get<CEnhancedCombo>("combobox61").SelectedIndex = 0);
+                h.Raise("button61_click");
+                Assert.Equal(3, h.Run(() => h.Get<CEnhancedTable>("table6").dataTable.DefaultView.Count));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
         public void ExitExportsTheNewerQsosWritesSettingsAndReleasesGps()
         {
             using (var h = Start("[LastExit]\n202406010000", Log))
