@@ -161,6 +161,8 @@ private string __main_collect_dxcc_call()
 		__main_command.ExecuteNonQuery();
 		// The grouping depends on this sort. Without it, one country would be split into several
 		// groups, and each group after the first would add to its row instead of creating it.
+		// A filter left by a search or a statistics cell is cleared, so the whole log is counted.
+		__main_table1.dataTable.DefaultView.RowFilter = "";
 		__main_table1.dataTable.DefaultView.Sort = "dxcc";
 			double var__main_i_1;
 		// The loop counter i_1 only bounds the loop. The row index used inside is var__main_i,

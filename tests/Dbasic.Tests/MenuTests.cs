@@ -238,6 +238,19 @@ namespace Dbasic.Tests
         }
 
         [Fact]
+        public void DxccByCallsCountsTheWholeLogAfterASearch()
+        {
+            using (var h = Start("", Log.Concat(new[] { "DL1CCC,14.074,CW,CARL,20240301 1000,,,4" }).ToArray()))
+            {
+                Menu(h, 0, 0, "N1AAA");
+                Menu(h, 7, 0, "");
+                h.Raise("button62_click");
+                Assert.Equal(2, h.Run(() => h.Get<CEnhancedTable>("table6").dataTable.DefaultView.Count));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
         public void ExitExportsTheNewerQsosWritesSettingsAndReleasesGps()
         {
             using (var h = Start("[LastExit]\n202406010000", Log))
