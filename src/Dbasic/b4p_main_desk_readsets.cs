@@ -691,8 +691,7 @@ while(!LCompareEqual(_line,"@eof@")) {
 				}
 			}
 // The reader is closed and removed from the table, so a later call can add the key "_main_c1"
-// again. If an exception occurs before this point, the key is left registered, and the next call's
-// Add throws.
+// again. The catch below does the same when an exception occurs before this point.
 if (htStreams.Contains("_main_c1")) {
 ((IStream)htStreams["_main_c1"]).Close();
 htStreams.Remove("_main_c1");	GC.Collect();}
@@ -703,7 +702,8 @@ htStreams.Remove("_main_c1");	GC.Collect();}
 				var__main_fieldst2 = var__main_fieldst2.Remove((int)(var__main_fieldst2.Length-1d),1);
 				_ret = "";
 			}
-			catch (Exception _) {ShowError(_,"_main_readsets");
+			catch (Exception _) {if (htStreams.Contains("_main_c1")) {((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1");}
+			ShowError(_,"_main_readsets");
 			_ret=""; return _ret;}
 			return _ret;
 		}

@@ -37,5 +37,19 @@ namespace Dbasic.Tests
                 Assert.DoesNotContain("200001010000", File.ReadAllText(Path.Combine(h.Dir, "log_ini.txt")));
             }
         }
+
+        [Fact]
+        public void AfterABrokenSettingsLineAndContinueExitStillWritesTheSettings()
+        {
+            using (var h = new ProgramHarness(ini => ini.Replace("[Voyager]\nno", "[Voyager]\nno\n\n[LastExit]\n200001010000\n\n[Table1]\nWIDTH=x")).Start())
+            {
+                h.Wait(1500);
+                h.Answers.Enqueue(DialogResult.Yes);
+                h.Post(() => h.Get<CEnhancedForm>("form1").Close());
+                Assert.True(h.Ended(10000));
+                Assert.Contains("_main_readsets", Assert.Single(h.Errors()));
+                Assert.DoesNotContain("200001010000", File.ReadAllText(Path.Combine(h.Dir, "log_ini.txt")));
+            }
+        }
     }
 }
