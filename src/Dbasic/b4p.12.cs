@@ -161,6 +161,8 @@ private string __main_collect_dxcc_call()
 		__main_command.ExecuteNonQuery();
 		// The grouping depends on this sort. Without it, one country would be split into several
 		// groups, and each group after the first would add to its row instead of creating it.
+		// A filter left by a search or a statistics cell is cleared, so the whole log is counted.
+		__main_table1.dataTable.DefaultView.RowFilter = "";
 		__main_table1.dataTable.DefaultView.Sort = "dxcc";
 			double var__main_i_1;
 		// The loop counter i_1 only bounds the loop. The row index used inside is var__main_i,
@@ -239,8 +241,8 @@ private string __main_table6_selectionchanged(string var__main_colname,string va
 	}
 }
 /// <summary>
-/// Builds statistics for the chosen field. For dxcc, the grid's first four columns are also copied
-/// into the stat table, all in one transaction.
+/// Builds statistics for the chosen field. For dxcc without a second field (four columns), the grid's
+/// columns are also copied into the stat table, all in one transaction.
 /// </summary>
 private string __main_button61_click()
 {
@@ -250,7 +252,7 @@ private string __main_button61_click()
 		Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
 		__main_cretable6(var__main_fldstat);
 		__main_collectstat(var__main_fldstat);
-		if (LCompareEqual(var__main_fldstat,"dxcc"))
+		if (LCompareEqual(var__main_fldstat,"dxcc") && __main_table6.dataTable.Columns.Count == 4)
 		{
 			__main_connection.BeginTransaction();
 			__main_command.CommandText = "DELETE FROM stat";

@@ -186,7 +186,12 @@ namespace Dbasic.Tests
                     h.Get<CEnhancedCombo>("combobox1").Items[0], h.Get<CEnhancedCombo>("combobox1").Items[8],
                     h.Get<CEnhancedButton>("buexit").Text, h.Get<CEnhancedButton>("button31").Text, h.Field("var__main_mesfnotf"))));
                 Menu(h, 0, 0, "X");
-                Assert.Contains("|Button5_Click||", File.ReadAllText(Path.Combine(h.Dir, "log.log")));
+                string[] lines = File.ReadAllLines(Path.Combine(h.Dir, "log.log"));
+                Assert.Contains(lines, l => l.Contains("|Button5_Click||"));
+                // Each entry ends with "|~" and the milliseconds since the entry before it.
+                int[] deltas = lines.Where(l => l.Contains("|~")).Skip(1).Select(l => int.Parse(l.Substring(l.LastIndexOf('~') + 1))).ToArray();
+                Assert.All(deltas, d => Assert.True(d >= 0));
+                Assert.Contains(deltas, d => d > 0);
                 Assert.Empty(h.Errors());
             }
         }
@@ -213,6 +218,35 @@ namespace Dbasic.Tests
                 Assert.Equal("N0ABC_P|FN31PR", h.Field("var__main_oper") + "|" + h.Field("var__main_operloc"));
                 Assert.True(File.Exists(Path.Combine(h.Dir, "N0ABC_P")));
                 File.Delete(Path.Combine(h.Dir, "K1XYZ"));
+            }
+        }
+
+        [Fact]
+        public void DxccStatisticsWithASecondFieldShowWithoutAnError()
+        {
+            using (var h = Start("", Log))
+            {
+                // mode as the second field, then dxcc.
+                Menu(h, 7, 0, "");
+                h.Run(() => h.Get<CEnhancedCombo>("combobox61").SelectedIndex = 4);
+                h.Raise("button65_click");
+                h.Run(() => h.Get<CEnhancedCombo>("combobox61").SelectedIndex = 0);
+                h.Raise("button61_click");
+                Assert.Equal(3, h.Run(() => h.Get<CEnhancedTable>("table6").dataTable.DefaultView.Count));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void DxccByCallsCountsTheWholeLogAfterASearch()
+        {
+            using (var h = Start("", Log.Concat(new[] { "DL1CCC,14.074,CW,CARL,20240301 1000,,,4" }).ToArray()))
+            {
+                Menu(h, 0, 0, "N1AAA");
+                Menu(h, 7, 0, "");
+                h.Raise("button62_click");
+                Assert.Equal(2, h.Run(() => h.Get<CEnhancedTable>("table6").dataTable.DefaultView.Count));
+                Assert.Empty(h.Errors());
             }
         }
 
