@@ -114,8 +114,7 @@ if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Ma
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
 // Recentres the coarse slider. Its handler then clears the flag and stores 1000 as the reference.
-// If the slider is already at 1000, no event fires and the flag stays at 1, so the next drag is
-// ignored.
+// If the slider is already at 1000, no event fires and sendf below clears the flag.
 this.__main_bar2.Value=(int)(1000);
 this.__main_sendf(var__main_freqcat.ToString(cul));return result="";
 }catch (System.Exception ex){ShowError(ex,"_main_button161_click");return result="";}}
@@ -236,6 +235,7 @@ double frequency=(var__main_fc=="") ? 0 : double.Parse(var__main_fc,cul);
 // "d11" starts with 'd', so the int branch runs, because the D format is valid only for integer
 // types. Values of 1e11 Hz or more give more than eleven digits.
 command="FA"+((lowered[0]!='d') ? frequency.ToString(format,cul) : ((int)frequency).ToString(format,cul))+";";
+var__main_barsetfl=(int)(0);
 this.__main_sendss(command);return result="";
 }catch (System.Exception ex){ShowError(ex,"_main_sendf");return result="";}}
 

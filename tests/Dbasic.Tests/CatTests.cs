@@ -156,14 +156,11 @@ namespace Dbasic.Tests
                 Assert.Equal("FA00007050000;", radio.Take().Last());
                 h.Run(() => h.Get<ScrollBar.ScrollBar>("bar").Value = 100);
                 Assert.Equal(new[] { "FA00007085200;" }, radio.Take());
-                h.Run(() => h.Get<ScrollBar.ScrollBar>("bar2").Value = 1001);
-                radio.Take();
-                int before = h.Run(() => int.Parse(h.Get<CEnhancedTextBox>("textbox161").Text.Replace(",", "")));
-                h.Run(() => h.Get<ScrollBar.ScrollBar>("bar2").Value = 1004);
-                Assert.Equal(new[] { "FA" + (before + 30).ToString("D11") + ";" }, radio.Take());
+                h.Run(() => h.Get<ScrollBar.ScrollBar>("bar2").Value = 1003);
+                Assert.Equal(new[] { "FA00007085230;" }, radio.Take());
                 foreach (string button in new[] { "button161", "button162", "button163", "button164" })
                     h.Run(() => h.Get<CEnhancedButton>(button).PerformClick());
-                Assert.Equal(new[] { -100, -110, -100, 0 }.Select(d => "FA" + (before + 30 + d).ToString("D11") + ";"), radio.Take());
+                Assert.Equal(new[] { -100, -110, -100, 0 }.Select(d => "FA" + (7085230 + d).ToString("D11") + ";"), radio.Take());
                 h.Run(() => h.Get<CEnhancedTextBox>("textbox161").Text = "14200000");
                 User(h, "textbox161", "OnKeyPress", new KeyPressEventArgs('\r'));
                 h.Run(() => h.Get<CEnhancedTextBox>("textbox161").Text = "7,060,000");
