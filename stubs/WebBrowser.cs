@@ -58,6 +58,7 @@ namespace WebBrowser
             links.DoubleClick += new EventHandler(links_Choose);
             links.KeyDown += new System.Windows.Forms.KeyEventHandler(links_KeyDown);
             parent.Controls.Add(panel);
+            panel.PerformLayout();
             panel.BringToFront();
         }
 

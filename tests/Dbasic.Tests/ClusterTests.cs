@@ -185,6 +185,7 @@ namespace Dbasic.Tests
                 Assert.True(h.Run(() => h.Get<CEnhancedForm>("form9").Visible));
                 Assert.Contains("http://203.0.113.10/html/shdx/20", Page(h));
                 Assert.Contains("DX spots 20\r\n14025.0 DL1ABC", Page(h));
+                Assert.Equal(0, h.Run(() => Browser(h).Controls.OfType<ListBox>().Single().Top - Browser(h).Controls.OfType<TextBox>().First().Bottom));
                 Assert.Equal("OK", Text(h, "label91"));
                 h.Run(() => h.Get<CEnhancedButton>("button903").PerformClick());
                 h.Until(() => h.Get<Control>("label91").Text == "OK", 10000);
