@@ -25,6 +25,7 @@ namespace Dbasic
 
             try
             {
+                __main_listbox51.Items.Clear();
                 __main_listbox51.Items.Add(var__main_mesgps1 + __main_gps.DeviceState + "=" + __main_gps.ServiceState + ";" + __main_gps.FixType + ";" + __main_gps.DriverPrefix);
                 if (__main_gps.SatelliteUsedCount.ToString(cul) != __main_gps.InvalidData.ToString(cul))
                 {

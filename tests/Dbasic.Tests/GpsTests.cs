@@ -102,6 +102,7 @@ namespace Dbasic.Tests
                 h.Until(() => (string)h.Field("var__main_operloc") == "FF46PC", 30000);
                 string[] shown = Shown(h);
                 Assert.Empty(h.Errors());
+                Assert.Equal(8, shown.Length);
                 Assert.Equal(h.Field("var__main_mesgpson"), h.Run(() => h.Get<CEnhancedButton>("button51").Text));
                 foreach (string value in new[] { "On=On;3D;" + Environment.GetEnvironmentVariable("GPSDRIVER"), "8", "12:34:56", "-33.9", "-70.7", "35", "18.52", "87.5" })
                     Assert.Contains(shown, line => line.EndsWith(value));
