@@ -69,6 +69,7 @@ namespace Dbasic
                         // for example 23 + 2 gives 25 and 1 - 5 gives -4; the carry below brings
                         // them back.
                         hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + (thedate == "" ? 0 : double.Parse(thedate, cul))).ToString(cul);
+                        var__main_daysinmonth[2] = DateTime.DaysInMonth((int)(year == "" ? 0 : double.Parse(year, cul)), 2);
                         
                         // The carry is a chain: a second overflow adds a minute, a minute overflow
                         // adds an hour; an hour past 23 adds a day, then month, then year, and an
@@ -88,8 +89,8 @@ namespace Dbasic
                             hours = ((hours == "" ? 0 : double.Parse(hours, cul)) - 24).ToString(cul);
                             day = ((day == "" ? 0 : double.Parse(day, cul)) + 1).ToString(cul);
                             // var__main_daysinmonth is indexed by month number 1-12, so it
-                            // needs at least 13 entries; the table is fixed and does not
-                            // allow for leap years.
+                            // needs at least 13 entries; February's length was set from the
+                            // fix's year above.
                             if ((day == "" ? 0 : double.Parse(day, cul)) > var__main_daysinmonth[(int)(month == "" ? 0 : double.Parse(month, cul))])
                             {
                                 day = "1";

@@ -148,6 +148,13 @@ namespace Dbasic.Tests
         }
 
         [Fact]
+        public void BothTypesSetTheLocalClockToTheLeapDay()
+        {
+            Assert.Contains("SysTime.SetDate 2028-02-29", SetClock("COM1", 1, "Etc/GMT-3", "2028-02-28T23:30:00"));
+            Assert.Contains("SysTime.SetDate 2028-02-29", SetClock("GPSDRIVER", 2, "Etc/GMT+5", "2028-03-01T03:04:05"));
+        }
+
+        [Fact]
         public void Form5TakesAnEditedLocatorOnlyWithDigitsInPlaceAndAlwaysTheRda()
         {
             using (var h = new ProgramHarness(Settings).Start())
