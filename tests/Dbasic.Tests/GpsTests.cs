@@ -102,6 +102,7 @@ namespace Dbasic.Tests
                 h.Until(() => (string)h.Field("var__main_operloc") == "FF46PC", 30000);
                 string[] shown = Shown(h);
                 Assert.Empty(h.Errors());
+                Assert.Equal(8, shown.Length);
                 Assert.Equal(h.Field("var__main_mesgpson"), h.Run(() => h.Get<CEnhancedButton>("button51").Text));
                 foreach (string value in new[] { "On=On;3D;" + Environment.GetEnvironmentVariable("GPSDRIVER"), "8", "12:34:56", "-33.9", "-70.7", "35", "18.52", "87.5" })
                     Assert.Contains(shown, line => line.EndsWith(value));
@@ -144,6 +145,13 @@ namespace Dbasic.Tests
             string printed = SetClock("GPSDRIVER", 2, "Etc/GMT+5", "2027-01-01T03:04:05");
             Assert.Contains("SysTime.SetTime 22:04:05", printed);
             Assert.Contains("SysTime.SetDate 2026-12-31", printed);
+        }
+
+        [Fact]
+        public void BothTypesSetTheLocalClockToTheLeapDay()
+        {
+            Assert.Contains("SysTime.SetDate 2028-02-29", SetClock("COM1", 1, "Etc/GMT-3", "2028-02-28T23:30:00"));
+            Assert.Contains("SysTime.SetDate 2028-02-29", SetClock("GPSDRIVER", 2, "Etc/GMT+5", "2028-03-01T03:04:05"));
         }
 
         [Fact]
