@@ -136,7 +136,8 @@ namespace Dbasic.Tests
                 Choose(h, "combobox61", "state");
                 Press(h, "button61");
                 Assert.Empty(h.Errors());
-                Assert.Equal(new[] { "||CW|1|0", "MN||CW|2|1" }, Grid(h, "table6"));
+                // label53 (Form5) reads "RDA", so a state is named from ricd.RDA, '-' where it has no entry.
+                Assert.Equal(new[] { "|-|CW|1|0", "MN|-|CW|2|1" }, Grid(h, "table6"));
             }
         }
 
