@@ -159,6 +159,18 @@ namespace Dbasic.Tests
         }
 
         [Fact]
+        public void CancelAfterTheCallLookupShowsTheWholeLogAgain()
+        {
+            using (var h = Start(null, "K1ABC,14.074,FT8,Bob,Boston,-10,-12,1", "G4XYZ,7.050,CW,Peter,London,599,599,2"))
+            {
+                NewQso(h, "dl1abc");
+                Click(h, "button26");
+                h.Run(() => h.Get<CEnhancedTable>("table1").GetCellBounds(1, 0));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
         public void LeavingTheCallLooksUpEarlierQsosTheCallbookAndTheDxcc()
         {
             using (var h = Start(null, "K1ABC,14.074,FT8,Bob,Boston,-10,-12,1", "K1ABC/P,14.074,FT8,,Cape Cod,-10,-12,2"))

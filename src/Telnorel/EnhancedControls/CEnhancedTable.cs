@@ -26,6 +26,7 @@ namespace Dbasic.EnhancedControls
             style.ReadOnly = true;
             this.TableStyles.Add(style);
             this.DataSource = table;
+            table.DefaultView.ListChanged += ViewChanged;
         }
 
         /// <summary>
@@ -58,6 +59,7 @@ namespace Dbasic.EnhancedControls
             style.GridColumnStyles.Clear();
             loaded.TableName = table.TableName;
             table = loaded;
+            table.DefaultView.ListChanged += ViewChanged;
             foreach (DataColumn column in table.Columns)
                 AddColumnStyle(column.ColumnName, 50);
             this.DataSource = table;
@@ -88,6 +90,19 @@ namespace Dbasic.EnhancedControls
             this.DataSource = null;
             table.Rows.Add(values);
             this.DataSource = table;
+        }
+
+        /// <summary>
+        /// Rebinds when the code sets a filter or sort on the view: Mono's grid otherwise keeps the
+        /// old row list, and a click on a row it no longer has throws.
+        /// </summary>
+        private void ViewChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+            {
+                this.DataSource = null;
+                this.DataSource = table;
+            }
         }
 
         /// <summary>
