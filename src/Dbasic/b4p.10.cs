@@ -550,6 +550,8 @@ var__main_st = __tmp4==null?"@eof@":var__main_call;
 				{
 					__main_textbox3.Text = var__main_st;
 				}
+				// Save takes the reports from combobox6/combobox7, so they are selected as on Edit.
+				__main_showrstrs();
 			string __tmp5 = ((System.IO.StreamReader)htStreams["_main_c1"]).ReadLine();
 var__main_rded = __tmp5;
 var__main_st = __tmp5==null?"@eof@":var__main_rded;

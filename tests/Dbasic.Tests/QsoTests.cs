@@ -350,7 +350,7 @@ namespace Dbasic.Tests
                     Assert.False(File.Exists(file));
                     Assert.Equal("UA3XYZ|Ivan|Podolsk|579|599|FT8.14.074|European Russia EU UA", Text(h, "textbox1", "textbox4", "textbox5", "textbox2", "textbox3", "textbox6", "textbox22"));
                     Click(h, "button23");
-                    Assert.Equal(new[] { "UA3XYZ|Ivan|Podolsk|FT8.14.074|UA" }, Sql(h, "SELECT call,name,qth,comment,dxcc FROM qso WHERE N>0"));
+                    Assert.Equal(new[] { "UA3XYZ|Ivan|Podolsk|579|599|FT8.14.074|UA" }, Sql(h, "SELECT call,name,qth,rsts,rstr,comment,dxcc FROM qso WHERE N>0"));
                     Assert.Empty(h.Errors());
                 }
             }
