@@ -176,7 +176,7 @@ namespace Dbasic.Tests
         public void SpotPageOfTheBandGivesTheSpottedCallToTheQsoForm()
         {
             ServeSpotPages();
-            using (var h = Start(ClusterPort, ini => ini.Replace("7.050\n", "7.050\n7\n")))
+            using (var h = Start(ClusterPort))
             {
                 h.Wait(1500);
                 h.Run(() => h.Get<CEnhancedButton>("button1").PerformClick());
