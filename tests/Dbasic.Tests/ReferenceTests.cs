@@ -69,14 +69,14 @@ namespace Dbasic.Tests
         private static void Fire(Control control, string method, EventArgs e) =>
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
 
-        /// <summary>Presses the mouse on a grid cell; the program's timers then run for a while.</summary>
+        /// <summary>Presses the mouse near the bottom of a grid cell; the program's timers then run for a while.</summary>
         private static void Click(ProgramHarness h, string table, int row, int column)
         {
             h.Run(() =>
             {
                 var grid = h.Get<CEnhancedTable>(table);
                 var cell = grid.GetCellBounds(row, column);
-                Fire(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0));
+                Fire(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Bottom - 2, 0));
             });
             h.Wait(300);
         }
@@ -217,8 +217,11 @@ namespace Dbasic.Tests
                 Click(h, "table11", 1, 1);
                 Assert.True(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));
                 Assert.Equal("Corsica", h.Run(() => h.Get<CEnhancedTextBox>("txtedit").Text));
-                Assert.True(h.Run(() => h.Get<CEnhancedTable>("table11").RectangleToScreen(h.Get<CEnhancedTable>("table11").GetCellBounds(1, 1))
-                    .IntersectsWith(h.Get<CEnhancedTextBox>("txtedit").RectangleToScreen(h.Get<CEnhancedTextBox>("txtedit").ClientRectangle))));
+                Assert.True(h.Run(() =>
+                {
+                    var box = h.Get<CEnhancedTextBox>("txtedit").RectangleToScreen(h.Get<CEnhancedTextBox>("txtedit").ClientRectangle);
+                    return h.Get<CEnhancedTable>("table11").RectangleToScreen(h.Get<CEnhancedTable>("table11").GetCellBounds(1, 1)).Contains(box.X + 5, box.Y + box.Height / 2);
+                }));
                 TypeInto(h, "txtedit", "Corse");
                 h.Run(() => Fire(h.Get<CEnhancedImageButton>("btnaccept"), "OnClick", EventArgs.Empty));
                 Assert.False(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));

@@ -24,6 +24,8 @@ namespace Dbasic.EnhancedControls
             this.CaptionVisible = false;
             style.MappingName = table.TableName;
             style.ReadOnly = true;
+            // The program's tables have no row headers; Form11 finds its rows by HitTest at x = 5.
+            style.RowHeadersVisible = false;
             this.TableStyles.Add(style);
             this.DataSource = table;
             table.DefaultView.ListChanged += ViewChanged;
