@@ -62,9 +62,9 @@ namespace Dbasic
         {
           this.__main_wlog("Form1_Close", "");
           Cursor.Current = Convert.ToBoolean("true".ToLower(b4p.cul)) ? Cursors.WaitCursor : Cursors.Default;
-          // Exports only when a previous exit time is recorded and the table shows at least one
-          // row.
-          if (!this.LCompareEqual(this.var__main_lastexit, "") && this.__main_table1.dataTable.DefaultView.Count > 0.0)
+          // Exports only when a previous exit time is recorded and the log holds at least one
+          // QSO.
+          if (!this.LCompareEqual(this.var__main_lastexit, "") && this.__main_table1.dataTable.Rows.Count > 0.0)
           {
             // The "z" specifier yields the signed hour offset from UTC, such as "+3" or "-5"; it
             // is the first space-separated token.
@@ -82,11 +82,11 @@ namespace Dbasic
             // The end of the export range is the current UTC time as yyyyMMddHHmm with no
             // separator, so it compares numerically with the stored last-exit value.
             this.var__main_datto = DateTime.Now.AddHours((double) this.var__main_utcdiff).AddMinutes(0.0).AddSeconds(0.0).ToString(this.dateFormat, (IFormatProvider) b4p.cul) + DateTime.Now.AddHours((double) this.var__main_utcdiff).AddMinutes(0.0).AddSeconds(0.0).ToString(this.timeFormat, (IFormatProvider) b4p.cul);
-            // Exports only if row 0's "dat" value, with spaces removed, is later than the last
-            // exit, meaning at least one contact was logged since then. It relies on row 0 holding
-            // the newest entry. A non-numeric cell throws and ends up in the catch, skipping the
-            // rest of shutdown.
-            if ((this.var__main_lastexit == "" ? 0.0 : double.Parse(this.var__main_lastexit, (IFormatProvider) b4p.cul)) < double.Parse(((string) this.__main_table1.GetCell("dat", 0, true)).Replace(" ", ""), (IFormatProvider) b4p.cul))
+            // Exports only if the newest "dat" value of the log (not of the searched or sorted
+            // view), with spaces removed, is later than the last exit, meaning at least one contact
+            // was logged since then. A non-numeric cell throws and ends up in the catch, skipping
+            // the rest of shutdown.
+            if ((this.var__main_lastexit == "" ? 0.0 : double.Parse(this.var__main_lastexit, (IFormatProvider) b4p.cul)) < double.Parse(((string) this.__main_table1.dataTable.Select("", "dat DESC")[0]["dat"]).Replace(" ", ""), (IFormatProvider) b4p.cul))
               this.__main_exp_qso(this.b4pdir + "\\z_tmp_" + this.var__main_datfr + ".adi");
           }
           // Settings are written before the devices are released, so a failure while disposing

@@ -223,6 +223,7 @@ namespace Dbasic.Tests
             {
                 string file = Path.Combine(h.Dir, "z_tmp_202406010000.adi");
                 File.Delete(file);
+                Menu(h, 0, 0, "N1AAA");
                 h.Answers.Enqueue(DialogResult.Yes);
                 h.Post(() => h.Get<CEnhancedForm>("form1").Close());
                 Assert.True(h.Ended(10000));
