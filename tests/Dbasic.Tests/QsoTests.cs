@@ -159,6 +159,18 @@ namespace Dbasic.Tests
         }
 
         [Fact]
+        public void CancelAfterTheCallLookupShowsTheWholeLogAgain()
+        {
+            using (var h = Start(null, "K1ABC,14.074,FT8,Bob,Boston,-10,-12,1", "G4XYZ,7.050,CW,Peter,London,599,599,2"))
+            {
+                NewQso(h, "dl1abc");
+                Click(h, "button26");
+                h.Run(() => h.Get<CEnhancedTable>("table1").GetCellBounds(1, 0));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
         public void LeavingTheCallLooksUpEarlierQsosTheCallbookAndTheDxcc()
         {
             using (var h = Start(null, "K1ABC,14.074,FT8,Bob,Boston,-10,-12,1", "K1ABC/P,14.074,FT8,,Cape Cod,-10,-12,2"))
@@ -338,7 +350,7 @@ namespace Dbasic.Tests
                     Assert.False(File.Exists(file));
                     Assert.Equal("UA3XYZ|Ivan|Podolsk|579|599|FT8.14.074|European Russia EU UA", Text(h, "textbox1", "textbox4", "textbox5", "textbox2", "textbox3", "textbox6", "textbox22"));
                     Click(h, "button23");
-                    Assert.Equal(new[] { "UA3XYZ|Ivan|Podolsk|FT8.14.074|UA" }, Sql(h, "SELECT call,name,qth,comment,dxcc FROM qso WHERE N>0"));
+                    Assert.Equal(new[] { "UA3XYZ|Ivan|Podolsk|579|599|FT8.14.074|UA" }, Sql(h, "SELECT call,name,qth,rsts,rstr,comment,dxcc FROM qso WHERE N>0"));
                     Assert.Empty(h.Errors());
                 }
             }
