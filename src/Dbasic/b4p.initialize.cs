@@ -541,6 +541,7 @@ public partial class b4p {
 		Place(__main_form4, __main_button41 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button41" }, "__main_button41", "OK", 4, 140, 72, 20);
 		Place(__main_form4, __main_button43 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button43" }, "__main_button43", "Поворот", 164, 140, 72, 20);
 		Place(__main_form4, __main_label46 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label46" }, "__main_label46", "Лог выбран", 4, 4, 232, 30);
+		__main_label46.Visible = false;
 		__main_arraylist4 = new EnhancedControls.CEnhancedArrayList();
 		htControls["__main_arraylist4"] = __main_arraylist4;
 		Place(__main_form4, __main_label41 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label41" }, "__main_label41", "Позывной", 4, 42, 60, 16);
@@ -625,6 +626,7 @@ public partial class b4p {
 		Place(__main_form1, __main_button2 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button2" }, "__main_button2", "Правка", 66, 220, 60, 20);
 		Place(__main_form1, __main_button4 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button4" }, "__main_button4", "", 4, 244, 24, 20);
 		Place(__main_form1, __main_button6 = new EnhancedControls.CEnhancedButton(this) { name = "__main_button6" }, "__main_button6", "kbd", 186, 244, 50, 20);
+		__main_button6.Visible = false;
 		Place(__main_form1, __main_table2 = new EnhancedControls.CEnhancedTable(this) { name = "__main_table2" }, "__main_table2", "", 4, 158, 232, 60);
 		Place(__main_form1, __main_table1 = new EnhancedControls.CEnhancedTable(this) { name = "__main_table1" }, "__main_table1", "", 4, 28, 232, 128);
 		Place(__main_form1, __main_checkbox1 = new EnhancedControls.CEnhancedCheckBox(this) { name = "__main_checkbox1" }, "__main_checkbox1", "↔", 172, 222, 64, 18);
