@@ -824,8 +824,7 @@ public partial class b4p {
 
 	private void Place(Control parent, Control control, string name, string text, int left, int top, int width, int height) {
 		control.Text = text;
-		// Mono draws no text on a button lower than 22 pixels.
-		control.SetBounds(left, top, width, control is Button ? Math.Max(height, 22) : height);
+		control.SetBounds(left, top, width, height);
 		parent.Controls.Add(control);
 		Register(control, name);
 	}

@@ -29,6 +29,25 @@ namespace Dbasic.Tests
             return h.Run(() => h.Get<Control>(control).Text);
         }
 
+        /// <summary>Dark (text) pixels the control paints inside its 3-pixel border.</summary>
+        private static int Inked(ProgramHarness h, string control)
+        {
+            return h.Run(() =>
+            {
+                Control c = h.Get<Control>(control);
+                using (var bitmap = new System.Drawing.Bitmap(c.Width, c.Height))
+                {
+                    c.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, c.Width, c.Height));
+                    int inked = 0;
+                    for (int x = 3; x < c.Width - 3; x++)
+                        for (int y = 3; y < c.Height - 3; y++)
+                            if (bitmap.GetPixel(x, y).GetBrightness() < 0.3)
+                                inked++;
+                    return inked;
+                }
+            });
+        }
+
         /// <summary>Length of the sound in the WAV file (16-bit mono PCM).</summary>
         private static double Milliseconds(string wav)
         {
@@ -111,6 +130,8 @@ namespace Dbasic.Tests
                     Assert.True(h.Run(() => h.Get<CEnhancedForm>("form13").Visible));
                     Assert.Equal("n0abc de n0test", Text(h, "button131"));
                     Assert.Equal("et", Text(h, "button137"));
+                    // the phrase buttons are 18 pixels high and still show their text
+                    Assert.NotEqual(0, Inked(h, "button137"));
                     File.Delete(wav);
                     Click(h, "button137");
                     // " et": word gap 7*0.5, E 1, letter gap 3*0.5, T 3*2 = 12 dots of 50 ms; 350 ms of 700 Hz tone

@@ -15,6 +15,9 @@ namespace Dbasic.EnhancedControls
         public CEnhancedButton(b4p b4p)
         {
             this.b4p = b4p;
+            // Mono draws the text 4 pixels inside the padding and none at all where a line does not fit,
+            // so a button lower than 22 pixels showed no text; this lets it draw from 16 pixels up.
+            this.Padding = new Padding(-3);
         }
 
         public void AddRunTimeEvent(string eventName, string subName)
