@@ -149,6 +149,7 @@ namespace Dbasic.Tests
                     Assert.True(h.Run(() => h.Get<CEnhancedForm>("form14").Visible));
                     Click(h, "button1413");
                     Assert.Equal(50.0, Milliseconds(wav), 0);
+                    Assert.NotEqual(0, Inked(h, "button1450"));
                     Click(h, "button1450");
                     Assert.False(h.Run(() => h.Get<CEnhancedForm>("form14").Visible));
                     Click(h, "button130");

@@ -27,6 +27,15 @@ namespace Dbasic.EnhancedControls
             set { this.Image = value; }
         }
 
+        /// <summary>
+        /// Draws the caption over the picture, so a button without one still shows what it does.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs pe)
+        {
+            base.OnPaint(pe);
+            TextRenderer.DrawText(pe.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
         public void AddRunTimeEvent(string eventName, string subName)
         {
             EnhancedEvents.AddRunTimeEvent(this, b4p, name, eventName, subName);
