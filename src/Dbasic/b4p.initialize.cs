@@ -655,8 +655,8 @@ public partial class b4p {
 		Place(__main_form2, __main_label29 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label29" }, "__main_label29", "iota", 2, 148, 52, 16);
 		Place(__main_form2, __main_imagebutton1 = new EnhancedControls.CEnhancedImageButton(this) { name = "__main_imagebutton1" }, "__main_imagebutton1", "", 4, 218, 48, 48);
 		Place(__main_form2, __main_textbox22 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox22" }, "__main_textbox22", "", 54, 218, 182, 20);
-		Place(__main_form2, __main_label26 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label26" }, "__main_label26", "comment", 2, 172, 52, 16);
-		Place(__main_form2, __main_textbox6 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox6" }, "__main_textbox6", "", 54, 170, 182, 20);
+		Place(__main_form2, __main_label26 = new EnhancedControls.CEnhancedLabel(this) { name = "__main_label26" }, "__main_label26", "comment", 2, 172, 58, 16);
+		Place(__main_form2, __main_textbox6 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox6" }, "__main_textbox6", "", 60, 170, 176, 20);
 		Place(__main_form2, __main_textbox7 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox7" }, "__main_textbox7", "", 54, 122, 66, 20);
 		Place(__main_form2, __main_textbox8 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox8" }, "__main_textbox8", "", 166, 122, 70, 20);
 		Place(__main_form2, __main_textbox9 = new EnhancedControls.CEnhancedTextBox(this) { name = "__main_textbox9" }, "__main_textbox9", "", 54, 146, 66, 20);
