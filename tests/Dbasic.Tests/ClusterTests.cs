@@ -44,13 +44,6 @@ namespace Dbasic.Tests
             typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
-        /// <summary>Runs entry index of the main menu (combobox1, then button5).</summary>
-        private static void Menu(ProgramHarness h, int index)
-        {
-            h.Run(() => h.Get<CEnhancedCombo>("combobox1").SelectedIndex = index);
-            h.Run(() => h.Get<CEnhancedButton>("button5").PerformClick());
-        }
-
         private static string Text(ProgramHarness h, string name)
         {
             return h.Run(() => h.Get<Control>(name).Text);
@@ -63,7 +56,7 @@ namespace Dbasic.Tests
             using (var h = Start(ClusterPort))
             {
                 h.Wait(1500);
-                Menu(h, 11);
+                h.Menu(11);
                 Assert.True(h.Run(() => h.Get<CEnhancedForm>("form12").Visible));
                 Assert.Equal("LOCAL", h.Run(() => h.Get<CEnhancedCombo>("combobox121").Text));
                 Assert.Equal("127.0.0.1 " + ClusterPort, Text(h, "tname") + " " + Text(h, "tport"));
@@ -95,7 +88,7 @@ namespace Dbasic.Tests
             using (var h = Start(ClosedPort))
             {
                 h.Wait(1500);
-                Menu(h, 11);
+                h.Menu(11);
                 h.Run(() => h.Get<CEnhancedButton>("buopen").PerformClick());
                 h.Wait(1000);
                 Assert.Contains((string)h.Field("var__main_mesclus4"), h.Messages);
@@ -113,7 +106,7 @@ namespace Dbasic.Tests
             using (var h = Start(ClusterPort))
             {
                 h.Wait(1500);
-                Menu(h, 11);
+                h.Menu(11);
                 h.Run(() => h.Get<CEnhancedButton>("buopen").PerformClick());
                 h.Wait(300);
                 for (int i = 0; i < 16; i++)
@@ -145,7 +138,7 @@ namespace Dbasic.Tests
                 Assert.Equal("Telnet", h.Run(() => h.Get<CEnhancedCombo>("combobox8").Items[3]));
                 h.Run(() => h.Get<CEnhancedCombo>("combobox8").SelectedIndex = 3);
                 Assert.True(h.Run(() => h.Get<Control>("textbox23").Visible));
-                Menu(h, 11);
+                h.Menu(11);
                 h.Run(() => h.Get<CEnhancedButton>("buopen").PerformClick());
                 h.Wait(500);
                 Assert.StartsWith("Please enter your call:", Text(h, "textbox23"));
@@ -218,14 +211,14 @@ namespace Dbasic.Tests
             using (var h = Start(ClusterPort))
             {
                 h.Wait(1500);
-                Menu(h, 12);
+                h.Menu(12);
                 Assert.True(h.Run(() => h.Get<CEnhancedForm>("form9").Visible));
                 Assert.False(h.Run(() => h.Get<CEnhancedForm>("form12").Visible));
                 h.Run(() => h.Get<CEnhancedButton>("button930").PerformClick());
-                Menu(h, 11);
+                h.Menu(11);
                 h.Run(() => h.Get<CEnhancedButton>("buopen").PerformClick());
                 h.Run(() => h.Get<CEnhancedButton>("buexit").PerformClick());
-                Menu(h, 12);
+                h.Menu(12);
                 Assert.True(h.Run(() => h.Get<CEnhancedForm>("form12").Visible));
                 Assert.False(h.Run(() => h.Get<CEnhancedForm>("form9").Visible));
                 Assert.Empty(h.Errors());
@@ -239,7 +232,7 @@ namespace Dbasic.Tests
             using (var h = Start(ClusterPort))
             {
                 h.Wait(1500);
-                Menu(h, 12);
+                h.Menu(12);
                 h.Until(() => h.Get<Control>("label91").Text == "OK", 10000);
                 h.Run(() =>
                 {
@@ -260,7 +253,7 @@ namespace Dbasic.Tests
             {
                 h.Wait(1500);
                 h.Run(() => h.Get<CEnhancedCombo>("combobox3").SelectedIndex = 0);
-                Menu(h, 12);
+                h.Menu(12);
                 h.Until(() => h.Get<Control>("label91").Text == "OK", 10000);
                 Assert.Contains("DK7ABC", Page(h));
             }

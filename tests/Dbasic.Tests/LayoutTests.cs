@@ -59,13 +59,6 @@ namespace Dbasic.Tests
             });
         }
 
-        private static void Menu(ProgramHarness h, int index)
-        {
-            h.Run(() => h.Get<CEnhancedCombo>("combobox1").SelectedIndex = index);
-            h.Run(() => h.Get<CEnhancedButton>("button5").PerformClick());
-            h.Wait(300);
-        }
-
         private static void Tools(ProgramHarness h, int index)
         {
             h.Run(() => h.Get<CEnhancedCombo>("combobox8").SelectedIndex = index);
@@ -110,7 +103,8 @@ namespace Dbasic.Tests
                 foreach (var item in new[] { Tuple.Create(7, "form6"), Tuple.Create(8, "form3"), Tuple.Create(9, "form10"), Tuple.Create(10, "form11"),
                     Tuple.Create(11, "form12"), Tuple.Create(13, "form15"), Tuple.Create(14, "form16") })
                 {
-                    Menu(h, item.Item1);
+                    h.Menu(item.Item1);
+                    h.Wait(300);
                     faults.AddRange(Faults(h, item.Item2));
                     Close(h, item.Item2);
                 }

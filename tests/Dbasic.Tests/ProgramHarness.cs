@@ -121,6 +121,13 @@ namespace Dbasic.Tests
             });
         }
 
+        /// <summary>Runs entry index of the main menu (combobox1, then button5).</summary>
+        public void Menu(int index)
+        {
+            Run(() => Get<ComboBox>("combobox1").SelectedIndex = index);
+            Run(() => Get<Button>("button5").PerformClick());
+        }
+
         /// <summary>Lets the program run until the condition holds or the time given has passed.</summary>
         public void Until(Func<bool> condition, int milliseconds)
         {
