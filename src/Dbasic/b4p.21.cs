@@ -962,8 +962,8 @@ string __main_bar_valuechanged()
 {
 	string __rt=""; //set default return value for all event methods;
 try{string var__main_strg = "";
-// freqsetfl suppresses one change when the value was set by code. It is always cleared afterwards,
-// so only the next event is skipped.
+// freqsetfl suppresses the change when the value was set by code. It is cleared here and in sendf,
+// which every setter calls after setting the value, so no change by the user is skipped.
 if("" + var__main_freqsetfl.ToString(cul) + ""=="0"){
 var__main_freqcat = (int)(((double.Parse(__main_combobox161.Items[(int)(__main_combobox161.SelectedIndex)].ToString(), cul) * 1E+06) + ((__main_bar.Value) * var__main_freqstep)));;
 var__main_strg = "N0";;

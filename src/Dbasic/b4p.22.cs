@@ -236,6 +236,7 @@ double frequency=(var__main_fc=="") ? 0 : double.Parse(var__main_fc,cul);
 // types. Values of 1e11 Hz or more give more than eleven digits.
 command="FA"+((lowered[0]!='d') ? frequency.ToString(format,cul) : ((int)frequency).ToString(format,cul))+";";
 var__main_barsetfl=(int)(0);
+var__main_freqsetfl=(int)(0);
 this.__main_sendss(command);return result="";
 }catch (System.Exception ex){ShowError(ex,"_main_sendf");return result="";}}
 

@@ -817,7 +817,6 @@ public partial class b4p {
 		EnhancedControls.CEnhancedForm form = new EnhancedControls.CEnhancedForm(this);
 		form.name = name;
 		form.Text = text;
-		form.AutoScroll = true;
 		form.StartPosition = FormStartPosition.Manual;
 		form.Location = new System.Drawing.Point(40, 40);
 		Register(form, name);

@@ -171,6 +171,32 @@ namespace Dbasic.Tests
         }
 
         [Fact]
+        public void ACoarseBarStepAfterFineTuningAStepButtonOrATypedFrequencyIsSent()
+        {
+            using (var radio = new Radio())
+            using (var h = new ProgramHarness().Start())
+            {
+                h.Wait(1500);
+                OpenCat(h);
+                h.Run(() => h.Get<CEnhancedCombo>("combobox161").SelectedIndex = 2);
+                radio.Take();
+                h.Run(() => h.Get<ScrollBar.ScrollBar>("bar2").Value = 1001);
+                h.Run(() => h.Get<ScrollBar.ScrollBar>("bar2").Value = 1002);
+                Assert.Equal(new[] { "FA00007050010;", "FA00007050020;" }, radio.Take());
+                h.Run(() => h.Get<ScrollBar.ScrollBar>("bar").Value = 1);
+                Assert.Equal(new[] { "FA00007050352;" }, radio.Take());
+                h.Run(() => h.Get<CEnhancedButton>("button164").PerformClick());
+                h.Run(() => h.Get<ScrollBar.ScrollBar>("bar").Value = 2);
+                Assert.Equal(new[] { "FA00007050452;", "FA00007050704;" }, radio.Take());
+                h.Run(() => h.Get<CEnhancedTextBox>("textbox161").Text = "7050800");
+                User(h, "textbox161", "OnKeyPress", new KeyPressEventArgs('\r'));
+                h.Run(() => h.Get<ScrollBar.ScrollBar>("bar").Value = 3);
+                Assert.Equal(new[] { "FA00007050800;", "FA00007051056;" }, radio.Take());
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
         public void SwitchesLevelsAndListsSendTheirCommands()
         {
             using (var radio = new Radio())

@@ -71,6 +71,70 @@ namespace Dbasic.Tests
             h.Wait(300);
         }
 
+        /// <summary>
+        /// The place and width of every control of every form, by name (a height that follows the font
+        /// is left out: the program's rescaling leaves the fonts of inherited-font controls changed).
+        /// </summary>
+        private static Dictionary<string, Rectangle> Places(ProgramHarness h)
+        {
+            return h.Run(() =>
+            {
+                var places = new Dictionary<string, Rectangle>();
+                foreach (DictionaryEntry entry in h.Program.htControls)
+                {
+                    var library = entry.Value.GetType().GetProperty("ControlRef");
+                    var control = (library != null ? library.GetValue(entry.Value) : entry.Value) as Control;
+                    if (control != null && !(control is Form))
+                        places[(string)entry.Key] = new Rectangle(control.Location, new Size(control.Width, 0));
+                }
+                return places;
+            });
+        }
+
+        /// <summary>The window system resizing a form, as the user's drag does.</summary>
+        private static void Drag(ProgramHarness h, string form, int width, int height)
+        {
+            h.Run(() => typeof(Control).GetMethod("UpdateBounds", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null,
+                new[] { typeof(int), typeof(int), typeof(int), typeof(int) }, null).Invoke(h.Get<Form>(form), new object[] { 40, 40, width, height }));
+            h.Wait(300);
+        }
+
+        /// <summary>The controls of the first places whose place differs in the second.</summary>
+        private static string Moved(Dictionary<string, Rectangle> before, Dictionary<string, Rectangle> after)
+        {
+            var moved = new List<string>();
+            foreach (var place in before)
+                if (after[place.Key] != place.Value)
+                    moved.Add(place.Key + " " + place.Value + " -> " + after[place.Key]);
+            return string.Join("\n", moved);
+        }
+
+        [Fact]
+        public void RotatingTwiceOrResizingTheCatFormAndBackBringsEveryPlaceBack()
+        {
+            foreach (string language in new[] { "", "\n[Language]\nenglish.txt\n" })
+                using (var h = new ProgramHarness(ini => ini + language).Start())
+                {
+                    var start = Places(h);
+                    h.Menu(9);
+                    h.Run(() => h.Get<Control>("textbox114").Text = "3");
+                    for (int i = 0; i < 2; i++)
+                        h.Run(() => { h.Get<Control>("button104").Focus(); h.Get<CEnhancedButton>("button104").PerformClick(); });
+                    Close(h, "form10");
+                    h.Menu(14);
+                    h.Run(() => { h.Get<Control>("textbox162").Text = "4,9600,N,8,1"; h.Get<Control>("button165").Focus(); h.Get<CEnhancedButton>("button165").PerformClick(); });
+                    h.Wait(300);
+                    var cat = Places(h);
+                    Assert.Equal("", Moved(start, cat));
+                    Size size = h.Run(() => h.Get<Form>("form16").Size);
+                    Drag(h, "form16", size.Width * 2, size.Height * 2);
+                    Drag(h, "form16", size.Width, size.Height);
+                    h.Run(() => h.Get<CEnhancedButton>("button166").PerformClick());
+                    Assert.Equal("", Moved(cat, Places(h)));
+                    Assert.Empty(h.Errors());
+                }
+        }
+
         [Fact]
         public void EveryFormShowsDistinctCaptionsAndNoControlCoversAnother()
         {

@@ -159,6 +159,19 @@ namespace Dbasic.Tests
         }
 
         [Fact]
+        public void AClickOnTheEmptyLogTableOfANewLogKeepsTheProgramRunning()
+        {
+            using (var h = Start(null))
+            {
+                Assert.Equal(0, Count(h, "table1"));
+                Focus(h, "table1");
+                Assert.True(h.Run(() => h.Get<Control>("table1").Focused));
+                Assert.False(h.Ended(300));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
         public void CancelAfterTheCallLookupShowsTheWholeLogAgain()
         {
             using (var h = Start(null, "K1ABC,14.074,FT8,Bob,Boston,-10,-12,1", "G4XYZ,7.050,CW,Peter,London,599,599,2"))

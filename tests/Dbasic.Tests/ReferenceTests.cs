@@ -81,6 +81,16 @@ namespace Dbasic.Tests
             h.Wait(300);
         }
 
+        /// <summary>True when the edit box's text starts inside the grid cell given.</summary>
+        private static bool BoxOnCell(ProgramHarness h, int row, int column)
+        {
+            return h.Run(() =>
+            {
+                var box = h.Get<CEnhancedTextBox>("txtedit").RectangleToScreen(h.Get<CEnhancedTextBox>("txtedit").ClientRectangle);
+                return h.Get<CEnhancedTable>("table11").RectangleToScreen(h.Get<CEnhancedTable>("table11").GetCellBounds(row, column)).Contains(box.X + 5, box.Y + box.Height / 2);
+            });
+        }
+
         /// <summary>Chooses a main-menu item and presses its button, as the user does.</summary>
         private static void Menu(ProgramHarness h, int item)
         {
@@ -218,11 +228,7 @@ namespace Dbasic.Tests
                 Click(h, "table11", 1, 1);
                 Assert.True(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));
                 Assert.Equal("Corsica", h.Run(() => h.Get<CEnhancedTextBox>("txtedit").Text));
-                Assert.True(h.Run(() =>
-                {
-                    var box = h.Get<CEnhancedTextBox>("txtedit").RectangleToScreen(h.Get<CEnhancedTextBox>("txtedit").ClientRectangle);
-                    return h.Get<CEnhancedTable>("table11").RectangleToScreen(h.Get<CEnhancedTable>("table11").GetCellBounds(1, 1)).Contains(box.X + 5, box.Y + box.Height / 2);
-                }));
+                Assert.True(BoxOnCell(h, 1, 1));
                 TypeInto(h, "txtedit", "Corse");
                 h.Run(() => Fire(h.Get<CEnhancedImageButton>("btnaccept"), "OnClick", EventArgs.Empty));
                 Assert.False(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));
@@ -232,6 +238,19 @@ namespace Dbasic.Tests
                 h.Run(() => Fire(h.Get<CEnhancedImageButton>("btnrefuse"), "OnClick", EventArgs.Empty));
                 Assert.False(h.Run(() => h.Get<CEnhancedPanel>("pnledit").Visible));
                 Assert.Equal(new[] { "EU-014|Corse|2", "EU-115|Ireland|3" }, Rows(h, "SELECT IOTA,Naim,id FROM IOTA WHERE id IN (2,3)", "__main_comric"));
+                Assert.Empty(h.Errors());
+            }
+        }
+
+        [Fact]
+        public void EditBoxOfAFirstColumnCellOpensOnTheCell()
+        {
+            using (var h = Started())
+            {
+                Menu(h, ReferenceBooks);
+                Click(h, "table11", 1, 0);
+                Assert.Equal("MO-15", h.Run(() => h.Get<CEnhancedTextBox>("txtedit").Text));
+                Assert.True(BoxOnCell(h, 1, 0));
                 Assert.Empty(h.Errors());
             }
         }

@@ -16,6 +16,8 @@ namespace Dbasic.EnhancedControls
         private b4p.del2 delSelectionChanged;
         private DataTable table = new DataTable("table");
         private DataGridTableStyle style = new DataGridTableStyle();
+        // Mono leaves HitTestInfo.Nowhere null; the grid's own constructor of it makes the "no cell" it stands for.
+        private static readonly HitTestInfo nowhere = (HitTestInfo)Activator.CreateInstance(typeof(HitTestInfo), true);
 
         public CEnhancedTable(b4p b4p)
         {
@@ -105,6 +107,32 @@ namespace Dbasic.EnhancedControls
                 this.DataSource = null;
                 this.DataSource = table;
             }
+        }
+
+        /// <summary>
+        /// Mono's grid starts editing the current cell when it takes the focus, also when the table has
+        /// no row, and then throws; the .NET grid does not. An empty table takes the focus without it.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (table.DefaultView.Count > 0)
+                base.OnEnter(e);
+        }
+
+        /// <summary>
+        /// Mono's grid reports a cell for a point left of or above it (x below 0 among them); the .NET
+        /// grid reports no cell there, and Form11's calccolumnposition counts on that.
+        /// </summary>
+        public new HitTestInfo HitTest(int x, int y)
+        {
+            HitTestInfo hit = base.HitTest(x, y);
+            if (hit.Type == HitTestType.Cell)
+            {
+                Rectangle cell = GetCellBounds(hit.Row, hit.Column);
+                if (x < cell.Left || y < cell.Top)
+                    return nowhere;
+            }
+            return hit;
         }
 
         /// <summary>
