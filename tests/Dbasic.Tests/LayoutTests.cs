@@ -99,7 +99,7 @@ namespace Dbasic.Tests
             h.Wait(300);
         }
 
-        /// <summary>The controls of the first places whose place differs in the second.</summary>
+        /// <summary>The controls whose place after differs from the one before, a line each.</summary>
         private static string Moved(Dictionary<string, Rectangle> before, Dictionary<string, Rectangle> after)
         {
             var moved = new List<string>();
