@@ -11,6 +11,23 @@ namespace Dbasic.Tests
     public class LayoutTests
     {
         /// <summary>
+        /// The WinForms control of every object of the program, by its key ("__main_name"). A library control
+        /// (the scroll bars of Form16) holds it in ControlRef. Runs on the program's thread.
+        /// </summary>
+        private static Dictionary<string, Control> Controls(ProgramHarness h)
+        {
+            var controls = new Dictionary<string, Control>();
+            foreach (DictionaryEntry entry in h.Program.htControls)
+            {
+                var library = entry.Value.GetType().GetProperty("ControlRef");
+                var control = (library != null ? library.GetValue(entry.Value) : entry.Value) as Control;
+                if (control != null)
+                    controls[(string)entry.Key] = control;
+            }
+            return controls;
+        }
+
+        /// <summary>
         /// Faults of a shown form: a visible control whose caption is its own name, or two visible controls,
         /// neither inside the other, that overlap.
         /// </summary>
@@ -20,14 +37,8 @@ namespace Dbasic.Tests
             {
                 var faults = new List<string>();
                 var names = new Dictionary<Control, string>();
-                foreach (DictionaryEntry entry in h.Program.htControls)
-                {
-                    // A library control (the scroll bars of Form16) holds its WinForms control in ControlRef.
-                    var library = entry.Value.GetType().GetProperty("ControlRef");
-                    object control = library != null ? library.GetValue(entry.Value) : entry.Value;
-                    if (control is Control)
-                        names[(Control)control] = ((string)entry.Key).Substring("__main_".Length);
-                }
+                foreach (var entry in Controls(h))
+                    names[entry.Value] = entry.Key.Substring("__main_".Length);
                 Form shown = h.Get<Form>(form);
                 Assert.True(shown.Visible, form + " is not shown");
                 var controls = new List<Control>();
@@ -80,13 +91,9 @@ namespace Dbasic.Tests
             return h.Run(() =>
             {
                 var places = new Dictionary<string, Rectangle>();
-                foreach (DictionaryEntry entry in h.Program.htControls)
-                {
-                    var library = entry.Value.GetType().GetProperty("ControlRef");
-                    var control = (library != null ? library.GetValue(entry.Value) : entry.Value) as Control;
-                    if (control != null && !(control is Form))
-                        places[(string)entry.Key] = new Rectangle(control.Location, new Size(control.Width, 0));
-                }
+                foreach (var entry in Controls(h))
+                    if (!(entry.Value is Form))
+                        places[entry.Key] = new Rectangle(entry.Value.Location, new Size(entry.Value.Width, 0));
                 return places;
             });
         }
