@@ -57,10 +57,10 @@ namespace Dbasic
 				// must match that culture.
 				var__main_xscale*=var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul);
 				var__main_yexpand*=var__main_ky=="" ? 0: double.Parse(var__main_ky ,cul);
-				// The stored offset is scaled by kx before sx is added, so earlier offsets shift
-				// with the new scale.
+				// The stored offsets are scaled as the controls' places are (x by kx, y by kx*ky)
+				// before sx and sy are added, so earlier offsets shift with the new scale.
 				var__main_xoffset=var__main_xoffset*(var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))+(var__main_sx=="" ? 0: double.Parse(var__main_sx ,cul));
-				var__main_yoffset=var__main_yoffset*(var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))+(var__main_sy=="" ? 0: double.Parse(var__main_sy ,cul));
+				var__main_yoffset=var__main_yoffset*(var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(var__main_ky=="" ? 0: double.Parse(var__main_ky ,cul))+(var__main_sy=="" ? 0: double.Parse(var__main_sy ,cul));
 				var__main_f13wid=(int)(var__main_f13wid*(var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))+(var__main_sx=="" ? 0: double.Parse(var__main_sx ,cul)));
 				// The height uses kx*ky, while the width uses only kx. For example, with
 				// f13hei=320, kx=1.5, ky=0.8 and sy=10, the result is 320*1.2+10 = 394, truncated

@@ -570,9 +570,8 @@ namespace Dbasic
                     vasz = (stmp1=((StreamReader)htStreams["_main_c1"]).ReadLine())==null ? "@eof@" : stmp1;
                     }
 
-                    // The stream is closed and removed from htStreams before dolang runs. If a
-                    // read fails before this line, the key stays registered and a later Add under
-                    // the same key would throw.
+                    // The stream is closed and removed from htStreams before dolang runs; the
+                    // catch below does the same when a read fails before this line.
                     if(htStreams.Contains("_main_c1")){((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1");System.GC.Collect();}
 
                     __main_dolang();
@@ -586,6 +585,7 @@ namespace Dbasic
             }
             catch ( Exception __e )
             {
+                  if(htStreams.Contains("_main_c1")){((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1");}
                   ShowError(__e, "_main_multilang");
                 return "";
             }

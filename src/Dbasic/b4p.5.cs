@@ -274,6 +274,8 @@ namespace Dbasic
             }
             catch (Exception exc) 
             {
+                if (htStreams.Contains("_main_c1")) {((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1");}
+                if (htStreams.Contains("_main_c2")) {((IStream)htStreams["_main_c2"]).Close();htStreams.Remove("_main_c2");}
                 ShowError(exc, "_main_writesets");
                 return "";
             }
@@ -392,6 +394,7 @@ namespace Dbasic
             }
             catch (Exception exc) 
             {
+                __main_reader.Close();
                 ShowError(exc, "_main_src_qso");
                 return "";
             }
@@ -468,6 +471,10 @@ namespace Dbasic
             }
             catch (Exception exc) 
             {
+                if (LCompareEqual(var__main_par, "1")) 
+                {
+                    __main_connection.EndTransaction();
+                }
                 ShowError(exc, "_main_add_qso");
                 return "";
             }
@@ -512,6 +519,7 @@ namespace Dbasic
             }
             catch (Exception exc) 
             {
+                __main_connection.EndTransaction();
                 ShowError(exc, "_main_upd_qso");
                 return "";
             }
@@ -535,6 +543,7 @@ namespace Dbasic
             }
             catch (Exception exc) 
             {
+                __main_connection.EndTransaction();
                 ShowError(exc, "_main_del_qso");
                 return "";
             }

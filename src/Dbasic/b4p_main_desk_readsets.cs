@@ -17,6 +17,7 @@ namespace Dbasic {
 		{
 			string _ret="";
 			string _index="";
+			string _freqnum="";
 			string _modenum="";
 			string _section="";
 			string _dopnum="";
@@ -54,6 +55,7 @@ namespace Dbasic {
 			try {
 				__main_wlog("ReadSets","");
 				_index = "0";
+				_freqnum = "0";
 				_modenum = "0";
 				_section = "";
 				_dopnum = "0";
@@ -93,15 +95,14 @@ while(!LCompareEqual(_line,"@eof@")) {
 				// selection. If several lines are starred, the last one wins.
 				if ((_starpos==""?0d:Double.Parse(_starpos,cul))>=0) {
 				_line = _line.Remove((int)(_starpos==""?0d:Double.Parse(_starpos,cul)),1);
-				var__main_savef = (int)(_index==""?0d:Double.Parse(_index,cul));}
+				var__main_savef = (int)(_freqnum==""?0d:Double.Parse(_freqnum,cul));}
 				__main_combobox3.Items.Add(_line);
 				__main_combobox81.Items.Add(_line);
 				__main_combobox161.Items.Add(_line);
-				// _index counts every frequency line, starred or not, so savef matches the line's
-				// position in combobox3. Note that the [Table*] sections also reset _index to "0".
-				// A width section placed before [Frequencies] is harmless, but one placed between
-				// frequency lines shifts the saved index.
-				_index = ((_index==""?0d:Double.Parse(_index,cul)) + 1d).ToString(cul);
+				// _freqnum counts every frequency line, starred or not, so savef matches the line's
+				// position in combobox3. It is the frequencies' own counter, as _modenum is the
+				// modes', so the [Table*] sections, which count their widths in _index, never shift it.
+				_freqnum = ((_freqnum==""?0d:Double.Parse(_freqnum,cul)) + 1d).ToString(cul);
 				_handled = true; 
 				}
 
@@ -518,9 +519,9 @@ while(!LCompareEqual(_line,"@eof@")) {
 				var__main_buttonvalue = (int)double.Parse(me.Other.SubString(_value,4,(int)(_value.Length-4d)),cul);
 				if (me.Other.IsNumber(var__main_buttonvalue.ToString(cul))=="false" || var__main_buttonvalue>2) {
 				var__main_buttonvalue = 0;}
-				// The caption shows bigkbdtype, not the buttonvalue parsed just above. It
-				// therefore depends on [BigKbd] having come earlier in the file.
-				_btntext = (var__main_buttontype + "=" + var__main_bigkbdtype.ToString(cul)).ToLower(cul);
+				// The caption shows the buttonvalue parsed just above, as Button6_Click shows the
+				// value it switches to.
+				_btntext = (var__main_buttontype + "=" + var__main_buttonvalue.ToString(cul)).ToLower(cul);
 				__main_button6.Text = _btntext;
 				_btnwidth = (__main_button6.Width/1).ToString(cul);
 				__main_button6.Width = (int)((_btntext.Length*7d + 15d)*1d);

@@ -76,11 +76,11 @@ namespace Dbasic
                         // hour below 0 takes a day, then month, then year.
                         if ((seconds == "" ? 0 : double.Parse(seconds, cul)) > 59)
                         {
-                            seconds = (60 - (seconds == "" ? 0 : double.Parse(seconds, cul))).ToString(cul);
+                            seconds = ((seconds == "" ? 0 : double.Parse(seconds, cul)) - 60).ToString(cul);
                             minutes = ((minutes == "" ? 0 : double.Parse(minutes, cul)) + 1).ToString(cul);
                             if ((minutes == "" ? 0 : double.Parse(minutes, cul)) > 59)
                             {
-                                minutes = (60 - (minutes == "" ? 0 : double.Parse(minutes, cul))).ToString(cul);
+                                minutes = ((minutes == "" ? 0 : double.Parse(minutes, cul)) - 60).ToString(cul);
                                 hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + 1).ToString(cul);
                             }
                         }
@@ -428,12 +428,13 @@ namespace Dbasic
                             {
                                 // Column i+1 of the result is the longest length of field i; the
                                 // width is 7 per character plus 14, for example 10 characters
-                                // gives 84.
-                                var__main_lenarr[(int)((ci == "" ? 0 : double.Parse(ci, cul)) - 1)] = (int)(double.Parse(__main_reader.GetValue((int)(ci == "" ? 0 : double.Parse(ci, cul))), cul) * 7 + 14);
+                                // gives 84 (and an empty log, whose lengths are empty, gives 14).
+                                var__main_lenarr[(int)((ci == "" ? 0 : double.Parse(ci, cul)) - 1)] = (int)((__main_reader.GetValue((int)(ci == "" ? 0 : double.Parse(ci, cul))) == "" ? 0 : double.Parse(__main_reader.GetValue((int)(ci == "" ? 0 : double.Parse(ci, cul))), cul)) * 7 + 14);
                                 ci = (double.Parse(ci, cul) + 1) + "";
                             }
                         }
-                        var__main_qso_n = (int)double.Parse(__main_reader.GetValue(0), cul);
+                        // max(N)+1 is empty for a log without rows, whose first QSO is number 1.
+                        var__main_qso_n = (int)(__main_reader.GetValue(0) == "" ? 1 : double.Parse(__main_reader.GetValue(0), cul));
                     }
                     __main_reader.Close();
                     __main_connection.EndTransaction();
@@ -442,6 +443,8 @@ namespace Dbasic
             }
             catch (Exception __ex__)
             {
+                __main_reader.Close();
+                __main_connection.EndTransaction();
                 ShowError(__ex__, "_main_getlenfields");
                 return "";
             }

@@ -201,8 +201,10 @@ namespace Dbasic.Tests
         [Fact]
         public void SettingsReloadTheLogGridRescaleAndRotateTheLayout()
         {
-            using (var h = Started(ini => ini + "\n[Table1]\nWIDTH=60,60,60\n"))
+            // a width section before [Frequencies] leaves the starred frequency selected
+            using (var h = Started(ini => "[Table1]\nWIDTH=60,60,60\n\n" + ini))
             {
+                Assert.Equal("14.074", Text(h, "combobox3"));
                 h.Run(() =>
                 {
                     var command = (B4PSQL.Command)h.Field("__main_command");
@@ -233,6 +235,12 @@ namespace Dbasic.Tests
                 Click(h, "button104");
                 Assert.Equal(0, h.Run(() => ((Mrgn.ManaClass)h.Field("__main_mcorien")).Orient));
                 Assert.Equal(before, places());
+                // the y offset is scaled as the places are, by kx*ky
+                h.Run(() => h.Get<Control>("textbox109").Text = "5");
+                Click(h, "button103");
+                h.Run(() => h.Get<Control>("textbox100").Text = "2");
+                Click(h, "button103");
+                Assert.Equal(10.0, (double)h.Field("var__main_yoffset"));
                 Assert.Empty(h.Errors());
             }
         }

@@ -30,12 +30,14 @@ namespace Dbasic.Tests
             return rows;
         }
 
+        private const string QsoTable = "CREATE TABLE qso (call varchar(30), F varchar(10), mode varchar(10), name varchar(30), qth varchar(30), rsts varchar(30), rstr varchar(30), dat varchar(15), comment varchar(200), locator varchar(10), state varchar(15), iota varchar(15), via varchar(50), prim varchar(50), dop varchar(50), inf varchar(50), addd varchar(50), zap varchar(50), myloc varchar(10), myrda varchar(10), dxcc varchar(10), status varchar(10), N INTEGER PRIMARY KEY)";
+
         /// <summary>Lays out the program's folder with a log holding the QSOs given as "call,F,mode,name,qth,rsts,rstr,N".</summary>
         private static ProgramHarness Start(Func<string, string> settings, params string[] qsos)
         {
             var h = new ProgramHarness(settings);
             if (qsos.Length > 0)
-                Sql(h, "CREATE TABLE qso (call varchar(30), F varchar(10), mode varchar(10), name varchar(30), qth varchar(30), rsts varchar(30), rstr varchar(30), dat varchar(15), comment varchar(200), locator varchar(10), state varchar(15), iota varchar(15), via varchar(50), prim varchar(50), dop varchar(50), inf varchar(50), addd varchar(50), zap varchar(50), myloc varchar(10), myrda varchar(10), dxcc varchar(10), status varchar(10), N INTEGER PRIMARY KEY)");
+                Sql(h, QsoTable);
             foreach (string qso in qsos)
                 Sql(h, "INSERT INTO qso (call,F,mode,name,qth,rsts,rstr,N,dat,comment,locator,state,iota,via,prim,dop,inf,addd,zap,myloc,myrda,dxcc,status) VALUES ('"
                     + qso.Replace(",", "','") + "','20250101 1200','','','','','','','','','','','','','','')");
@@ -117,11 +119,32 @@ namespace Dbasic.Tests
                 Assert.Equal("599 2", Text(h, "textbox2"));
                 Select(h, "combobox4", "SSB");
                 Assert.Equal("59 2", Text(h, "textbox2"));
-                Sql(h, "INSERT INTO qso (call,N) VALUES ('W1AW',9)");
+                Sql(h, "INSERT INTO qso (call,N) VALUES ('W1AW',3)");
                 Click(h, "button26");
                 Assert.False(Visible(h, "form2"));
                 Assert.Equal(3, Count(h, "table1", true));
                 Assert.Empty(h.Errors());
+                // a QSO whose number is taken is refused with an error, and the log stays writable
+                NewQso(h, "ok1abc");
+                Click(h, "button23");
+                Assert.Single(h.Errors());
+                Sql(h, "UPDATE qso SET name='Al' WHERE N=3");
+            }
+        }
+
+        [Fact]
+        public void AnExistingEmptyLogOpensWithoutAnErrorAndItsFirstQsoIsNumberOne()
+        {
+            var h = new ProgramHarness();
+            Sql(h, QsoTable);
+            using (h.Start())
+            {
+                h.Wait(1500);
+                Assert.Empty(h.Errors());
+                NewQso(h, "dl1abc");
+                Click(h, "button23");
+                Assert.Equal(new[] { "1" }, Sql(h, "SELECT N FROM qso"));
+                Assert.Equal(1, Count(h, "table1"));
             }
         }
 
