@@ -105,26 +105,26 @@ namespace BinaryFile
         /// <summary>
         /// Same length-prefixed layout as RetrieveFile, but collected in memory and decoded as an
         /// image. The length is cast to int for the buffer capacity, so it must fit in Int32.
+        /// The memory stream stays open, as the bitmap may read from it for as long as it lives.
         /// </summary>
         public Bitmap RetrieveImage()
         {
             long length;
             length = br.ReadInt64();
             Bitmap bm = null;
-            using (System.IO.MemoryStream ms = new MemoryStream((int)length))
-            {
+            System.IO.MemoryStream ms = new MemoryStream((int)length);
 
-                byte[] buffer = new byte[4096];
-                int bytesread = fs.Read(buffer, 0, (int)Math.Min(4096, length));
-                long totalbytesread = 0;
-                while (totalbytesread < length)
-                {
-                    totalbytesread += bytesread;
-                    ms.Write(buffer, 0, bytesread);
-                    bytesread = fs.Read(buffer, 0, (int)Math.Min(4096, length - totalbytesread));
-                }
-                bm = new Bitmap(ms);
+            byte[] buffer = new byte[4096];
+            int bytesread = fs.Read(buffer, 0, (int)Math.Min(4096, length));
+            long totalbytesread = 0;
+            while (totalbytesread < length)
+            {
+                totalbytesread += bytesread;
+                ms.Write(buffer, 0, bytesread);
+                bytesread = fs.Read(buffer, 0, (int)Math.Min(4096, length - totalbytesread));
             }
+            ms.Position = 0;
+            bm = new Bitmap(ms);
 
             return bm;
         }
