@@ -95,6 +95,7 @@ namespace BinaryFile
                 long totalbytesread = 0;
                 while (totalbytesread < length)
                 {
+                    if (bytesread == 0) throw new EndOfStreamException();
                     totalbytesread += bytesread;
                     file.Write(buffer, 0, bytesread);
                     bytesread = fs.Read(buffer, 0, (int)Math.Min(4096, length - totalbytesread));
@@ -119,6 +120,7 @@ namespace BinaryFile
             long totalbytesread = 0;
             while (totalbytesread < length)
             {
+                if (bytesread == 0) throw new EndOfStreamException();
                 totalbytesread += bytesread;
                 ms.Write(buffer, 0, bytesread);
                 bytesread = fs.Read(buffer, 0, (int)Math.Min(4096, length - totalbytesread));

@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -192,6 +193,13 @@ namespace Dbasic.Tests
             Assert.Throws<NotSupportedException>(() => new BinaryFile.BinaryFile(new MemoryStream(), 12345));
             var readOnly = new BinaryFile.BinaryFile(new MemoryStream(new byte[] { 3, 0, 0, 0, 0, 0, 0, 0, 1, 2, 3 }, false), false);
             Assert.Throws<NullReferenceException>(() => readOnly.WriteInt32(1));
+            // A length prefix of 4 with only 3 bytes after it: both retrieves stop at the end of the stream.
+            Func<BinaryFile.BinaryFile> truncated = () => new BinaryFile.BinaryFile(new MemoryStream(new byte[] { 4, 0, 0, 0, 0, 0, 0, 0, 1, 2, 3 }, false), false);
+            string target = Path.GetTempFileName();
+            var file = Task.Run(() => Assert.Throws<EndOfStreamException>(() => truncated().RetrieveFile(target)));
+            var image = Task.Run(() => Assert.Throws<EndOfStreamException>(() => truncated().RetrieveImage()));
+            Assert.True(Task.WaitAll(new[] { file, image }, 5000), "a retrieve hangs on a truncated stream");
+            File.Delete(target);
         }
 
         [Fact]
