@@ -80,6 +80,7 @@ namespace ToolBar
             {
                 tb.Dispose();
             }
+            il.Dispose();
         }
     }
 
