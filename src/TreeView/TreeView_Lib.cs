@@ -322,6 +322,7 @@ namespace TreeView
         {
            this.h = null;
             tv.Dispose();
+            il.Dispose();
         }
     }
     
