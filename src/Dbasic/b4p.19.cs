@@ -144,8 +144,8 @@ namespace Dbasic
 					var__main_edittable[1] = this.Other.GetStringFromObject(__main_o.GetProperty("Row"));
 					this.var__main_f11col = (s2 = var__main_edittable[0]) != null? s2 : "";
 					this.var__main_f11row = (s3 = var__main_edittable[1]) != null? s3 : "";
-					// The id is taken from the grid row, so saving and deleting work on the record
-					// even if the grid rows change later.
+					// The id is taken from the grid row, so saving works on the record even if the
+					// grid rows change later.
 					var__main_f11id = (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("false".ToLower(cul)));
 					__main_timer11.Enabled = bool.Parse("true".ToLower(cul));
 				}
@@ -451,9 +451,9 @@ namespace Dbasic
 				s0 = ((int)System.Windows.Forms.MessageBox.Show(var__main_mesdel4, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
 				if (LCompareEqual(s0, "6"))
 				{
-					// A new record gets the next id after the largest one. Every other column is
-					// set to an empty string.
-					s1 = "SELECT max(id)+1 FROM " + var__main_dictname;
+					// A new record gets the next id after the largest one, 1 in an empty table.
+					// Every other column is set to an empty string.
+					s1 = "SELECT ifnull(max(id),0)+1 FROM " + var__main_dictname;
 					__main_comric.CommandText = s1;
 					__main_readric.Value = __main_comric.ExecuteReader();
 					bool _readnextrow_1 = __main_readric.ReadNextRow();
@@ -494,7 +494,8 @@ namespace Dbasic
 			{
 				if ((this.Other.IsNumber(var__main_f11id.ToString(cul)).ToLower(cul) == "true")) {
 					// The confirmation shows the row's first column and its id, read from the row
-					// that was clicked last.
+					// that was clicked last; that row's id is the one deleted, also after a reload.
+					var__main_f11id = (int)(double)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("false".ToLower(cul)));
 					s0 = __main_table11.TableStyles[0].GridColumnStyles[0].MappingName + "=" + (string)__main_table11.GetCell(__main_table11.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("true".ToLower(cul))) + ",id=" + (string)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("true".ToLower(cul))) + "\r\n" + var__main_mesdel5;
 					s1 = ((int)System.Windows.Forms.MessageBox.Show(s0, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
 					if (LCompareEqual(s1, "6"))

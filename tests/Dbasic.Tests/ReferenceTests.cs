@@ -270,6 +270,17 @@ namespace Dbasic.Tests
                 Press(h, "button112");
                 Assert.Equal(new[] { "G01|Koeln|2", "||3" }, Rows(h, "SELECT DOK,Naim,id FROM DOK", "__main_comric"));
                 Assert.Equal(new[] { "G01|Koeln|2", "||3" }, Grid(h, "table11"));
+                // Deleting again without a click deletes the row the question names, not the id deleted before.
+                h.Answers.Enqueue(DialogResult.Yes);
+                Press(h, "button112");
+                Assert.Equal(new[] { "||3" }, Rows(h, "SELECT DOK,Naim,id FROM DOK", "__main_comric"));
+                // A record added to an empty table gets id 1.
+                Sql(h, "DELETE FROM DOK", "__main_comric");
+                Choose(h, "combobox111", "IOTA");
+                Choose(h, "combobox111", "DOK");
+                h.Answers.Enqueue(DialogResult.Yes);
+                Press(h, "button111");
+                Assert.Equal(new[] { "||1" }, Grid(h, "table11"));
                 Press(h, "button113");
                 Assert.False(h.Run(() => h.Get<CEnhancedForm>("form11").Visible));
                 Assert.Empty(h.Errors());
