@@ -102,16 +102,13 @@ namespace Dbasic {
             lang = ((lang == "" ? 0d : double.Parse(lang, cul)) + 1d).ToString(cul);
             str37 = var__main_langarr[(int)(lang == "" ? 0d : double.Parse(lang, cul))]; __main_button2.Text = (str37 != null) ? str37 : "";
             lang = ((lang == "" ? 0d : double.Parse(lang, cul)) + 1d).ToString(cul);
-            // This removes the item at position 4 of combobox8 by its text, and the next line adds
-            // the translated entry at the end of the list. After this runs, that entry is always
-            // last rather than fifth. The list must hold at least five items, or reading Items[4]
-            // throws. Removing by text drops the first item with matching text, which is not
-            // always the one at position 4. Running this method twice removes a different item the
-            // second time.
-            __main_combobox8.Items.Remove(__main_combobox8.Items[4].ToString());
+            // This removes the item at position 4 of combobox8, and the next line puts the
+            // translated entry in its place. The list must hold at least five items, or removing
+            // item 4 throws.
+            __main_combobox8.Items.RemoveAt(4);
             // The index has already moved past the previous read, so this entry comes from index
             // 37.
-            str38 = var__main_langarr[(int)(lang == "" ? 0d : double.Parse(lang, cul))]; __main_combobox8.Items.Add((str38 != null) ? str38 : "");
+            str38 = var__main_langarr[(int)(lang == "" ? 0d : double.Parse(lang, cul))]; __main_combobox8.Items.Insert(4, (str38 != null) ? str38 : "");
             lang = ((lang == "" ? 0d : double.Parse(lang, cul)) + 1d).ToString(cul);
             str39 = var__main_langarr[(int)(lang == "" ? 0d : double.Parse(lang, cul))]; __main_button23.Text = (str39 != null) ? str39 : "";
             lang = ((lang == "" ? 0d : double.Parse(lang, cul)) + 1d).ToString(cul);
