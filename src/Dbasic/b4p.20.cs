@@ -64,10 +64,10 @@ namespace Dbasic {
 	private string __main_combobox111_lostfocus(){
 		try{
 		// Dividing by the same scale undoes the gotfocus growth. Int truncation can lose a pixel
-		// on each round trip.
+		// on each round trip. Left is moved back when it was above 0 before gotfocus moved it.
 		__main_combobox111.Font=new Font(__main_combobox111.Font.Name, (float)((__main_combobox111.Font.Size)/(var__main_dropboxscale)), __main_combobox111.Font.Style);
 		__main_combobox111.Width= (int)((((__main_combobox111.Width / 1)/(var__main_dropboxscale))*1));
-		if(((__main_combobox111.Left) / (1))>(0)){
+		if(((__main_combobox111.Left / 1)+((__main_combobox111.Width / 1)*(var__main_dropboxscale-1)))>(0)){
 			__main_combobox111.Left= (int)(((__main_combobox111.Left / 1)+((__main_combobox111.Width / 1)*(var__main_dropboxscale-1)))*1);
 		}else{
 		};
