@@ -57,7 +57,7 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 			//ss = oldcall
 			callSign = var__main_oldcall;
 			//sss = "call like '" & ss & "' or call like '" & ss & "/%'"
-			filter = "call like '" + callSign + "' or call like '" + callSign + "/%'";
+			filter = "call like '" + SqlQuote(callSign) + "' or call like '" + SqlQuote(callSign) + "/%'";
 			//if ss.indexof("*",0) >= 0 or ss.indexof("_",0)>=0 then 
 			//	star="true"
 			//	ss=replaceall(ss,"*","%")
@@ -69,7 +69,7 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 				// the reference autofill, so a pattern never fills fields from an arbitrary match.
 				star = "true";
 				callSign = callSign.Replace("*","%");
-				filter = "call like '" + callSign + "'";
+				filter = "call like '" + SqlQuote(callSign) + "'";
 			}
 			//table1.dataTable.defaultview.rowfilter = sss
 			__main_table1.dataTable.DefaultView.RowFilter = filter;
