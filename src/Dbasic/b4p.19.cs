@@ -453,12 +453,12 @@ namespace Dbasic
 				{
 					// A new record gets the next id after the largest one, 1 in an empty table.
 					// Every other column is set to an empty string.
-					s1 = "SELECT ifnull(max(id),0)+1 FROM " + var__main_dictname;
+					s1 = "SELECT max(id)+1 FROM " + var__main_dictname;
 					__main_comric.CommandText = s1;
 					__main_readric.Value = __main_comric.ExecuteReader();
 					bool _readnextrow_1 = __main_readric.ReadNextRow();
 					if (_readnextrow_1.ToString(cul).ToLower(cul) == "true") {
-						s2 = __main_readric.GetValue(0);
+						s2 = __main_readric.GetValue(0) == "" ? "1" : __main_readric.GetValue(0);
 					}
 					__main_readric.Close();
 					s1 = "INSERT INTO " + var__main_dictname + " (";
