@@ -930,7 +930,7 @@ __main_label62.Text = "0";
 __main_button61.Enabled =  bool.Parse("false".ToLower(cul));
 loc__main_wform = var__main_wform.ToString(cul);
 // DELETE and all inserts from __main_add_upd_stat share one transaction, which is closed after the
-// loop. An exception jumps to the catch, and EndTransaction is never reached on that path.
+// loop, or in the catch when an exception jumps there.
 __main_connection.BeginTransaction();
 loc__main_ssql = "DELETE FROM stat";
 __main_command.CommandText = loc__main_ssql;
@@ -1008,6 +1008,7 @@ return "";
 }
 catch(Exception ex)
 {
+__main_connection.EndTransaction();
 ShowError(ex, "_main_collect_dxcc_log");
 return "";
 }
