@@ -994,11 +994,11 @@ loc__main_alo = "1";
 loc__main_i = (((double)((loc__main_i=="")?0D:double.Parse(loc__main_i, cul)+(1D)))).ToString(cul);
 }
 var__main_qdxcc = __main_label61.Text;
-__main_label62.Text = loc__main_i;
-// Draws the bar after the loop. Here i equals Count + 1, so the width ends slightly past wform.
+__main_label62.Text = loc__main_upp.ToString(cul);
+// Draws the full bar after the loop. i has run to Count + 1 there, so all Count rows (upp) are taken.
 // For an empty table this divides by zero: a double 0/0 gives NaN, and converting that to int does
 // not throw.
-__main_button64.Width =  (int)((double)((((loc__main_i=="")?0D:double.Parse(loc__main_i, cul))*((loc__main_wform=="")?0D:double.Parse(loc__main_wform, cul)))/__main_table1.dataTable.DefaultView.Count)*1D);
+__main_button64.Width =  (int)((double)((loc__main_upp*((loc__main_wform=="")?0D:double.Parse(loc__main_wform, cul)))/__main_table1.dataTable.DefaultView.Count)*1D);
 __main_form6.Refresh();
 __main_connection.EndTransaction();
 // Puts the view back to descending N order after the dxcc sort needed for grouping.
