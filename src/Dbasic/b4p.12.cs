@@ -218,6 +218,7 @@ private string __main_collect_dxcc_call()
 	}
 	catch (Exception e0)
 	{
+		__main_connection.EndTransaction();
 		ShowError(e0,"_main_collect_dxcc_call");
 		return "";
 	}
@@ -275,6 +276,7 @@ private string __main_button61_click()
 	}
 	catch (Exception e0)
 	{
+		__main_connection.EndTransaction();
 		ShowError(e0,"_main_button61_click");
 		return "";
 	}
