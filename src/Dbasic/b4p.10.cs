@@ -270,7 +270,8 @@ namespace Dbasic
 				__main_textbox22.Visible = Convert.ToBoolean("false".ToLower(cul));
 				// Each quadrant maps to an inclusive rectangle: columns x..y, rows M1..yd.
 				// Quadrant 1 spans columns 8..83 and rows 8..50, which is the upper half where its
-				// wedge lies. Quadrant 2 spans columns 50..83, the right half.
+				// wedge lies. Quadrant 2 spans columns 43..83, where its pointer starts, and
+				// quadrant 3 rows 41..83.
 				if (LCompareEqual(var__main_fqdr,"1"))
 				{
 					var__main_x = "8";
@@ -280,7 +281,7 @@ namespace Dbasic
 				}
 				if (LCompareEqual(var__main_fqdr,"2"))
 				{
-					var__main_x = "50";
+					var__main_x = "43";
 					var__main_y = "83";
 					var__main_M1 = "8";
 					var__main_yd = "83";
@@ -289,7 +290,7 @@ namespace Dbasic
 				{
 					var__main_x = "8";
 					var__main_y = "83";
-					var__main_M1 = "50";
+					var__main_M1 = "41";
 					var__main_yd = "83";
 				}
 				if (LCompareEqual(var__main_fqdr,"4"))
