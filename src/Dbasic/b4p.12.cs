@@ -662,6 +662,7 @@ private string __main_form8_show()
 			if (MessageBox.Show(var__main_mesf7f,"",MessageBoxButtons.OK,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1)==DialogResult.OK){;}
 			var__main_bigkbdtype = 0;
 			__main_form8.close();
+			return "";
 		}
 		__main_clear_f2();
 		__main_form8.Text = "  " + var__main_bigkbdfields[(int) var__main_bigkbdnum] + "     (" + __main_combobox3.Items[(int) __main_combobox3.SelectedIndex] + "  " + __main_combobox4.Items[(int) __main_combobox4.SelectedIndex]+")";
