@@ -44,11 +44,7 @@ namespace Dbasic {
                  __main_button6.Top = 0;
                  __main_button6.Left = (int)(270 * var__main_xscale);
                  __main_checkbox1.Top = (int)(170 * var__main_xscale * var__main_yexpand);
-                 // checkbox1's Left is the only horizontal value in this block that also
-                 // multiplies by var__main_yexpand. Changing the vertical expansion therefore
-                 // moves it sideways as well, unlike its neighbours. Keep this in mind before
-                 // adjusting yexpand.
-                 __main_checkbox1.Left = (int)(235 * var__main_xscale*var__main_yexpand);
+                 __main_checkbox1.Left = (int)(235 * var__main_xscale);
                  // combobox1, combobox2, button5, textbox02 and button4 form one row laid out left
                  // to right at 0, 70, 140, 165 and 235 design units. combobox2 starts exactly
                  // where combobox1 (width 70) ends. Widening combobox1 without moving combobox2
