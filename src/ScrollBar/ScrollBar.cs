@@ -12,13 +12,13 @@ namespace ScrollBar
     {
         public static Object B4P_AutoScale;
         private System.Windows.Forms.ScrollBar sb;
-        private EventHandler  n;
+        private EventHandler valueChanged;
         private Object[] eventObject;
 
         public event EventHandler ValueChanged
         {
-            add { n = (EventHandler)Delegate.Combine(n, value); }
-            remove { n = (EventHandler)Delegate.Remove(n, value); }
+            add { valueChanged = (EventHandler)Delegate.Combine(valueChanged, value); }
+            remove { valueChanged = (EventHandler)Delegate.Remove(valueChanged, value); }
         }
 
         public ScrollBar(System.Windows.Forms.Control FormName, int Left, int Top, int Width, int Height, bool IsVertical)
@@ -145,7 +145,7 @@ namespace ScrollBar
     	/// </summary>
     	private  void sb_ValueChanged(object sender, EventArgs e)
         			         {
-        	if (this.n != null) this.n(this.eventObject, null);
+        	if (this.valueChanged != null) this.valueChanged(this.eventObject, null);
         	}
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace ScrollBar
         /// </summary>
         public void Dispose()
         {
-            this.n = null;
+            this.valueChanged = null;
             if (sb != null) sb.Dispose();
         }
     }
