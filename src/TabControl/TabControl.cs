@@ -15,17 +15,17 @@ namespace TabControl
         System.Windows.Forms.Control frm;
         System.Windows.Forms.TabControl tbc;
         private Object[] eventObject;
-        private EventHandler q;
+        private EventHandler selectionChanged;
 
         public event EventHandler SelectionChanged
         {
-            add { q = (EventHandler)Delegate.Combine(q, value); }
-            remove { q = (EventHandler)Delegate.Remove(q, value); }
+            add { selectionChanged = (EventHandler)Delegate.Combine(selectionChanged, value); }
+            remove { selectionChanged = (EventHandler)Delegate.Remove(selectionChanged, value); }
         }
 
         void tbc_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.q != null) this.q(this.eventObject, null);
+            if (this.selectionChanged != null) this.selectionChanged(this.eventObject, null);
         }
 
         public double DLLVersion
@@ -168,7 +168,7 @@ namespace TabControl
         /// </summary>
         public void Dispose()
         {
-            this.q = null;
+            this.selectionChanged = null;
             tbc.Dispose();
             pnl.Dispose();
         }
