@@ -112,7 +112,6 @@ namespace BinaryFile
         {
             long length;
             length = br.ReadInt64();
-            Bitmap bm = null;
             System.IO.MemoryStream ms = new MemoryStream((int)length);
 
             byte[] buffer = new byte[4096];
@@ -126,9 +125,7 @@ namespace BinaryFile
                 bytesread = fs.Read(buffer, 0, (int)Math.Min(4096, length - totalbytesread));
             }
             ms.Position = 0;
-            bm = new Bitmap(ms);
-
-            return bm;
+            return new Bitmap(ms);
         }
 
         /// <summary>
