@@ -10,16 +10,16 @@ namespace ProgressBar
     public class ProgressBar : IDisposable
     {
         public static Object B4P_AutoScale;
-        private System.Windows.Forms.ProgressBar tb;
+        private System.Windows.Forms.ProgressBar pb;
 
         public ProgressBar(System.Windows.Forms.Control FormName, int Left, int Top, int Width, int Height)
         {
-            tb = new System.Windows.Forms.ProgressBar();
-            tb.Left = Left;
-            tb.Top = Top;
-            tb.Width = Width;
-            tb.Height = Height;
-            FormName.Controls.Add(tb);
+            pb = new System.Windows.Forms.ProgressBar();
+            pb.Left = Left;
+            pb.Top = Top;
+            pb.Width = Width;
+            pb.Height = Height;
+            FormName.Controls.Add(pb);
         }
 
         public double DLLVersion
@@ -29,23 +29,23 @@ namespace ProgressBar
 
         public System.Windows.Forms.ProgressBar ControlRef
         {
-            get { return tb; }
-            set { tb = value; }
+            get { return pb; }
+            set { pb = value; }
         }
 
         public void Focus()
         {
-            tb.Focus();
+            pb.Focus();
         }
 
         public void Refresh()
         {
-            tb.Refresh();
+            pb.Refresh();
         }
 
         public void BringToFront()
         {
-            tb.BringToFront();
+            pb.BringToFront();
         }
 
 
@@ -55,57 +55,57 @@ namespace ProgressBar
         /// </summary>
         public int Value
         {
-            get { return tb.Value; }
-            set { tb.Value = value; }
+            get { return pb.Value; }
+            set { pb.Value = value; }
         }
 
 
         public int Height
         {
-            get { return tb.Height; }
-            set { tb.Height = value; }
+            get { return pb.Height; }
+            set { pb.Height = value; }
         }
 
         public int Width
         {
-            get { return tb.Width; }
-            set { tb.Width = value; }
+            get { return pb.Width; }
+            set { pb.Width = value; }
         }
 
         public int Left
         {
-            get { return tb.Left; }
-            set { tb.Left = value; }
+            get { return pb.Left; }
+            set { pb.Left = value; }
         }
 
         public int Top
         {
-            get { return tb.Top; }
-            set { tb.Top = value; }
+            get { return pb.Top; }
+            set { pb.Top = value; }
         }
 
         public int Maximum
         {
-            get { return tb.Maximum; }
-            set { tb.Maximum = value; }
+            get { return pb.Maximum; }
+            set { pb.Maximum = value; }
         }
 
         public int Minimum
         {
-            get { return tb.Minimum; }
-            set { tb.Minimum = value; }
+            get { return pb.Minimum; }
+            set { pb.Minimum = value; }
         }
 
         public bool Enabled
         {
-            get { return tb.Enabled; }
-            set { tb.Enabled = value; }
+            get { return pb.Enabled; }
+            set { pb.Enabled = value; }
         }
 
         public bool Visible
         {
-            get { return tb.Visible; }
-            set { tb.Visible = value; }
+            get { return pb.Visible; }
+            set { pb.Visible = value; }
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace ProgressBar
         /// </summary>
         public void Dispose()
         {
-            if (tb != null) tb.Dispose();
+            if (pb != null) pb.Dispose();
         }
     }
 }
