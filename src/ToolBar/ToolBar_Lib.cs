@@ -11,14 +11,14 @@ namespace ToolBar
     public class ToolBar : IDisposable
     {
         System.Windows.Forms.ToolBar tb;
-        private EventHandler  l;
+        private EventHandler click;
         private Object[] eventObject;
         public int SelectedButton;
 
         public event System.EventHandler Click
         {
-            add { l = (EventHandler)Delegate.Combine(l, value); }
-            remove { l = (EventHandler)Delegate.Remove(l, value); }
+            add { click = (EventHandler)Delegate.Combine(click, value); }
+            remove { click = (EventHandler)Delegate.Remove(click, value); }
         }
         
         ImageList il = new ImageList();
@@ -70,12 +70,12 @@ namespace ToolBar
         private void tb_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
         {
             SelectedButton = tb.Buttons.IndexOf(e.Button);
-            if (this.l != null) this.l(this.eventObject, null);
+            if (this.click != null) this.click(this.eventObject, null);
         }
 
         public void Dispose()
         {
-            this.l = null;
+            this.click = null;
             if (tb != null)
             {
                 tb.Dispose();
