@@ -12,13 +12,13 @@ namespace TrackBar
     {
         public static Object B4P_AutoScale;
         private System.Windows.Forms.TrackBar tb;
-        private EventHandler k;
+        private EventHandler valueChanged;
         private Object[] eventObject;
 
         public event EventHandler ValueChanged
         {
-            add { k = (EventHandler)Delegate.Combine(k, value); }
-            remove { k = (EventHandler)Delegate.Remove(k, value); }
+            add { valueChanged = (EventHandler)Delegate.Combine(valueChanged, value); }
+            remove { valueChanged = (EventHandler)Delegate.Remove(valueChanged, value); }
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace TrackBar
 	    	/// </summary>
 	    	private  void tb_ValueChanged(object sender, EventArgs e)
 	    	                      {
-	    	if (this.k != null) this.k(this.eventObject, null);
+	    	if (this.valueChanged != null) this.valueChanged(this.eventObject, null);
 	    	}
 
 
@@ -170,7 +170,7 @@ namespace TrackBar
         /// </summary>
         public void Dispose()
         {
-            this.k = null;
+            this.valueChanged = null;
             if (tb != null) tb.Dispose();
         }
     }
