@@ -13,8 +13,8 @@ namespace TreeView
         public static Object B4P_AutoScale;
         private System.Windows.Forms.TreeView tv;
         public TreeNode CheckedNode;
-        private EventHandler   h;
-        private EventHandler  j;
+        private EventHandler afterSelect;
+        private EventHandler afterCheck;
         private Object[] eventObject;
         private Object[] eventObject2;
         private ImageList il;
@@ -26,14 +26,14 @@ namespace TreeView
         /// </summary>
         public event EventHandler AfterSelect
         {
-            add { h = (EventHandler)Delegate.Combine(h, value); }
-            remove { h = (EventHandler)Delegate.Remove(h, value); }
+            add { afterSelect = (EventHandler)Delegate.Combine(afterSelect, value); }
+            remove { afterSelect = (EventHandler)Delegate.Remove(afterSelect, value); }
         }
 
         public event EventHandler AfterCheck
         {
-            add { j = (EventHandler)Delegate.Combine(j, value); }
-            remove { j = (EventHandler)Delegate.Remove(j, value); }
+            add { afterCheck = (EventHandler)Delegate.Combine(afterCheck, value); }
+            remove { afterCheck = (EventHandler)Delegate.Remove(afterCheck, value); }
         }
 
         /// <summary>
@@ -286,10 +286,10 @@ namespace TreeView
         /// </summary>
         private void tv_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (this.h != null)
+            if (this.afterSelect != null)
             {
                 Action = e.Action.ToString().ToLower();
-                this.h(this.eventObject, null);
+                this.afterSelect(this.eventObject, null);
             }
         }
 
@@ -298,11 +298,11 @@ namespace TreeView
         /// </summary>
         private void tv_AfterCheck(object sender, TreeViewEventArgs e)
         {
-            if (this.j != null)
+            if (this.afterCheck != null)
             {
                 Action = e.Action.ToString().ToLower();
                 CheckedNode = e.Node;
-                this.j(this.eventObject2, null);
+                this.afterCheck(this.eventObject2, null);
             }
         }
 
@@ -320,7 +320,7 @@ namespace TreeView
 
         public void Dispose()
         {
-           this.h = null;
+           this.afterSelect = null;
             tv.Dispose();
             il.Dispose();
         }
