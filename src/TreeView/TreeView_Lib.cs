@@ -43,8 +43,8 @@ namespace TreeView
         public TreeView(System.Windows.Forms.Control FormName, int left, int top, int width, int height)
         {
             tv = new System.Windows.Forms.TreeView();
-            tv.Left = (int)(left);
-            tv.Top = (int)(top);
+            tv.Left = left;
+            tv.Top = top;
             tv.Width = width;
             tv.Height = height;
             FormName.Controls.Add(tv);
