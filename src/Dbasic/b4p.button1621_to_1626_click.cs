@@ -4,8 +4,7 @@ using Dbasic.EnhancedControls;
 namespace Dbasic {
 	public partial class b4p {
 private string __main_button1621_click() {
-// Every path returns "". This string carries no status.
-string __function_retval = "";
+// Every path returns "", which carries no status.
 try {
 // This preset is stored as string slots 0 to 14, and every index below must exist. Slot 0 is the
 // skip flag and category, slots 1 to 3 are the first selection, label and second selection, slots
@@ -21,25 +20,22 @@ string _s2 = var__main_f16_1[1];
 // Null and "" both become 0. Any other text goes through double.Parse with cul and is then cut
 // toward zero by the int cast, so "2.7" gives 2 and "-0.5" gives 0. Text that is not numeric
 // throws FormatException.
-int __ref176 = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 // This index comes from slot 1, not slot 0. Setting SelectedIndex raises SelectedIndexChanged at
 // once if the index changes, so any handler runs while var__main_freqcat still holds the previous
 // preset's value. A value below -1, or one at or past the item count, throws
 // ArgumentOutOfRangeException.
-__main_combobox161.SelectedIndex = __ref176;
+__main_combobox161.SelectedIndex = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 // Slot 0 is read a second time. Earlier it was the skip flag; here it is the category number. A
 // value like "3.5" passes the skip test and is stored as 3.
 _s1 = var__main_f16_1[0];
-int __ref177 = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
-var__main_freqcat = __ref177;
+var__main_freqcat = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
 // "n0" is the number format with group separators and no decimals under cul. For example, 12345
 // shows as "12,345" under en-US.
 __main_textbox161.Text = this.var__main_freqcat.ToString(("N0".ToLower(cul)),cul);
 string _s3 = var__main_f16_1[2];
 __main_textbox163.Text = (_s3 == null ? "" : _s3);
 string _s4 = var__main_f16_1[3];
-int __ref181 = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
-__main_combobox162.SelectedIndex = __ref181;
+__main_combobox162.SelectedIndex = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
 string _s5 = var__main_f16_1[4];
 // Boolean.Parse accepts only "true" or "false" in any letter case, with surrounding white space
 // allowed. A null slot becomes "", and "", "1" or "yes" throw FormatException.
@@ -71,7 +67,7 @@ __main_combobox164.SelectedIndex = (int)(_s15 == null ? 0d : double.Parse((_s15 
 // The category view is refreshed only after every field is set. If any step above throws, this
 // call is skipped.
 this.__main_setcat();
-return __function_retval;
+return "";
 } catch (Exception e) {
 // The label passed here tells the error report which of the six buttons failed.
 this.ShowError(e,"_main_button1621_click");
@@ -79,7 +75,6 @@ return "";
 }
 }
 private string __main_button1622_click() {
-string __function_retval = "";
 try {
 // The same slot layout and parse rules as var__main_f16_1 apply to var__main_f16_2. Changes to one
 // button's mapping must be repeated in all six.
@@ -88,18 +83,15 @@ if (LCompareEqual(_s1 == null ? "" : _s1,"0")) {
 return "";
 }
 string _s2 = var__main_f16_2[1];
-int __ref207 = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 // SelectedIndexChanged runs before var__main_freqcat is updated, as in the first button.
-__main_combobox161.SelectedIndex = __ref207;
+__main_combobox161.SelectedIndex = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 _s1 = var__main_f16_2[0];
-int __ref208 = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
-var__main_freqcat = __ref208;
+var__main_freqcat = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
 __main_textbox161.Text = this.var__main_freqcat.ToString(("N0".ToLower(cul)),cul);
 string _s3 = var__main_f16_2[2];
 __main_textbox163.Text = (_s3 == null ? "" : _s3);
 string _s4 = var__main_f16_2[3];
-int __ref212 = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
-__main_combobox162.SelectedIndex = __ref212;
+__main_combobox162.SelectedIndex = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
 string _s5 = var__main_f16_2[4];
 __main_checkbox161.Checked = Boolean.Parse((_s5 == null ? "" : _s5.ToLower(cul)));
 string _s6 = var__main_f16_2[5];
@@ -123,14 +115,13 @@ __main_combobox163.SelectedIndex = (int)(_s14 == null ? 0d : double.Parse((_s14 
 string _s15 = var__main_f16_2[14];
 __main_combobox164.SelectedIndex = (int)(_s15 == null ? 0d : double.Parse((_s15 == "" ? "0" : _s15), cul));
 this.__main_setcat();
-return __function_retval;
+return "";
 } catch (Exception e) {
 this.ShowError(e,"_main_button1622_click");
 return "";
 }
 }
 private string __main_button1623_click() {
-string __function_retval = "";
 try {
 // The same slot layout and parse rules as var__main_f16_1 apply to var__main_f16_3.
 string _s1 = var__main_f16_3[0];
@@ -138,18 +129,15 @@ if (LCompareEqual(_s1 == null ? "" : _s1,"0")) {
 return "";
 }
 string _s2 = var__main_f16_3[1];
-int __ref238 = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 // SelectedIndexChanged runs before var__main_freqcat is updated, as in the first button.
-__main_combobox161.SelectedIndex = __ref238;
+__main_combobox161.SelectedIndex = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 _s1 = var__main_f16_3[0];
-int __ref239 = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
-var__main_freqcat = __ref239;
+var__main_freqcat = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
 __main_textbox161.Text = this.var__main_freqcat.ToString(("N0".ToLower(cul)),cul);
 string _s3 = var__main_f16_3[2];
 __main_textbox163.Text = (_s3 == null ? "" : _s3);
 string _s4 = var__main_f16_3[3];
-int __ref243 = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
-__main_combobox162.SelectedIndex = __ref243;
+__main_combobox162.SelectedIndex = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
 string _s5 = var__main_f16_3[4];
 __main_checkbox161.Checked = Boolean.Parse((_s5 == null ? "" : _s5.ToLower(cul)));
 string _s6 = var__main_f16_3[5];
@@ -173,14 +161,13 @@ __main_combobox163.SelectedIndex = (int)(_s14 == null ? 0d : double.Parse((_s14 
 string _s15 = var__main_f16_3[14];
 __main_combobox164.SelectedIndex = (int)(_s15 == null ? 0d : double.Parse((_s15 == "" ? "0" : _s15), cul));
 this.__main_setcat();
-return __function_retval;
+return "";
 } catch (Exception e) {
 this.ShowError(e,"_main_button1623_click");
 return "";
 }
 }
 private string __main_button1624_click() {
-string __function_retval = "";
 try {
 // The same slot layout and parse rules as var__main_f16_1 apply to var__main_f16_4.
 string _s1 = var__main_f16_4[0];
@@ -188,18 +175,15 @@ if (LCompareEqual(_s1 == null ? "" : _s1,"0")) {
 return "";
 }
 string _s2 = var__main_f16_4[1];
-int __ref269 = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 // SelectedIndexChanged runs before var__main_freqcat is updated, as in the first button.
-__main_combobox161.SelectedIndex = __ref269;
+__main_combobox161.SelectedIndex = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 _s1 = var__main_f16_4[0];
-int __ref270 = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
-var__main_freqcat = __ref270;
+var__main_freqcat = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
 __main_textbox161.Text = this.var__main_freqcat.ToString(("N0".ToLower(cul)),cul);
 string _s3 = var__main_f16_4[2];
 __main_textbox163.Text = (_s3 == null ? "" : _s3);
 string _s4 = var__main_f16_4[3];
-int __ref274 = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
-__main_combobox162.SelectedIndex = __ref274;
+__main_combobox162.SelectedIndex = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
 string _s5 = var__main_f16_4[4];
 __main_checkbox161.Checked = Boolean.Parse((_s5 == null ? "" : _s5.ToLower(cul)));
 string _s6 = var__main_f16_4[5];
@@ -223,14 +207,13 @@ __main_combobox163.SelectedIndex = (int)(_s14 == null ? 0d : double.Parse((_s14 
 string _s15 = var__main_f16_4[14];
 __main_combobox164.SelectedIndex = (int)(_s15 == null ? 0d : double.Parse((_s15 == "" ? "0" : _s15), cul));
 this.__main_setcat();
-return __function_retval;
+return "";
 } catch (Exception e) {
 this.ShowError(e,"_main_button1624_click");
 return "";
 }
 }
 private string __main_button1625_click() {
-string __function_retval = "";
 try {
 // The same slot layout and parse rules as var__main_f16_1 apply to var__main_f16_5.
 string _s1 = var__main_f16_5[0];
@@ -238,18 +221,15 @@ if (LCompareEqual(_s1 == null ? "" : _s1,"0")) {
 return "";
 }
 string _s2 = var__main_f16_5[1];
-int __ref300 = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 // SelectedIndexChanged runs before var__main_freqcat is updated, as in the first button.
-__main_combobox161.SelectedIndex = __ref300;
+__main_combobox161.SelectedIndex = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 _s1 = var__main_f16_5[0];
-int __ref301 = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
-var__main_freqcat = __ref301;
+var__main_freqcat = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
 __main_textbox161.Text = this.var__main_freqcat.ToString(("N0".ToLower(cul)),cul);
 string _s3 = var__main_f16_5[2];
 __main_textbox163.Text = (_s3 == null ? "" : _s3);
 string _s4 = var__main_f16_5[3];
-int __ref305 = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
-__main_combobox162.SelectedIndex = __ref305;
+__main_combobox162.SelectedIndex = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
 string _s5 = var__main_f16_5[4];
 __main_checkbox161.Checked = Boolean.Parse((_s5 == null ? "" : _s5.ToLower(cul)));
 string _s6 = var__main_f16_5[5];
@@ -273,14 +253,13 @@ __main_combobox163.SelectedIndex = (int)(_s14 == null ? 0d : double.Parse((_s14 
 string _s15 = var__main_f16_5[14];
 __main_combobox164.SelectedIndex = (int)(_s15 == null ? 0d : double.Parse((_s15 == "" ? "0" : _s15), cul));
 this.__main_setcat();
-return __function_retval;
+return "";
 } catch (Exception e) {
 this.ShowError(e,"_main_button1625_click");
 return "";
 }
 }
 private string __main_button1626_click() {
-string __function_retval = "";
 try {
 // The same slot layout and parse rules as var__main_f16_1 apply to var__main_f16_6.
 string _s1 = var__main_f16_6[0];
@@ -288,18 +267,15 @@ if (LCompareEqual(_s1 == null ? "" : _s1,"0")) {
 return "";
 }
 string _s2 = var__main_f16_6[1];
-int __ref331 = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 // SelectedIndexChanged runs before var__main_freqcat is updated, as in the first button.
-__main_combobox161.SelectedIndex = __ref331;
+__main_combobox161.SelectedIndex = (int)(_s2 == null ? 0d : double.Parse((_s2 == "" ? "0" : _s2), cul));
 _s1 = var__main_f16_6[0];
-int __ref332 = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
-var__main_freqcat = __ref332;
+var__main_freqcat = (int)(_s1 == null ? 0d : double.Parse((_s1 == "" ? "0" : _s1), cul));
 __main_textbox161.Text = this.var__main_freqcat.ToString(("N0".ToLower(cul)),cul);
 string _s3 = var__main_f16_6[2];
 __main_textbox163.Text = (_s3 == null ? "" : _s3);
 string _s4 = var__main_f16_6[3];
-int __ref336 = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
-__main_combobox162.SelectedIndex = __ref336;
+__main_combobox162.SelectedIndex = (int)(_s4 == null ? 0d : double.Parse((_s4 == "" ? "0" : _s4), cul));
 string _s5 = var__main_f16_6[4];
 __main_checkbox161.Checked = Boolean.Parse((_s5 == null ? "" : _s5.ToLower(cul)));
 string _s6 = var__main_f16_6[5];
@@ -323,7 +299,7 @@ __main_combobox163.SelectedIndex = (int)(_s14 == null ? 0d : double.Parse((_s14 
 string _s15 = var__main_f16_6[14];
 __main_combobox164.SelectedIndex = (int)(_s15 == null ? 0d : double.Parse((_s15 == "" ? "0" : _s15), cul));
 this.__main_setcat();
-return __function_retval;
+return "";
 } catch (Exception e) {
 this.ShowError(e,"_main_button1626_click");
 return "";
