@@ -27,9 +27,9 @@ namespace Dbasic
 				__main_combobox162.Font = new Font(__main_combobox162.Font.Name, (float)(__main_combobox162.Font.Size * var__main_dropboxscale), __main_combobox162.Font.Style);
 				// Uses the width before scaling. With width 80 and scale 1.5, Left moves left by
 				// 40.
-				__main_combobox162.Left = (int)(((__main_combobox162.Left / 1)-((__main_combobox162.Width / 1) * (var__main_dropboxscale - 1)))*1);
-				__main_combobox162.Width = (int)((__main_combobox162.Width / 1) * var__main_dropboxscale * 1);
-				__main_combobox162.Height = (int)((__main_combobox162.Height / 1) * var__main_dropboxscale * 1);
+				__main_combobox162.Left = __main_combobox162.Left - __main_combobox162.Width * (var__main_dropboxscale - 1);
+				__main_combobox162.Width = __main_combobox162.Width * var__main_dropboxscale;
+				__main_combobox162.Height = __main_combobox162.Height * var__main_dropboxscale;
 				return "";
 			}
 			catch (Exception e)

@@ -26,9 +26,9 @@ namespace Dbasic
 				__main_combobox163.Font = new Font(__main_combobox163.Font.Name, (float)(__main_combobox163.Font.Size * var__main_dropboxscale), __main_combobox163.Font.Style);
 				// Left is moved before Width changes, because the shift uses the old width. With
 				// width 100 and scale 2, Left drops by 100.
-				__main_combobox163.Left = (int)(((__main_combobox163.Left / 1)-((__main_combobox163.Width / 1) * (var__main_dropboxscale - 1)))*1);
-				__main_combobox163.Width = (int)((__main_combobox163.Width / 1) * var__main_dropboxscale * 1);
-				__main_combobox163.Height = (int)((__main_combobox163.Height / 1) * var__main_dropboxscale * 1);
+				__main_combobox163.Left = __main_combobox163.Left - __main_combobox163.Width * (var__main_dropboxscale - 1);
+				__main_combobox163.Width = __main_combobox163.Width * var__main_dropboxscale;
+				__main_combobox163.Height = __main_combobox163.Height * var__main_dropboxscale;
 				return "";
 			}
 			catch (Exception e)

@@ -24,10 +24,10 @@ namespace Dbasic
 				//Event: LostFocus
 				__main_combobox164.Font = new Font(__main_combobox164.Font.Name, (float)(__main_combobox164.Font.Size / var__main_dropboxscale), __main_combobox164.Font.Style);
 				// Width is restored before Left so the shift matches the one applied on focus.
-				// Rounding from the int casts can drift a pixel over time.
-				__main_combobox164.Width = (int)((__main_combobox164.Width / 1) / var__main_dropboxscale * 1);
-				__main_combobox164.Left = (int)(((__main_combobox164.Left / 1)+((__main_combobox164.Width / 1) * (var__main_dropboxscale - 1)))*1);
-				__main_combobox164.Height = (int)((__main_combobox164.Height / 1) / var__main_dropboxscale * 1);
+				// Rounding from the integer division can drift a pixel over time.
+				__main_combobox164.Width = __main_combobox164.Width / var__main_dropboxscale;
+				__main_combobox164.Left = __main_combobox164.Left + __main_combobox164.Width * (var__main_dropboxscale - 1);
+				__main_combobox164.Height = __main_combobox164.Height / var__main_dropboxscale;
 				return "";
 			}
 			catch (Exception e)

@@ -23,8 +23,8 @@ namespace Dbasic
 				// Font, width and height all scale by the same var__main_dropboxscale. With a
 				// scale of 2, a 100x20 box becomes 200x40.
 				__main_combobox165.Font = new Font(__main_combobox165.Font.Name, (float)(__main_combobox165.Font.Size * var__main_dropboxscale), __main_combobox165.Font.Style);
-				__main_combobox165.Width = (int)((__main_combobox165.Width / 1) * var__main_dropboxscale * 1);
-				__main_combobox165.Height = (int)((__main_combobox165.Height / 1) * var__main_dropboxscale * 1);
+				__main_combobox165.Width = __main_combobox165.Width * var__main_dropboxscale;
+				__main_combobox165.Height = __main_combobox165.Height * var__main_dropboxscale;
 				// Called again after resizing so the larger box stays over its neighbours.
 				__main_combobox165.BringToFront();
 				return "";

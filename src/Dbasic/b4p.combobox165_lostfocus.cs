@@ -13,7 +13,7 @@ namespace Dbasic
 	public partial class b4p
 	{
 		/// <summary>
-		/// Undoes the got-focus enlargement by dividing by the same scale. The int casts can leave
+		/// Undoes the got-focus enlargement by dividing by the same scale. The integer division can leave
 		/// the size a pixel off after repeated focus changes.
 		/// </summary>
 		private string __main_combobox165_lostfocus()
@@ -24,8 +24,8 @@ namespace Dbasic
 				//Type: CEnhancedCombo
 				//Event: LostFocus
 				__main_combobox165.Font = new Font(__main_combobox165.Font.Name, (float)(__main_combobox165.Font.Size / var__main_dropboxscale), __main_combobox165.Font.Style);
-				__main_combobox165.Width = (int)((__main_combobox165.Width / 1) / var__main_dropboxscale * 1);
-				__main_combobox165.Height = (int)((__main_combobox165.Height / 1) / var__main_dropboxscale * 1);
+				__main_combobox165.Width = __main_combobox165.Width / var__main_dropboxscale;
+				__main_combobox165.Height = __main_combobox165.Height / var__main_dropboxscale;
 				// These buttons are raised back over the area the enlarged combo covered.
 				__main_button1616.BringToFront();
 				__main_button1617.BringToFront();
