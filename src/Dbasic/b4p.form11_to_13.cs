@@ -579,11 +579,11 @@ namespace Dbasic {
 		__main_mg.Duration= (long)(var__main_cwdot);
 		// The corrections are kept as percents and __main_mg gets them as fractions. Example: 10
 		// becomes 0.1.
-		__main_mg.CorrectDot= (double)((var__main_cwdashcorr/100d));
-		__main_mg.CorrectPause= (double)((var__main_cwpausecorr/100d));
+		__main_mg.CorrectDot= var__main_cwdashcorr/100d;
+		__main_mg.CorrectPause= var__main_cwpausecorr/100d;
 		__main_mg.Frequency= (double)((var__main_cwfreq));
 		_ll= "2";
-		_hh= ((double)(18*var__main_xscale*var__main_yexpand)).ToString(cul);
+		_hh= (18*var__main_xscale*var__main_yexpand).ToString(cul);
 		if(LCompareEqual(var__main_f13flag.ToString(cul), "0")){
 			__main_wlog("Form13","flib.New1");
 			if(htControls["__main_flib"] != null)
@@ -598,13 +598,13 @@ namespace Dbasic {
 			__main_border(_ll,"-16776961");
 			// Puts the close button against the right border, inside the _ll border width and in
 			// unscaled units.
-			_s= (((double)(var__main_f13wid-__main_bclose.Width/1*(var__main_xscale)-(_ll == "" ? 0 : double.Parse(_ll, cul))))/(double)(scaleX)).ToString(cul);
-			__main_bclose.Left= (int)((((_s == "" ? 0 : double.Parse(_s, cul))-(_ll == "" ? 0 : double.Parse(_ll, cul)))*1));
-			__main_bclose.Top= (int)(((_ll == "" ? 0 : double.Parse(_ll, cul))*1));
+			_s= ((var__main_f13wid-__main_bclose.Width*(var__main_xscale)-(_ll == "" ? 0 : double.Parse(_ll, cul)))/scaleX).ToString(cul);
+			__main_bclose.Left= (int)((_s == "" ? 0 : double.Parse(_s, cul))-(_ll == "" ? 0 : double.Parse(_ll, cul)));
+			__main_bclose.Top= (int)(_ll == "" ? 0 : double.Parse(_ll, cul));
 			__main_wlog("Form13",_s+"=bClose.Left;"+_ll);
 		}else{
 		};
-		_s= (((double)(var__main_f13wid-(_ll == "" ? 0 : double.Parse(_ll, cul))))/(double)(scaleX)).ToString(cul);
+		_s= ((var__main_f13wid-(_ll == "" ? 0 : double.Parse(_ll, cul)))/scaleX).ToString(cul);
 		var__main_butbou[0]= (int)(((_ll == "" ? 0 : double.Parse(_ll, cul))+26*(var__main_xscale)+2));
 		var__main_butbou[1]= (int)((_ll == "" ? 0 : double.Parse(_ll, cul)));
 		_t= __main_textbox1.Text;

@@ -36,10 +36,10 @@ var__main_butbou[1] = (int)(var__main_butbou[1] + (var__main_hei == "" ? 0 : dou
 ;
 }
 else {};
-((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Left = (int)(var__main_butbou[0] * 1);
-((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Top = (int)(var__main_butbou[1] * 1);
-((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Width = (int)((var__main_asi == "" ? 0 : double.Parse(var__main_asi, cul)) * 1);
-((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Height = (int)((var__main_hei == "" ? 0 : double.Parse(var__main_hei, cul)) * 1);
+((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Left = var__main_butbou[0];
+((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Top = var__main_butbou[1];
+((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Width = (int)(var__main_asi == "" ? 0 : double.Parse(var__main_asi, cul));
+((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Height = (int)(var__main_hei == "" ? 0 : double.Parse(var__main_hei, cul));
 ((IText)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Text = var__main_sts;
 // Advances the cursor past this button, so the next call starts at its right edge with no gap.
 var__main_butbou[0] = (int)(var__main_butbou[0] + (var__main_asi == "" ? 0 : double.Parse(var__main_asi, cul)));;
@@ -185,9 +185,9 @@ __main_frmobj.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main",
 // Style 0 means no border. It is set before sizing, because changing the border style can alter
 // the client size.
 __main_frmobj.SetProperty("FormBorderStyle","0");;
-((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_form, "main").ToLower(cul) ]).Height = (int)((var__main_height == "" ? 0 : double.Parse(var__main_height, cul)) * 1);
-((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_form, "main").ToLower(cul) ]).Top = (int)((var__main_top == "" ? 0 : double.Parse(var__main_top, cul)) * 1);
-((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_form, "main").ToLower(cul) ]).Left = (int)((var__main_left == "" ? 0 : double.Parse(var__main_left, cul)) * 1);
+((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_form, "main").ToLower(cul) ]).Height = (int)(var__main_height == "" ? 0 : double.Parse(var__main_height, cul));
+((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_form, "main").ToLower(cul) ]).Top = (int)(var__main_top == "" ? 0 : double.Parse(var__main_top, cul));
+((Control)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_form, "main").ToLower(cul) ]).Left = (int)(var__main_left == "" ? 0 : double.Parse(var__main_left, cul));
 // Width and height are set through the wrapper after Top and Left are set directly on the control.
 __main_frmobj.SetProperty("Width",var__main_width);;
 __main_frmobj.SetProperty("Height",var__main_height);;
@@ -220,7 +220,7 @@ var__main_i = "0";
 // Draws exactly width rectangles, for i = 0 to width-1. A width of 0 or less draws nothing.
 for(;
 (var__main_i == "" ? 0 : double.Parse(var__main_i, cul))<=((var__main_width == "" ? 0 : double.Parse(var__main_width, cul)) - 1);var__main_i = ((var__main_i == "" ? 0 : double.Parse(var__main_i, cul)) + ("1" == "" ? 0 : double.Parse("1", cul))).ToString(cul)){{
-((Dbasic.EnhancedControls.CEnhancedForm)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_lastform, "main").ToLower(cul) ]).line(((Dbasic.EnhancedControls.CEnhancedForm)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_lastform, "main").ToLower(cul) ]).graphics, (int)((var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_lastwidth == "" ? 0 : double.Parse(var__main_lastwidth, cul)) / (double)scaleX - (var__main_width == "" ? 0 : double.Parse(var__main_width, cul)) - (var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_lastheight == "" ? 0 : double.Parse(var__main_lastheight, cul)) / (double)scaleY - 20D - (var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), Color.FromArgb((int)(var__main_color == "" ? 0 : double.Parse(var__main_color, cul))), true, false);;
+((Dbasic.EnhancedControls.CEnhancedForm)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_lastform, "main").ToLower(cul) ]).line(((Dbasic.EnhancedControls.CEnhancedForm)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_lastform, "main").ToLower(cul) ]).graphics, (int)((var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_lastwidth == "" ? 0 : double.Parse(var__main_lastwidth, cul)) / scaleX - (var__main_width == "" ? 0 : double.Parse(var__main_width, cul)) - (var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_lastheight == "" ? 0 : double.Parse(var__main_lastheight, cul)) / scaleY - 20D - (var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), Color.FromArgb((int)(var__main_color == "" ? 0 : double.Parse(var__main_color, cul))), true, false);;
 };
 }
 __rt = "";
