@@ -49,14 +49,14 @@ namespace Dbasic {
 		// width, so its right edge stays in place. Lost focus reverses this in the other order:
 		// width first, then Left, using the width already shrunk.
 		__main_combobox111.Font=new Font(__main_combobox111.Font.Name, (float)((__main_combobox111.Font.Size)*(var__main_dropboxscale)), __main_combobox111.Font.Style);
-		if(((__main_combobox111.Left) / (1))>(0)){
+		if((__main_combobox111.Left)>(0)){
 			// Example: scale 2, Left 100, Width 40: Left becomes 100-40=60 and Width becomes 80,
 			// so the right edge stays at 140.
-			__main_combobox111.Left= (int)(((__main_combobox111.Left / 1)-((__main_combobox111.Width / 1)*(var__main_dropboxscale-1)))*1);
+			__main_combobox111.Left= __main_combobox111.Left-__main_combobox111.Width*(var__main_dropboxscale-1);
 		}else{
 		};
-		__main_combobox111.Width= (int)((((__main_combobox111.Width / 1)*(var__main_dropboxscale))*1));
-		__main_combobox111.Height= (int)((((__main_combobox111.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox111.Width= __main_combobox111.Width*var__main_dropboxscale;
+		__main_combobox111.Height= __main_combobox111.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox111_gotfocus"); return "";}
 
@@ -66,12 +66,12 @@ namespace Dbasic {
 		// Dividing by the same scale undoes the gotfocus growth. Int truncation can lose a pixel
 		// on each round trip. Left is moved back when it was above 0 before gotfocus moved it.
 		__main_combobox111.Font=new Font(__main_combobox111.Font.Name, (float)((__main_combobox111.Font.Size)/(var__main_dropboxscale)), __main_combobox111.Font.Style);
-		__main_combobox111.Width= (int)((((__main_combobox111.Width / 1)/(var__main_dropboxscale))*1));
-		if(((__main_combobox111.Left / 1)+((__main_combobox111.Width / 1)*(var__main_dropboxscale-1)))>(0)){
-			__main_combobox111.Left= (int)(((__main_combobox111.Left / 1)+((__main_combobox111.Width / 1)*(var__main_dropboxscale-1)))*1);
+		__main_combobox111.Width= __main_combobox111.Width/var__main_dropboxscale;
+		if((__main_combobox111.Left+__main_combobox111.Width*(var__main_dropboxscale-1))>(0)){
+			__main_combobox111.Left= __main_combobox111.Left+__main_combobox111.Width*(var__main_dropboxscale-1);
 		}else{
 		};
-		__main_combobox111.Height= (int)((((__main_combobox111.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox111.Height= __main_combobox111.Height/var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox111_lostfocus"); return "";}
 
@@ -94,8 +94,8 @@ namespace Dbasic {
 		try{
 		__main_combobox112.BringToFront();
 		__main_combobox112.Font=new Font(__main_combobox112.Font.Name, (float)((__main_combobox112.Font.Size)*(var__main_dropboxscale)), __main_combobox112.Font.Style);
-		__main_combobox112.Width= (int)((((__main_combobox112.Width / 1)*(var__main_dropboxscale))*1));
-		__main_combobox112.Height= (int)((((__main_combobox112.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox112.Width= __main_combobox112.Width*var__main_dropboxscale;
+		__main_combobox112.Height= __main_combobox112.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox112_gotfocus"); return "";}
 
@@ -103,8 +103,8 @@ namespace Dbasic {
 	private string __main_combobox112_lostfocus(){
 		try{
 		__main_combobox112.Font=new Font(__main_combobox112.Font.Name, (float)((__main_combobox112.Font.Size)/(var__main_dropboxscale)), __main_combobox112.Font.Style);
-		__main_combobox112.Width= (int)((((__main_combobox112.Width / 1)/(var__main_dropboxscale))*1));
-		__main_combobox112.Height= (int)((((__main_combobox112.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox112.Width= __main_combobox112.Width/var__main_dropboxscale;
+		__main_combobox112.Height= __main_combobox112.Height/var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox112_lostfocus"); return "";}
 
@@ -129,8 +129,8 @@ namespace Dbasic {
 		try{
 		__main_combobox113.BringToFront();
 		__main_combobox113.Font=new Font(__main_combobox113.Font.Name, (float)((__main_combobox113.Font.Size)*(var__main_dropboxscale)), __main_combobox113.Font.Style);
-		__main_combobox113.Width= (int)((((__main_combobox113.Width / 1)*(var__main_dropboxscale))*1));
-		__main_combobox113.Height= (int)((((__main_combobox113.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox113.Width= __main_combobox113.Width*var__main_dropboxscale;
+		__main_combobox113.Height= __main_combobox113.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox113_gotfocus"); return "";}
 
@@ -138,8 +138,8 @@ namespace Dbasic {
 	private string __main_combobox113_lostfocus(){
 		try{
 		__main_combobox113.Font=new Font(__main_combobox113.Font.Name, (float)((__main_combobox113.Font.Size)/(var__main_dropboxscale)), __main_combobox113.Font.Style);
-		__main_combobox113.Width= (int)((((__main_combobox113.Width / 1)/(var__main_dropboxscale))*1));
-		__main_combobox113.Height= (int)((((__main_combobox113.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox113.Width= __main_combobox113.Width/var__main_dropboxscale;
+		__main_combobox113.Height= __main_combobox113.Height/var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox113_lostfocus"); return "";}
 
@@ -451,8 +451,8 @@ namespace Dbasic {
 		try{
 		__main_combobox121.BringToFront();
 		__main_combobox121.Font=new Font(__main_combobox121.Font.Name, (float)((__main_combobox121.Font.Size)*(var__main_dropboxscale)), __main_combobox121.Font.Style);
-		__main_combobox121.Width= (int)((((__main_combobox121.Width / 1)*(var__main_dropboxscale))*1));
-		__main_combobox121.Height= (int)((((__main_combobox121.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox121.Width= __main_combobox121.Width*var__main_dropboxscale;
+		__main_combobox121.Height= __main_combobox121.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox121_gotfocus"); return "";}
 
@@ -460,8 +460,8 @@ namespace Dbasic {
 	private string __main_combobox121_lostfocus(){
 		try{
 		__main_combobox121.Font=new Font(__main_combobox121.Font.Name, (float)((__main_combobox121.Font.Size)/(var__main_dropboxscale)), __main_combobox121.Font.Style);
-		__main_combobox121.Width= (int)((((__main_combobox121.Width / 1)/(var__main_dropboxscale))*1));
-		__main_combobox121.Height= (int)((((__main_combobox121.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox121.Width= __main_combobox121.Width/var__main_dropboxscale;
+		__main_combobox121.Height= __main_combobox121.Height/var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox121_lostfocus"); return "";}
 
@@ -485,8 +485,8 @@ namespace Dbasic {
 		__main_combobox122.Left= (int)(0);
 		// This combo snaps to Left 0 and, because of the 1.111 divisor, grows only to about
 		// scale/1.111 of its width. Lost focus multiplies by 1.111 to reverse it.
-		__main_combobox122.Width= (int)((((((__main_combobox122.Width / 1)*(var__main_dropboxscale))/1.111))*1));
-		__main_combobox122.Height= (int)((((__main_combobox122.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox122.Width= (int)(__main_combobox122.Width*var__main_dropboxscale/1.111);
+		__main_combobox122.Height= __main_combobox122.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox122_gotfocus"); return "";}
 
@@ -494,11 +494,11 @@ namespace Dbasic {
 	private string __main_combobox122_lostfocus(){
 		try{
 		__main_combobox122.Font=new Font(__main_combobox122.Font.Name, (float)((__main_combobox122.Font.Size)/(var__main_dropboxscale)), __main_combobox122.Font.Style);
-		__main_combobox122.Width= (int)((((__main_combobox122.Width / 1)/(var__main_dropboxscale))*1.111*1));
+		__main_combobox122.Width= (int)(__main_combobox122.Width/var__main_dropboxscale*1.111);
 		// Left is set from the width already restored, divided by the scale again. It is not the
 		// original Left saved earlier.
-		__main_combobox122.Left= (int)((((__main_combobox122.Width / 1)/(var__main_dropboxscale))*1));
-		__main_combobox122.Height= (int)((((__main_combobox122.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox122.Left= __main_combobox122.Width/var__main_dropboxscale;
+		__main_combobox122.Height= __main_combobox122.Height/var__main_dropboxscale;
 		__main_tmessage.BringToFront();
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox122_lostfocus"); return "";}
