@@ -31,7 +31,7 @@ var__main_freqsetfl=(int)(1);
 // Converts the frequency to a position on the fine bar, counted from the band's base in MHz. For
 // example, with band "7", a bar Maximum of 100 and a step of 7000, 7,035,000 Hz gives (7,035,000 -
 // 7,000,000) / 7000 = 5.
-barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[(int)(double)this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
+barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 // The bar is moved only when the position lies within Minimum..Maximum, because assigning a value
 // out of range to a TrackBar throws. Out of range, the frequency is still sent but the bar keeps
 // its old place.
@@ -44,7 +44,7 @@ this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 this.__main_sendf(var__main_freqcat.ToString(cul));}
 // The new position must be stored even when the flag skipped tuning, so the next drag measures
 // from here.
-this.var__main_oldbar2=(int)(((double)this.__main_bar2.Value));
+this.var__main_oldbar2=this.__main_bar2.Value;
 this.var__main_barsetfl=(int)(0);return result="";
 }catch (System.Exception ex){ShowError(ex,"_main_bar2_valuechanged");return result="";}}
 
@@ -54,16 +54,16 @@ this.__main_combobox161.BringToFront();
 // Enlarges the band list while it has focus. Lost focus divides by the same factor, so the factor
 // must not change between the two events or the control will not return to its size.
 this.__main_combobox161.Font=new System.Drawing.Font(this.__main_combobox161.Font.Name,(float)(((double)this.__main_combobox161.Font.Size)*((double)var__main_dropboxscale)),this.__main_combobox161.Font.Style);
-this.__main_combobox161.Width=(int)((((double)((int)((double)this.__main_combobox161.Width/1)))*((double)var__main_dropboxscale)));
-this.__main_combobox161.Height=(int)((((double)((int)((double)this.__main_combobox161.Height/1)))*((double)var__main_dropboxscale)));return "";
+this.__main_combobox161.Width=(int)((double)this.__main_combobox161.Width*var__main_dropboxscale);
+this.__main_combobox161.Height=(int)((double)this.__main_combobox161.Height*var__main_dropboxscale);return "";
 }catch (System.Exception ex){ShowError(ex,"_main_combobox161_gotfocus");return "";}}
 
 private string  __main_combobox161_lostfocus(){
 try {
 // Inverse of the got-focus scaling. Width and height are truncated to int both ways.
 this.__main_combobox161.Font=new System.Drawing.Font(this.__main_combobox161.Font.Name,(float)(((double)this.__main_combobox161.Font.Size)/((double)var__main_dropboxscale)),this.__main_combobox161.Font.Style);
-this.__main_combobox161.Width=(int)((((double)((int)((double)this.__main_combobox161.Width/1)))/((double)var__main_dropboxscale)));
-this.__main_combobox161.Height=(int)((((double)((int)((double)this.__main_combobox161.Height/1)))/((double)var__main_dropboxscale)));return "";
+this.__main_combobox161.Width=(int)((double)this.__main_combobox161.Width/var__main_dropboxscale);
+this.__main_combobox161.Height=(int)((double)this.__main_combobox161.Height/var__main_dropboxscale);return "";
 }catch (System.Exception ex){ShowError(ex,"_main_combobox161_lostfocus");return "";}}
 
 /// <summary>
@@ -87,7 +87,7 @@ this.__main_bar.Value=(int)(1);
 this.__main_bar.Value=(int)(0);
 this.__main_sendf(var__main_freqcat.ToString(cul));
 // Keeps the other band list on the same index. Both lists must have items in the same order.
-this.__main_combobox3.SelectedIndex=(int)(((double)this.__main_combobox161.SelectedIndex));return result="";
+this.__main_combobox3.SelectedIndex=this.__main_combobox161.SelectedIndex;return result="";
 }catch (System.Exception ex){ShowError(ex,"_main_combobox161_selectionchanged");return result="";}}
 
 /// <summary>
@@ -108,7 +108,7 @@ var__main_freqsetfl=(int)(1);
 var__main_barsetfl=(int)(1);
 // A band must be selected. SelectedIndex -1 makes the item lookup throw, and the error reaches
 // ShowError before any command is sent.
-barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[(int)(double)this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
+barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
@@ -130,7 +130,7 @@ format=lowered;
 this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
 var__main_freqsetfl=(int)(1);
 var__main_barsetfl=(int)(1);
-barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[(int)(double)this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
+barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
@@ -150,7 +150,7 @@ format=lowered;
 this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
 var__main_freqsetfl=(int)(1);
 var__main_barsetfl=(int)(1);
-barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[(int)(double)this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
+barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
@@ -170,7 +170,7 @@ format=lowered;
 this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
 var__main_freqsetfl=(int)(1);
 var__main_barsetfl=(int)(1);
-barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[(int)(double)this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
+barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
@@ -191,7 +191,7 @@ var__main_freqsetfl=(int)(1);
 var__main_barsetfl=(int)(1);
 // The cast truncates any fractional Hz that was typed.
 var__main_freqcat=(int)(double.Parse(this.__main_textbox161.Text,cul));
-barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[(int)(double)this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
+barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
@@ -211,7 +211,7 @@ if(LCompareEqual(var__main_key,'\r'.ToString(cul))){
 var__main_freqsetfl=(int)(1);
 var__main_barsetfl=(int)(1);
 var__main_freqcat=(int)(double.Parse(this.__main_textbox161.Text,cul));
-barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[(int)(double)this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
+barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
