@@ -26,7 +26,7 @@ namespace Dbasic
 				//βββErr(1) section βββ
 				if (err_main_button165_click > 0)
 				{
-					_command = (string)(localVars[((int)(0))]);
+					_command = (string)(localVars[0]);
 					if (err_main_button165_click == 1)
 					{
 						err_main_button165_click = 0;

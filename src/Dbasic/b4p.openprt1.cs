@@ -40,16 +40,16 @@ namespace Dbasic
 				{
 					// On re-entry after an error, the parsed fields are restored from localVars in
 					// the same order they were saved.
-					_s10 = (string)(localVars[((int)(9))]);
-					_s9 = (string)(localVars[((int)(8))]);
-					_s8 = (string)(localVars[((int)(7))]);
-					_s7 = (string)(localVars[((int)(6))]);
-					_s6 = (string)(localVars[((int)(5))]);
-					_s5 = (string)(localVars[((int)(4))]);
-					_s4 = (string)(localVars[((int)(3))]);
-					_s3 = (string)(localVars[((int)(2))]);
-					_s2 = (string)(localVars[((int)(1))]);
-					_s1 = (string)(localVars[((int)(0))]);
+					_s10 = (string)(localVars[9]);
+					_s9 = (string)(localVars[8]);
+					_s8 = (string)(localVars[7]);
+					_s7 = (string)(localVars[6]);
+					_s6 = (string)(localVars[5]);
+					_s5 = (string)(localVars[4]);
+					_s4 = (string)(localVars[3]);
+					_s3 = (string)(localVars[2]);
+					_s2 = (string)(localVars[1]);
+					_s1 = (string)(localVars[0]);
 					if (err_main_openprt1 == 1)
 					{
 						err_main_openprt1 = 0;
