@@ -18,18 +18,18 @@ namespace Dbasic
 		private string __main_combobox163_selectionchanged(string _index, string _value)
 		{
 			
-			string _s4 = "";
-			string _s5 = "";
+			string _command = "";
+			string _prefix = "";
 			string _format = "";
 			try
 			{
 				//Control Name: combobox163
 				//Type: CEnhancedCombo
 				//Event: SelectedIndexChanged
-				_s5 = "GT";
+				_prefix = "GT";
 				_format = "D3".ToLower(cul);
-				_s4 = _s5 + (_format[0] == 'd' ? ((int)(_index == "" ? 0 : double.Parse(_index, cul))).ToString(_format, cul) : (_index == "" ? 0 : double.Parse(_index, cul)).ToString(_format, cul)) + ";";
-				__main_sendss(_s4);
+				_command = _prefix + (_format[0] == 'd' ? ((int)(_index == "" ? 0 : double.Parse(_index, cul))).ToString(_format, cul) : (_index == "" ? 0 : double.Parse(_index, cul)).ToString(_format, cul)) + ";";
+				__main_sendss(_command);
 				return "";
 			}
 			catch (Exception e)

@@ -17,14 +17,14 @@ namespace Dbasic
 		private string __main_combobox164_selectionchanged(string _index, string _value)
 		{
 			
-			string _s4 = "";
+			string _command = "";
 			try
 			{
 				//Control Name: combobox164
 				//Type: CEnhancedCombo
 				//Event: SelectedIndexChanged
-				_s4 = "NR"+_index+";";
-				__main_sendss(_s4);
+				_command = "NR"+_index+";";
+				__main_sendss(_command);
 				return "";
 			}
 			catch (Exception e)

@@ -18,20 +18,20 @@ namespace Dbasic
 		private string __main_combobox165_selectionchanged(string _index, string _value)
 		{
 			
-			string _s1 = "";
-			string _s2 = "";
-			string _s3 = "";
+			string _bandIndex = "";
+			string _frequency = "";
+			string _format = "";
 			try
 			{
 				//a comma delimited string
 				var__main_tmps = _value.Split(",".ToCharArray());
-				_s1 = var__main_tmps[(1)];
-				__main_combobox161.SelectedIndex = (int)((_s1) != null && (_s1) != "" ? double.Parse(_s1, cul) : 0);
-				_s2 = var__main_tmps[(0)];
+				_bandIndex = var__main_tmps[(1)];
+				__main_combobox161.SelectedIndex = (int)((_bandIndex) != null && (_bandIndex) != "" ? double.Parse(_bandIndex, cul) : 0);
+				_frequency = var__main_tmps[(0)];
 				// "14200000,2" gives freqcat 14200000 and selects index 2 in combobox161.
-				var__main_freqcat = (int)((_s2) != null && (_s2) != "" ? double.Parse(_s2, cul) : 0);
-				_s3 = "N0".ToLower(cul);
-				__main_textbox161.Text = _s3[0] == 'd' ? ((int)(var__main_freqcat)).ToString(_s3, cul) : ((double)(var__main_freqcat)).ToString(_s3, cul);
+				var__main_freqcat = (int)((_frequency) != null && (_frequency) != "" ? double.Parse(_frequency, cul) : 0);
+				_format = "N0".ToLower(cul);
+				__main_textbox161.Text = _format[0] == 'd' ? ((int)(var__main_freqcat)).ToString(_format, cul) : ((double)(var__main_freqcat)).ToString(_format, cul);
 				// Sends only the frequency. The other settings are not re-sent, unlike the preset
 				// loaders.
 				__main_sendf(var__main_freqcat.ToString(cul));

@@ -84,8 +84,8 @@ namespace Dbasic
 #region Sub __main_dorit
 
         private string __main_dorit() {
-            String var__ds1 = "";
-            String var__ds2 = "";
+            String upCommand = "";
+            String downCommand = "";
 
             try
             {
@@ -107,13 +107,13 @@ namespace Dbasic
                     // longer fields.
                     if ((Double.Parse(__main_textbox163.Text, cul)) > 0)
                     {
-                        {var__ds1 = "" + "RU" + (((int) Double.Parse(__main_textbox163.Text, cul)).ToString("D5".ToLower(), cul)) + ";";};
-                        __main_sendss(var__ds1);
+                        {upCommand = "" + "RU" + (((int) Double.Parse(__main_textbox163.Text, cul)).ToString("D5".ToLower(), cul)) + ";";};
+                        __main_sendss(upCommand);
                     }
                     else
                     {
-                        {var__ds2 = "" + "RD" + (((int) Math.Abs(Double.Parse(__main_textbox163.Text, cul))).ToString("D5".ToLower(), cul)) + ";";};
-                        __main_sendss(var__ds2);
+                        {downCommand = "" + "RD" + (((int) Math.Abs(Double.Parse(__main_textbox163.Text, cul))).ToString("D5".ToLower(), cul)) + ";";};
+                        __main_sendss(downCommand);
                     };
                     // "RT1;" always follows the offset command, matching the "RT0;" sent after a
                     // reset.

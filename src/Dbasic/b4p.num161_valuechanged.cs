@@ -17,20 +17,20 @@ namespace Dbasic
 		private string __main_num161_valuechanged()
 		{
 			
-			string _s4 = "";
-			string _s5 = "";
+			string _command = "";
+			string _prefix = "";
 			string _format = "";
 			try
 			{
 				//Control Name: num161
 				//Type: CEnhancedNumUpDown
 				//Event: ValueChanged
-				_s5 = "RG";
+				_prefix = "RG";
 				_format = "D3".ToLower(cul);
 				// "d3" takes the int branch. A value of 45 sends "RG045;", and a fractional value
 				// is truncated toward zero first.
-				_s4 = _s5 + (_format[0] == 'd' ? ((int)(double)(__main_num161.Value)).ToString(_format, cul) : ((double)(__main_num161.Value)).ToString(_format, cul)) + ";";
-				__main_sendss(_s4);
+				_command = _prefix + (_format[0] == 'd' ? ((int)(double)(__main_num161.Value)).ToString(_format, cul) : ((double)(__main_num161.Value)).ToString(_format, cul)) + ";";
+				__main_sendss(_command);
 				return "";
 			}
 			catch (Exception e)

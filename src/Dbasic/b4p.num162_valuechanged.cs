@@ -17,19 +17,19 @@ namespace Dbasic
 		private string __main_num162_valuechanged()
 		{
 			
-			string _s4 = "";
-			string _s5 = "";
+			string _command = "";
+			string _prefix = "";
 			string _format = "";
 			try
 			{
 				//Control Name: num162
 				//Type: CEnhancedNumUpDown
 				//Event: ValueChanged
-				_s5 = "AG";
+				_prefix = "AG";
 				_format = "D4".ToLower(cul);
 				// "d4" pads to four digits, so 100 sends "AG0100;". Any fraction is truncated.
-				_s4 = _s5 + (_format[0] == 'd' ? ((int)(double)(__main_num162.Value)).ToString(_format, cul) : ((double)(__main_num162.Value)).ToString(_format, cul)) + ";";
-				__main_sendss(_s4);
+				_command = _prefix + (_format[0] == 'd' ? ((int)(double)(__main_num162.Value)).ToString(_format, cul) : ((double)(__main_num162.Value)).ToString(_format, cul)) + ";";
+				__main_sendss(_command);
 				return "";
 			}
 			catch (Exception e)
