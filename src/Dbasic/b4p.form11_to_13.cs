@@ -111,7 +111,7 @@ namespace Dbasic {
 	}
 	private string __main_combobox112_selectionchanged(string _main_index, string _main_value){
 		try{
-		var__main_dictpart= __main_combobox112.Items[(int)(__main_combobox112.SelectedIndex)].ToString();
+		var__main_dictpart= __main_combobox112.Items[__main_combobox112.SelectedIndex].ToString();
 		// Clears the search text so the new part is shown unfiltered.
 		__main_textbox110.Text= "";
 		// Reloads only when var__main_fgetdict is "false", which avoids a second load while one is
@@ -146,7 +146,7 @@ namespace Dbasic {
 	}
 	private string __main_combobox113_selectionchanged(string _main_index, string _main_value){
 		try{
-		var__main_dictsrcf= __main_combobox113.Items[(int)(__main_combobox113.SelectedIndex)].ToString();
+		var__main_dictsrcf= __main_combobox113.Items[__main_combobox113.SelectedIndex].ToString();
 		__main_button113.BringToFront();
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox113_selectionchanged"); return "";}
@@ -183,14 +183,14 @@ namespace Dbasic {
 		__main_form12.Text= var__main_mf12_1;
 		// Keeps at least one item so that SelectedIndex 0 is always valid.
 		if(((__main_combobox121.Items.Count).ToString(cul))==("0")){
-			__main_combobox121.Items.Add((object)(""));
+			__main_combobox121.Items.Add("");
 		}else{
 		};
 		__main_combobox121.SelectedIndex= (0);
 		// Host and port are taken from parallel arrays by the combo index. A null entry shows as
 		// empty.
-		__main_tname.Text= (_nms= var__main_telnets[(int)(__main_combobox121.SelectedIndex)]) == null? "":(_nms);
-		__main_tport.Text= (_ports= var__main_telports[(int)(__main_combobox121.SelectedIndex)]) == null? "":(_ports);
+		__main_tname.Text= (_nms= var__main_telnets[__main_combobox121.SelectedIndex]) == null? "":(_nms);
+		__main_tport.Text= (_ports= var__main_telports[__main_combobox121.SelectedIndex]) == null? "":(_ports);
 		// Button captions and the send control follow the current link state when the form opens.
 		if(LCompareEqual(var__main_netlinkconnected, "false")){
 			__main_buopen.Text= var__main_butopen121;
@@ -202,7 +202,7 @@ namespace Dbasic {
 			__main_lhelp.Enabled= (true.ToString().ToLower(cul)==("true").ToLower(cul));
 		};
 		if(((__main_combobox122.Items.Count).ToString(cul))==("0")){
-			__main_combobox122.Items.Add((object)(""));
+			__main_combobox122.Items.Add("");
 		}else{
 		};
 		__main_combobox122.SelectedIndex= (0);
@@ -470,8 +470,8 @@ namespace Dbasic {
 		string _nms= "";
 		string _ports= "";
 		try{
-		__main_tname.Text= (_nms= var__main_telnets[(int)(__main_combobox121.SelectedIndex)]) == null? "":(_nms);
-		__main_tport.Text= (_ports= var__main_telports[(int)(__main_combobox121.SelectedIndex)]) == null? "":(_ports);
+		__main_tname.Text= (_nms= var__main_telnets[__main_combobox121.SelectedIndex]) == null? "":(_nms);
+		__main_tport.Text= (_ports= var__main_telports[__main_combobox121.SelectedIndex]) == null? "":(_ports);
 		__main_buopen.BringToFront();
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox121_selectionchanged"); return "";}
@@ -482,7 +482,7 @@ namespace Dbasic {
 		__main_wlog("ComboBox122_GotFocus","");
 		__main_combobox122.BringToFront();
 		__main_combobox122.Font=new Font(__main_combobox122.Font.Name, (float)((__main_combobox122.Font.Size)*(var__main_dropboxscale)), __main_combobox122.Font.Style);
-		__main_combobox122.Left= (int)(0);
+		__main_combobox122.Left= 0;
 		// This combo snaps to Left 0 and, because of the 1.111 divisor, grows only to about
 		// scale/1.111 of its width. Lost focus multiplies by 1.111 to reverse it.
 		__main_combobox122.Width= (int)(__main_combobox122.Width*var__main_dropboxscale/1.111);
@@ -506,7 +506,7 @@ namespace Dbasic {
 	}
 	private string __main_combobox122_selectionchanged(string _main_index, string _main_value){
 		try{
-		__main_tmessage.Text= __main_combobox122.Items[(int)(__main_combobox122.SelectedIndex)].ToString();
+		__main_tmessage.Text= __main_combobox122.Items[__main_combobox122.SelectedIndex].ToString();
 		__main_tmessage.BringToFront();
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox122_selectionchanged"); return "";}
