@@ -49,14 +49,14 @@ namespace Dbasic {
 		// width, so its right edge stays in place. Lost focus reverses this in the other order:
 		// width first, then Left, using the width already shrunk.
 		__main_combobox111.Font=new Font(__main_combobox111.Font.Name, (float)((__main_combobox111.Font.Size)*(var__main_dropboxscale)), __main_combobox111.Font.Style);
-		if(((__main_combobox111.Left) / (1))>(0)){
+		if((__main_combobox111.Left)>(0)){
 			// Example: scale 2, Left 100, Width 40: Left becomes 100-40=60 and Width becomes 80,
 			// so the right edge stays at 140.
-			__main_combobox111.Left= (int)(((__main_combobox111.Left / 1)-((__main_combobox111.Width / 1)*(var__main_dropboxscale-1)))*1);
+			__main_combobox111.Left= __main_combobox111.Left-__main_combobox111.Width*(var__main_dropboxscale-1);
 		}else{
 		};
-		__main_combobox111.Width= (int)((((__main_combobox111.Width / 1)*(var__main_dropboxscale))*1));
-		__main_combobox111.Height= (int)((((__main_combobox111.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox111.Width= __main_combobox111.Width*var__main_dropboxscale;
+		__main_combobox111.Height= __main_combobox111.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox111_gotfocus"); return "";}
 
@@ -66,12 +66,12 @@ namespace Dbasic {
 		// Dividing by the same scale undoes the gotfocus growth. Int truncation can lose a pixel
 		// on each round trip. Left is moved back when it was above 0 before gotfocus moved it.
 		__main_combobox111.Font=new Font(__main_combobox111.Font.Name, (float)((__main_combobox111.Font.Size)/(var__main_dropboxscale)), __main_combobox111.Font.Style);
-		__main_combobox111.Width= (int)((((__main_combobox111.Width / 1)/(var__main_dropboxscale))*1));
-		if(((__main_combobox111.Left / 1)+((__main_combobox111.Width / 1)*(var__main_dropboxscale-1)))>(0)){
-			__main_combobox111.Left= (int)(((__main_combobox111.Left / 1)+((__main_combobox111.Width / 1)*(var__main_dropboxscale-1)))*1);
+		__main_combobox111.Width= __main_combobox111.Width/var__main_dropboxscale;
+		if((__main_combobox111.Left+__main_combobox111.Width*(var__main_dropboxscale-1))>(0)){
+			__main_combobox111.Left= __main_combobox111.Left+__main_combobox111.Width*(var__main_dropboxscale-1);
 		}else{
 		};
-		__main_combobox111.Height= (int)((((__main_combobox111.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox111.Height= __main_combobox111.Height/var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox111_lostfocus"); return "";}
 
@@ -94,8 +94,8 @@ namespace Dbasic {
 		try{
 		__main_combobox112.BringToFront();
 		__main_combobox112.Font=new Font(__main_combobox112.Font.Name, (float)((__main_combobox112.Font.Size)*(var__main_dropboxscale)), __main_combobox112.Font.Style);
-		__main_combobox112.Width= (int)((((__main_combobox112.Width / 1)*(var__main_dropboxscale))*1));
-		__main_combobox112.Height= (int)((((__main_combobox112.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox112.Width= __main_combobox112.Width*var__main_dropboxscale;
+		__main_combobox112.Height= __main_combobox112.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox112_gotfocus"); return "";}
 
@@ -103,15 +103,15 @@ namespace Dbasic {
 	private string __main_combobox112_lostfocus(){
 		try{
 		__main_combobox112.Font=new Font(__main_combobox112.Font.Name, (float)((__main_combobox112.Font.Size)/(var__main_dropboxscale)), __main_combobox112.Font.Style);
-		__main_combobox112.Width= (int)((((__main_combobox112.Width / 1)/(var__main_dropboxscale))*1));
-		__main_combobox112.Height= (int)((((__main_combobox112.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox112.Width= __main_combobox112.Width/var__main_dropboxscale;
+		__main_combobox112.Height= __main_combobox112.Height/var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox112_lostfocus"); return "";}
 
 	}
 	private string __main_combobox112_selectionchanged(string _main_index, string _main_value){
 		try{
-		var__main_dictpart= __main_combobox112.Items[(int)(__main_combobox112.SelectedIndex)].ToString();
+		var__main_dictpart= __main_combobox112.Items[__main_combobox112.SelectedIndex].ToString();
 		// Clears the search text so the new part is shown unfiltered.
 		__main_textbox110.Text= "";
 		// Reloads only when var__main_fgetdict is "false", which avoids a second load while one is
@@ -129,8 +129,8 @@ namespace Dbasic {
 		try{
 		__main_combobox113.BringToFront();
 		__main_combobox113.Font=new Font(__main_combobox113.Font.Name, (float)((__main_combobox113.Font.Size)*(var__main_dropboxscale)), __main_combobox113.Font.Style);
-		__main_combobox113.Width= (int)((((__main_combobox113.Width / 1)*(var__main_dropboxscale))*1));
-		__main_combobox113.Height= (int)((((__main_combobox113.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox113.Width= __main_combobox113.Width*var__main_dropboxscale;
+		__main_combobox113.Height= __main_combobox113.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox113_gotfocus"); return "";}
 
@@ -138,15 +138,15 @@ namespace Dbasic {
 	private string __main_combobox113_lostfocus(){
 		try{
 		__main_combobox113.Font=new Font(__main_combobox113.Font.Name, (float)((__main_combobox113.Font.Size)/(var__main_dropboxscale)), __main_combobox113.Font.Style);
-		__main_combobox113.Width= (int)((((__main_combobox113.Width / 1)/(var__main_dropboxscale))*1));
-		__main_combobox113.Height= (int)((((__main_combobox113.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox113.Width= __main_combobox113.Width/var__main_dropboxscale;
+		__main_combobox113.Height= __main_combobox113.Height/var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox113_lostfocus"); return "";}
 
 	}
 	private string __main_combobox113_selectionchanged(string _main_index, string _main_value){
 		try{
-		var__main_dictsrcf= __main_combobox113.Items[(int)(__main_combobox113.SelectedIndex)].ToString();
+		var__main_dictsrcf= __main_combobox113.Items[__main_combobox113.SelectedIndex].ToString();
 		__main_button113.BringToFront();
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox113_selectionchanged"); return "";}
@@ -183,14 +183,14 @@ namespace Dbasic {
 		__main_form12.Text= var__main_mf12_1;
 		// Keeps at least one item so that SelectedIndex 0 is always valid.
 		if(((__main_combobox121.Items.Count).ToString(cul))==("0")){
-			__main_combobox121.Items.Add((object)(""));
+			__main_combobox121.Items.Add("");
 		}else{
 		};
 		__main_combobox121.SelectedIndex= (0);
 		// Host and port are taken from parallel arrays by the combo index. A null entry shows as
 		// empty.
-		__main_tname.Text= (_nms= var__main_telnets[(int)(__main_combobox121.SelectedIndex)]) == null? "":(_nms);
-		__main_tport.Text= (_ports= var__main_telports[(int)(__main_combobox121.SelectedIndex)]) == null? "":(_ports);
+		__main_tname.Text= (_nms= var__main_telnets[__main_combobox121.SelectedIndex]) == null? "":(_nms);
+		__main_tport.Text= (_ports= var__main_telports[__main_combobox121.SelectedIndex]) == null? "":(_ports);
 		// Button captions and the send control follow the current link state when the form opens.
 		if(LCompareEqual(var__main_netlinkconnected, "false")){
 			__main_buopen.Text= var__main_butopen121;
@@ -202,7 +202,7 @@ namespace Dbasic {
 			__main_lhelp.Enabled= (true.ToString().ToLower(cul)==("true").ToLower(cul));
 		};
 		if(((__main_combobox122.Items.Count).ToString(cul))==("0")){
-			__main_combobox122.Items.Add((object)(""));
+			__main_combobox122.Items.Add("");
 		}else{
 		};
 		__main_combobox122.SelectedIndex= (0);
@@ -451,8 +451,8 @@ namespace Dbasic {
 		try{
 		__main_combobox121.BringToFront();
 		__main_combobox121.Font=new Font(__main_combobox121.Font.Name, (float)((__main_combobox121.Font.Size)*(var__main_dropboxscale)), __main_combobox121.Font.Style);
-		__main_combobox121.Width= (int)((((__main_combobox121.Width / 1)*(var__main_dropboxscale))*1));
-		__main_combobox121.Height= (int)((((__main_combobox121.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox121.Width= __main_combobox121.Width*var__main_dropboxscale;
+		__main_combobox121.Height= __main_combobox121.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox121_gotfocus"); return "";}
 
@@ -460,8 +460,8 @@ namespace Dbasic {
 	private string __main_combobox121_lostfocus(){
 		try{
 		__main_combobox121.Font=new Font(__main_combobox121.Font.Name, (float)((__main_combobox121.Font.Size)/(var__main_dropboxscale)), __main_combobox121.Font.Style);
-		__main_combobox121.Width= (int)((((__main_combobox121.Width / 1)/(var__main_dropboxscale))*1));
-		__main_combobox121.Height= (int)((((__main_combobox121.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox121.Width= __main_combobox121.Width/var__main_dropboxscale;
+		__main_combobox121.Height= __main_combobox121.Height/var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox121_lostfocus"); return "";}
 
@@ -470,8 +470,8 @@ namespace Dbasic {
 		string _nms= "";
 		string _ports= "";
 		try{
-		__main_tname.Text= (_nms= var__main_telnets[(int)(__main_combobox121.SelectedIndex)]) == null? "":(_nms);
-		__main_tport.Text= (_ports= var__main_telports[(int)(__main_combobox121.SelectedIndex)]) == null? "":(_ports);
+		__main_tname.Text= (_nms= var__main_telnets[__main_combobox121.SelectedIndex]) == null? "":(_nms);
+		__main_tport.Text= (_ports= var__main_telports[__main_combobox121.SelectedIndex]) == null? "":(_ports);
 		__main_buopen.BringToFront();
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox121_selectionchanged"); return "";}
@@ -482,11 +482,11 @@ namespace Dbasic {
 		__main_wlog("ComboBox122_GotFocus","");
 		__main_combobox122.BringToFront();
 		__main_combobox122.Font=new Font(__main_combobox122.Font.Name, (float)((__main_combobox122.Font.Size)*(var__main_dropboxscale)), __main_combobox122.Font.Style);
-		__main_combobox122.Left= (int)(0);
+		__main_combobox122.Left= 0;
 		// This combo snaps to Left 0 and, because of the 1.111 divisor, grows only to about
 		// scale/1.111 of its width. Lost focus multiplies by 1.111 to reverse it.
-		__main_combobox122.Width= (int)((((((__main_combobox122.Width / 1)*(var__main_dropboxscale))/1.111))*1));
-		__main_combobox122.Height= (int)((((__main_combobox122.Height / 1)*(var__main_dropboxscale))*1));
+		__main_combobox122.Width= (int)(__main_combobox122.Width*var__main_dropboxscale/1.111);
+		__main_combobox122.Height= __main_combobox122.Height*var__main_dropboxscale;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox122_gotfocus"); return "";}
 
@@ -494,11 +494,11 @@ namespace Dbasic {
 	private string __main_combobox122_lostfocus(){
 		try{
 		__main_combobox122.Font=new Font(__main_combobox122.Font.Name, (float)((__main_combobox122.Font.Size)/(var__main_dropboxscale)), __main_combobox122.Font.Style);
-		__main_combobox122.Width= (int)((((__main_combobox122.Width / 1)/(var__main_dropboxscale))*1.111*1));
+		__main_combobox122.Width= (int)(__main_combobox122.Width/var__main_dropboxscale*1.111);
 		// Left is set from the width already restored, divided by the scale again. It is not the
 		// original Left saved earlier.
-		__main_combobox122.Left= (int)((((__main_combobox122.Width / 1)/(var__main_dropboxscale))*1));
-		__main_combobox122.Height= (int)((((__main_combobox122.Height / 1)/(var__main_dropboxscale))*1));
+		__main_combobox122.Left= __main_combobox122.Width/var__main_dropboxscale;
+		__main_combobox122.Height= __main_combobox122.Height/var__main_dropboxscale;
 		__main_tmessage.BringToFront();
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox122_lostfocus"); return "";}
@@ -506,7 +506,7 @@ namespace Dbasic {
 	}
 	private string __main_combobox122_selectionchanged(string _main_index, string _main_value){
 		try{
-		__main_tmessage.Text= __main_combobox122.Items[(int)(__main_combobox122.SelectedIndex)].ToString();
+		__main_tmessage.Text= __main_combobox122.Items[__main_combobox122.SelectedIndex].ToString();
 		__main_tmessage.BringToFront();
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_combobox122_selectionchanged"); return "";}
@@ -579,11 +579,11 @@ namespace Dbasic {
 		__main_mg.Duration= (long)(var__main_cwdot);
 		// The corrections are kept as percents and __main_mg gets them as fractions. Example: 10
 		// becomes 0.1.
-		__main_mg.CorrectDot= (double)((var__main_cwdashcorr/100d));
-		__main_mg.CorrectPause= (double)((var__main_cwpausecorr/100d));
+		__main_mg.CorrectDot= var__main_cwdashcorr/100d;
+		__main_mg.CorrectPause= var__main_cwpausecorr/100d;
 		__main_mg.Frequency= (double)((var__main_cwfreq));
 		_ll= "2";
-		_hh= ((double)(18*var__main_xscale*var__main_yexpand)).ToString(cul);
+		_hh= (18*var__main_xscale*var__main_yexpand).ToString(cul);
 		if(LCompareEqual(var__main_f13flag.ToString(cul), "0")){
 			__main_wlog("Form13","flib.New1");
 			if(htControls["__main_flib"] != null)
@@ -598,13 +598,13 @@ namespace Dbasic {
 			__main_border(_ll,"-16776961");
 			// Puts the close button against the right border, inside the _ll border width and in
 			// unscaled units.
-			_s= (((double)(var__main_f13wid-__main_bclose.Width/1*(var__main_xscale)-(_ll == "" ? 0 : double.Parse(_ll, cul))))/(double)(scaleX)).ToString(cul);
-			__main_bclose.Left= (int)((((_s == "" ? 0 : double.Parse(_s, cul))-(_ll == "" ? 0 : double.Parse(_ll, cul)))*1));
-			__main_bclose.Top= (int)(((_ll == "" ? 0 : double.Parse(_ll, cul))*1));
+			_s= ((var__main_f13wid-__main_bclose.Width*(var__main_xscale)-(_ll == "" ? 0 : double.Parse(_ll, cul)))/scaleX).ToString(cul);
+			__main_bclose.Left= (int)((_s == "" ? 0 : double.Parse(_s, cul))-(_ll == "" ? 0 : double.Parse(_ll, cul)));
+			__main_bclose.Top= (int)(_ll == "" ? 0 : double.Parse(_ll, cul));
 			__main_wlog("Form13",_s+"=bClose.Left;"+_ll);
 		}else{
 		};
-		_s= (((double)(var__main_f13wid-(_ll == "" ? 0 : double.Parse(_ll, cul))))/(double)(scaleX)).ToString(cul);
+		_s= ((var__main_f13wid-(_ll == "" ? 0 : double.Parse(_ll, cul)))/scaleX).ToString(cul);
 		var__main_butbou[0]= (int)(((_ll == "" ? 0 : double.Parse(_ll, cul))+26*(var__main_xscale)+2));
 		var__main_butbou[1]= (int)((_ll == "" ? 0 : double.Parse(_ll, cul)));
 		_t= __main_textbox1.Text;
