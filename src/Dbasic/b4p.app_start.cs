@@ -12,27 +12,27 @@ namespace Dbasic
         private string __main_app_start()
         {
             string val = "";
-            string ret = "";
+            string utcOffset = "";
             string s = "";
             string buf = "";
             int i = 0;
             int resumeAt = 0;
-            double d1 = 0, d2 = 0;
+            double lastExtraSlot = 0, extraSlot = 0;
             CEnhancedTimer timer1;
-            double iUBnad19 = 0, iUBdo19 = 0, iUBnad21 = 0, iUBdo21 = 0;
+            double lastNameIndex = 0, nameIndex = 0, lastLabelSlot = 0, labelSlot = 0;
             string s1 = "";
 
             try
             {
 
                 // Re-entry after a caught registry error. The four locals are restored in the
-                // reverse order of the localVars array built in the catch block (ret, s, s1, buf),
+                // reverse order of the localVars array built in the catch block (utcOffset, s, s1, buf),
                 // so changing either side alone mixes up the values.
                 if (err_main_app_start > 0) {
                     buf = (string)localVars[3];
                     s1 = (string)localVars[2];
                     s = (string)localVars[1];
-                    ret = (string)localVars[0];
+                    utcOffset = (string)localVars[0];
                     // Back from a registry error: 1 skips the registry settings, 2 recreates the key
                     if (err_main_app_start == 1 || err_main_app_start == 2) {
                         resumeAt = err_main_app_start;
@@ -162,9 +162,9 @@ namespace Dbasic
                     dateFormat = "z d".ToLower(cul).Replace("m","M");
                     var__main_tmps = new DateTime((long) DateTime.Now.Ticks).ToString(dateFormat, cul).Split(" ".ToCharArray());
 
-                    ret = var__main_tmps[0];
+                    utcOffset = var__main_tmps[0];
                     // A null or empty token counts as an offset of 0 instead of failing the parse.
-                    var__main_utcdiff = (int) ( - 1 * (ret == null ? 0d : double.Parse( ret == "" ? "0" : ret ,cul)) );
+                    var__main_utcdiff = (int) ( - 1 * (utcOffset == null ? 0d : double.Parse( utcOffset == "" ? "0" : utcOffset ,cul)) );
                     // The shared date and time formats are switched to the log's own layout (for
                     // example 20240131 and 1405) only after the offset has been read, because the
                     // lines above use dateFormat for their own purpose.
@@ -245,13 +245,13 @@ namespace Dbasic
                     // the counter both as a number and as a string and parses the string to index
                     // the arrays.
                     s = "0";
-                    d1 = 5;
-                    d2 =  (s=="" ? 0d : (double)double.Parse( s ) );
-                    while ( d2<=d1 ) {
+                    lastExtraSlot = 5;
+                    extraSlot =  (s=="" ? 0d : (double)double.Parse( s ) );
+                    while ( extraSlot<=lastExtraSlot ) {
                         var__main_dops[ (int) (s=="" ? 0d : (double)double.Parse( s )) ] = "";
                         var__main_dopl[ (int) (s=="" ? 0d : (double)double.Parse( s )) ] = "";
-                        d2 =  ( d2 + 1 );
-                        s = ( d2 ).ToString(cul);}
+                        extraSlot =  ( extraSlot + 1 );
+                        s = ( extraSlot ).ToString(cul);}
 
                     // Index 0 is not used, so months run 1–12. February is stored as 28, so any
                     // leap-year handling has to happen where this table is read.
@@ -321,12 +321,12 @@ namespace Dbasic
                         __main_ruslang();
 
                     s = "0";
-                    iUBnad19 = var__main_qfields-1;
-                    iUBdo19 = (s=="" ? 0d : (double)double.Parse( s ) );
-                    while ( iUBdo19<=iUBnad19 ) {
+                    lastNameIndex = var__main_qfields-1;
+                    nameIndex = (s=="" ? 0d : (double)double.Parse( s ) );
+                    while ( nameIndex<=lastNameIndex ) {
                         __main_combobox2.Items.Add((s1 = var__main_namarr[ (int) (s=="" ? 0d : (double)double.Parse( s )) ]) == null ? "" : s1);
-                        iUBdo19 =  ( iUBdo19 + 1 );
-                        s = ( iUBdo19 ).ToString(cul);}
+                        nameIndex =  ( nameIndex + 1 );
+                        s = ( nameIndex ).ToString(cul);}
                     __main_combobox2.SelectedIndex = 0;
                     __main_combobox1.Items.Add(var__main_lefmen1);
                     __main_combobox1.Items.Add(var__main_lefmen2);
@@ -347,12 +347,12 @@ namespace Dbasic
                     __main_combobox1.Items.Add("CAT");
                     __main_combobox1.SelectedIndex = 0;
                     s = "0";
-                    iUBnad21 = 5;
-                    iUBdo21 =  (s=="" ? 0d : (double)double.Parse( s ) );
-                    while ( iUBdo21<=iUBnad21 ) {
+                    lastLabelSlot = 5;
+                    labelSlot =  (s=="" ? 0d : (double)double.Parse( s ) );
+                    while ( labelSlot<=lastLabelSlot ) {
                         __main_combobox5.Items.Add(((buf = var__main_dopl[ (int) (s=="" ? 0d : (double)double.Parse( s )) ]) == null ? "" : buf).ToLower(cul));
-                        iUBdo21 =  ( iUBdo21 + 1 );
-                        s = ( iUBdo21 ).ToString(cul);}
+                        labelSlot =  ( labelSlot + 1 );
+                        s = ( labelSlot ).ToString(cul);}
                     __main_combobox5.SelectedIndex = 0;
                     __main_combobox111.Items.Add("RDA");
                     __main_combobox111.Items.Add("URDA");
@@ -459,7 +459,7 @@ namespace Dbasic
                   {
                       lastError = __e;
                       err_main_app_start = i;
-                      localVars = new object[] { ret, s, s1, buf };
+                      localVars = new object[] { utcOffset, s, s1, buf };
                       // The recursive call passes through the same try block, so a failure in the
                       // write block or afterwards, with i still above 0, sets err_main_app_start
                       // to a value other than 1 or 2 and calls again. resumeAt then stays 0 and
@@ -477,7 +477,7 @@ namespace Dbasic
         // --- start of subdef: main_init_db
         private string __main_init_db(  )
         {
-            string a1 = "";
+            string cellValue = "";
 
             try
             {
@@ -523,12 +523,12 @@ namespace Dbasic
 				// empty.
 				if ( LCompareEqual(var__main_operchg, "true" ) && __main_table1.dataTable.DefaultView.Count > 0)
 				{
-					a1 = ( string ) __main_table1.GetCell( "myloc", 0, true );
-					if (!LCompareEqual(a1, ""))
-						var__main_operloc = a1;
-					a1 = ( string ) __main_table1.GetCell( "myrda", 0, true );
-					if (!LCompareEqual(a1, ""))
-						var__main_operrda = a1;
+					cellValue = ( string ) __main_table1.GetCell( "myloc", 0, true );
+					if (!LCompareEqual(cellValue, ""))
+						var__main_operloc = cellValue;
+					cellValue = ( string ) __main_table1.GetCell( "myrda", 0, true );
+					if (!LCompareEqual(cellValue, ""))
+						var__main_operrda = cellValue;
 				}
 
                 Cursor.Current = bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;

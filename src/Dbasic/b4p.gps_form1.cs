@@ -14,14 +14,14 @@ namespace Dbasic
         private string __main_gps_gpsdecoded()
         {
             string thetime = "";
-            string thedate = "";
+            string utcOffset = "";
             string year = "";
             string month = "";
             string day = "";
             string hours = "";
             string minutes = "";
             string seconds = "";
-            string lat = "";
+            string locator = "";
 
             try
             {
@@ -51,7 +51,7 @@ namespace Dbasic
                         // turn UTC into local time.
                         dateFormat = "z d".ToLower(cul).Replace("m", "M");
                         var__main_tmps = new DateTime((DateTime.Now).Ticks).ToString(dateFormat, cul).Split(" ".ToCharArray());
-                        thedate = var__main_tmps[0];
+                        utcOffset = var__main_tmps[0];
                         dateFormat = "yyyymmdd".ToLower(cul).Replace("m", "M");
                         // Each part is cut from a fixed-width string: "yyyyMMdd" gives year at
                         // 0-4, month at 4-2 and day at 6-2, for example "20240315" gives 2024, 03,
@@ -68,7 +68,7 @@ namespace Dbasic
                         // The offset is added as a number, so hours can leave the 0-23 range here,
                         // for example 23 + 2 gives 25 and 1 - 5 gives -4; the carry below brings
                         // them back.
-                        hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + (thedate == "" ? 0 : double.Parse(thedate, cul))).ToString(cul);
+                        hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + (utcOffset == "" ? 0 : double.Parse(utcOffset, cul))).ToString(cul);
                         var__main_daysinmonth[2] = DateTime.DaysInMonth((int)(year == "" ? 0 : double.Parse(year, cul)), 2);
                         
                         // The carry is a chain: a second overflow adds a minute, a minute overflow
@@ -134,23 +134,23 @@ namespace Dbasic
                         __main_listbox51.Items.Add(var__main_mesgps7 + __main_gps.Longitude.ToString(cul));
                         // __main_calc_loc gets the longitude with its sign flipped, then the
                         // latitude.
-                        lat = __main_calc_loc(((-1) * __main_gps.Longitude).ToString(cul), __main_gps.Latitude.ToString(cul));
+                        locator = __main_calc_loc(((-1) * __main_gps.Longitude).ToString(cul), __main_gps.Latitude.ToString(cul));
                         // A locator is accepted only when three fixes in a row give the same
                         // value; until then it is shown with a trailing "?" and var__main_operloc
                         // keeps its old value.
-                        if (CompareEqual(var__main_oldloc, lat) && CompareEqual(var__main_ooldloc, lat))
+                        if (CompareEqual(var__main_oldloc, locator) && CompareEqual(var__main_ooldloc, locator))
                         {
-                            var__main_operloc = lat;
-                            __main_textbox52.Text = lat;
+                            var__main_operloc = locator;
+                            __main_textbox52.Text = locator;
                         }
                         else
                         {
-                            __main_textbox52.Text = lat + "?";
+                            __main_textbox52.Text = locator + "?";
                         }
                         // The history is shifted oldest-first, so the current value becomes the
                         // previous and the previous becomes the one before.
                         var__main_ooldloc = var__main_oldloc;
-                        var__main_oldloc = lat;
+                        var__main_oldloc = locator;
                     }
                 }
                 if (__main_gps.SeaLevelAltitude.ToString(cul) != __main_gps.InvalidData.ToString(cul))
