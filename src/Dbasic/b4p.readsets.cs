@@ -703,8 +703,8 @@ htStreams.Remove("_main_c1");	GC.Collect();}
 				var__main_fieldst2 = var__main_fieldst2.Remove((int)(var__main_fieldst2.Length-1d),1);
 				_ret = "";
 			}
-			catch (Exception _) {if (htStreams.Contains("_main_c1")) {((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1");}
-			ShowError(_,"_main_readsets");
+			catch (Exception ex) {if (htStreams.Contains("_main_c1")) {((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1");}
+			ShowError(ex,"_main_readsets");
 			_ret=""; return _ret;}
 			return _ret;
 		}

@@ -89,9 +89,9 @@ var__main_mf15_7 = "Закрыть порт";
 var__main_messure = "Вы уверены?";
 return "";
 }
-catch (Exception e14)
+catch (Exception ex)
 {
-ShowError(e14, "_main_ruslang");
+ShowError(ex, "_main_ruslang");
 return "";
 }
 }
@@ -171,9 +171,9 @@ var__main_rdectab[(int)(x__main_t)] = "YA";
 x__main_t = x__main_t+1;
 return "";
 }
-catch (Exception e50)
+catch (Exception ex)
 {
-ShowError(e50, "_main_rusdectab");
+ShowError(ex, "_main_rusdectab");
 return "";
 }
 }
@@ -240,9 +240,9 @@ var__main_ldectab[(int)(x__main_t)] = "З";
 x__main_t = x__main_t+1;
 return "";
 }
-catch (Exception e50)
+catch (Exception ex)
 {
-ShowError(e50, "_main_latdectab");
+ShowError(ex, "_main_latdectab");
 return "";
 }
 }
@@ -300,9 +300,9 @@ htControls["__main_readric"] = __main_readric;
 CEnhancedObject.htShemotAzamim[__main_readric] = "__main_readric";
 return "";
 }
-catch (Exception e7)
+catch (Exception ex)
 {
-ShowError(e7, "_main_createconnection");
+ShowError(ex, "_main_createconnection");
 return "";
 }
 }
@@ -357,9 +357,9 @@ __main_reader.Close();
 }
 return "";
 }
-catch (Exception e102)
+catch (Exception ex)
 {
-ShowError(e102, "_main_createqsotableifnotexists");
+ShowError(ex, "_main_createqsotableifnotexists");
 return "";
 }
 }
@@ -392,9 +392,9 @@ __main_reader.Close();
 }
 return "";
 }
-catch (Exception e176)
+catch (Exception ex)
 {
-ShowError(e176, "_main_createstattableifnotexists");
+ShowError(ex, "_main_createstattableifnotexists");
 return "";
 }
 }
