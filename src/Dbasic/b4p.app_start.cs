@@ -11,7 +11,6 @@ namespace Dbasic
         // --- start of subdef: main_app_start
         private string __main_app_start()
         {
-            string val = "";
             string utcOffset = "";
             string s = "";
             string buf = "";
@@ -464,8 +463,7 @@ namespace Dbasic
                       // write block or afterwards, with i still above 0, sets err_main_app_start
                       // to a value other than 1 or 2 and calls again. resumeAt then stays 0 and
                       // the full setup runs again.
-                      val = __main_app_start();
-                      return val;
+                      return __main_app_start();
                   }
 
                   ShowError(__e, "_main_app_start");

@@ -355,7 +355,6 @@ namespace Dbasic
         private string __main_form1_show()
         {
             string pos = "";
-            string key = "";
 
             try
             {
@@ -370,7 +369,7 @@ namespace Dbasic
                     pos = "0";
                     while ((pos == "" ? 0 : double.Parse(pos, cul)) <= var__main_splarr.GetLength(0) - 1)
                     {
-                        __main_table2.AddCol(typeof(System.String), (key = var__main_splarr[(int)(pos == "" ? 0 : double.Parse(pos, cul))]), 40, false);
+                        __main_table2.AddCol(typeof(System.String), var__main_splarr[(int)(pos == "" ? 0 : double.Parse(pos, cul))], 40, false);
                         pos = (double.Parse(pos, cul) + 1) + "";
                     }
                 }
@@ -452,7 +451,6 @@ namespace Dbasic
         private string __main_get_all_qso()
         {
             string ci = "";
-            string ni = "";
 
             try
             {
@@ -471,7 +469,7 @@ namespace Dbasic
                     ci = "0";
                     while ((ci == "" ? 0 : double.Parse(ci, cul)) <= var__main_qfields - 1)
                     {
-                        __main_table1.TableStyles[0].GridColumnStyles[(ni = var__main_namarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))])].Width = (int)(var__main_lenarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))] * 1);
+                        __main_table1.TableStyles[0].GridColumnStyles[var__main_namarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]].Width = (int)(var__main_lenarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))] * 1);
                         ci = (double.Parse(ci, cul) + 1) + "";
                     }
                 }
@@ -488,10 +486,7 @@ namespace Dbasic
         private string __main_table1_selectionchanged(string var__main_colname, string var__main_row)
         {
             string ci = "";
-            string at = "";
             string netvalue = "";
-            string att = "";
-            string atss = "";
 
             try
             {
@@ -511,7 +506,7 @@ namespace Dbasic
                 ci = "0";
                 while ((ci == "" ? 0 : double.Parse(ci, cul)) <= var__main_splarr.GetLength(0) - 1)
                 {
-                    __main_table2.SetCell((at = var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]), 0, (String)__main_table1.GetCell((att = var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]), (int)(var__main_row == "" ? 0 : double.Parse(var__main_row, cul)), true));
+                    __main_table2.SetCell(var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))], 0, (String)__main_table1.GetCell(var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))], (int)(var__main_row == "" ? 0 : double.Parse(var__main_row, cul)), true));
                     ci = (double.Parse(ci, cul) + 1) + "";
                 }
                 // var__main_splarr is split again from var__main_fieldst2 here, so the copy loop
@@ -529,14 +524,14 @@ namespace Dbasic
                     }
                     else
                     {
-                        netvalue = ((String)__main_table2.GetCell((att = var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]), 0, true)).Length + "";
+                        netvalue = ((String)__main_table2.GetCell(var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))], 0, true)).Length + "";
                         if ((netvalue == "" ? 0 : double.Parse(netvalue, cul)) < 4)
                         {
                             netvalue = "4";
                         }
                         netvalue = ((netvalue == "" ? 0 : double.Parse(netvalue, cul)) * 7.5 * var__main_xscale + 10).ToString(cul);
                     }
-                    __main_table2.TableStyles[0].GridColumnStyles[(atss = var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))])].Width = (int)((netvalue == "" ? 0 : double.Parse(netvalue, cul)) * 1);
+                    __main_table2.TableStyles[0].GridColumnStyles[var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]].Width = (int)((netvalue == "" ? 0 : double.Parse(netvalue, cul)) * 1);
                     // var__main_totalwt2 adds up the widths of all Table2 columns and is reset to
                     // 0 at the start of each call.
                     var__main_totalwt2 = (int)(var__main_totalwt2 + (netvalue == "" ? 0 : double.Parse(netvalue, cul)));

@@ -15,7 +15,6 @@ namespace Dbasic {
 		/// </summary>
 		private string __main_readsets()
 		{
-			string _ret="";
 			string _index="";
 			string _freqnum="";
 			string _modenum="";
@@ -701,12 +700,11 @@ htStreams.Remove("_main_c1");	GC.Collect();}
 				__main_combobox3.SelectedIndex = (int)var__main_savef;
 				__main_combobox4.SelectedIndex = (int)var__main_savemode;
 				var__main_fieldst2 = var__main_fieldst2.Remove((int)(var__main_fieldst2.Length-1d),1);
-				_ret = "";
+				return "";
 			}
 			catch (Exception ex) {if (htStreams.Contains("_main_c1")) {((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1");}
 			ShowError(ex,"_main_readsets");
-			_ret=""; return _ret;}
-			return _ret;
+			return "";}
 		}
 	}
 }
