@@ -95,8 +95,8 @@ namespace Dbasic
                     __main_prepresizer("4");
                     // The saved size is scaled by the screen factors that prepresizer has just
                     // worked out, so this must come after that call.
-                    var__main_f13wid = (int) (var__main_f13wid * (double)scaleX);
-                    var__main_f13hei = (int) (var__main_f13hei * (double)scaleY);
+                    var__main_f13wid = (int) (var__main_f13wid * scaleX);
+                    var__main_f13hei = (int) (var__main_f13hei * scaleY);
 
                     __main_wlog("___", scaleX.ToString(cul) + "x" + scaleY.ToString(cul) + "=" + var__main_wform.ToString(cul) + "x" + var__main_hform.ToString(cul) + "|" + 
                         var__main_f13wid.ToString(cul) + "x" + var__main_f13hei.ToString(cul));
@@ -159,7 +159,7 @@ namespace Dbasic
                     // first token is used, and its sign is flipped, so at UTC+3 the result in
                     // utcdiff is -3.
                     dateFormat = "z d".ToLower(cul).Replace("m","M");
-                    var__main_tmps = new DateTime((long) DateTime.Now.Ticks).ToString(dateFormat, cul).Split(" ".ToCharArray());
+                    var__main_tmps = new DateTime(DateTime.Now.Ticks).ToString(dateFormat, cul).Split(" ".ToCharArray());
 
                     utcOffset = var__main_tmps[0];
                     // A null or empty token counts as an offset of 0 instead of failing the parse.
@@ -174,7 +174,7 @@ namespace Dbasic
                     // qfields comes from the length of the array, not from the names filled in
                     // below. The list filled further down shows exactly qfields entries, and an
                     // unset slot shows as an empty string.
-                    var__main_qfields = (int) (double) var__main_namarr.GetLength(0);
+                    var__main_qfields = var__main_namarr.GetLength(0);
                     var__main_namarr[0] = "call";
                     var__main_namarr[1] = "F";
                     var__main_namarr[2] = "mode";
@@ -245,10 +245,10 @@ namespace Dbasic
                     // the arrays.
                     s = "0";
                     lastExtraSlot = 5;
-                    extraSlot =  (s=="" ? 0d : (double)double.Parse( s ) );
+                    extraSlot =  (s=="" ? 0d : double.Parse( s ) );
                     while ( extraSlot<=lastExtraSlot ) {
-                        var__main_dops[ (int) (s=="" ? 0d : (double)double.Parse( s )) ] = "";
-                        var__main_dopl[ (int) (s=="" ? 0d : (double)double.Parse( s )) ] = "";
+                        var__main_dops[ (int) (s=="" ? 0d : double.Parse( s )) ] = "";
+                        var__main_dopl[ (int) (s=="" ? 0d : double.Parse( s )) ] = "";
                         extraSlot =  ( extraSlot + 1 );
                         s = ( extraSlot ).ToString(cul);}
 
@@ -306,7 +306,7 @@ namespace Dbasic
                     var__main_gpstype = 1;
                     // gpstype counts from 1 and the combo box counts from 0, so type 1 selects the
                     // first entry.
-                    __main_combobox51.SelectedIndex = ( int ) ( var__main_gpstype - 1 );
+                    __main_combobox51.SelectedIndex = var__main_gpstype - 1;
                     Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
                     // The settings must be read before the language choice, because they set
                     // multilanguage and langfile. If a language file is missing, multilang turns
@@ -321,9 +321,9 @@ namespace Dbasic
 
                     s = "0";
                     lastNameIndex = var__main_qfields-1;
-                    nameIndex = (s=="" ? 0d : (double)double.Parse( s ) );
+                    nameIndex = (s=="" ? 0d : double.Parse( s ) );
                     while ( nameIndex<=lastNameIndex ) {
-                        __main_combobox2.Items.Add((s1 = var__main_namarr[ (int) (s=="" ? 0d : (double)double.Parse( s )) ]) == null ? "" : s1);
+                        __main_combobox2.Items.Add((s1 = var__main_namarr[ (int) (s=="" ? 0d : double.Parse( s )) ]) == null ? "" : s1);
                         nameIndex =  ( nameIndex + 1 );
                         s = ( nameIndex ).ToString(cul);}
                     __main_combobox2.SelectedIndex = 0;
@@ -347,9 +347,9 @@ namespace Dbasic
                     __main_combobox1.SelectedIndex = 0;
                     s = "0";
                     lastLabelSlot = 5;
-                    labelSlot =  (s=="" ? 0d : (double)double.Parse( s ) );
+                    labelSlot =  (s=="" ? 0d : double.Parse( s ) );
                     while ( labelSlot<=lastLabelSlot ) {
-                        __main_combobox5.Items.Add(((buf = var__main_dopl[ (int) (s=="" ? 0d : (double)double.Parse( s )) ]) == null ? "" : buf).ToLower(cul));
+                        __main_combobox5.Items.Add(((buf = var__main_dopl[ (int) (s=="" ? 0d : double.Parse( s )) ]) == null ? "" : buf).ToLower(cul));
                         labelSlot =  ( labelSlot + 1 );
                         s = ( labelSlot ).ToString(cul);}
                     __main_combobox5.SelectedIndex = 0;
@@ -505,13 +505,13 @@ namespace Dbasic
 					var__main_rereadtable1 = 0 ;
                 __main_wlog("get_all_qso", ".");
                 // The count of contacts loaded at start-up is kept as a baseline.
-                var__main_beg_qso_n = (int) (double) var__main_qso_n;
+                var__main_beg_qso_n = var__main_qso_n;
                 __main_table1_selectionchanged("call", "0");
                 __main_wlog("Show", ".");
                 
 				// When the total column width is at least the grid width, the check box is set and
 				// the column headers are hidden.
-				if ( (double)var__main_totalwt2 >= (double)(__main_table2.Width/1) ) {
+				if ( var__main_totalwt2 >= __main_table2.Width ) {
 					__main_checkbox1.Checked = bool.Parse("true".ToLower(cul));
 					__main_table2.TableStyles[0].ColumnHeadersVisible = bool.Parse("false".ToLower(cul));
 				}
@@ -553,7 +553,7 @@ namespace Dbasic
             if ( !LCompareEqual(var__main_langfile, "" ) ) {
                 // The file is read only if it exists under the program directory. A missing file
                 // or an empty name turns multi-language mode off.
-                if ( bool.Parse( (( bool ) System.IO.File.Exists( System.IO.Path.Combine(b4pdir, b4pdir + "\\" + var__main_langfile ) )).ToString(cul).ToLower(cul)) ) {
+                if ( System.IO.File.Exists( System.IO.Path.Combine(b4pdir, b4pdir + "\\" + var__main_langfile ) ) ) {
                     htStreams.Add("_main_c1",new CStreamReader(  System.IO.Path.Combine(b4pdir, b4pdir + "\\" + var__main_langfile ) , System.Text.Encoding.UTF8  ));
                     lstr = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                     // Line reading stops at end of file. A file line that is literally "@eof@"
@@ -563,8 +563,8 @@ namespace Dbasic
                     lcount = "0";
                     while (!(LCompareEqual(vasz, "@eof@" )))
                     {
-                    var__main_langarr[ (int) (lcount=="" ? 0d : (double)double.Parse( lcount ) ) ] = vasz;
-                    lcount = ( (lcount=="" ? 0d : (double)double.Parse( lcount )) + 1 ).ToString(cul);
+                    var__main_langarr[ (int) (lcount=="" ? 0d : double.Parse( lcount ) ) ] = vasz;
+                    lcount = ( (lcount=="" ? 0d : double.Parse( lcount )) + 1 ).ToString(cul);
                     vasz = (stmp1=((StreamReader)htStreams["_main_c1"]).ReadLine())==null ? "@eof@" : stmp1;
                     }
 

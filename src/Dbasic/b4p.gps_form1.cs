@@ -268,23 +268,23 @@ namespace Dbasic
             try
             {
                 __main_wlog("PrepResizer", var__main_nform);
-                if (htControls[(Object)"__main_flb"] != null)
+                if (htControls["__main_flb"] != null)
                 {
-                    CEnhancedObject.htShemotAzamim.Remove(htControls[(Object)"__main_flb"]);
+                    CEnhancedObject.htShemotAzamim.Remove(htControls["__main_flb"]);
                 }
                 __main_flb = new FormLib.FormLib((Form)CEnhancedObject.GetControlStringOrRef("main", "Form" + var__main_nform), this);
-                htControls[(Object)"__main_flb"] = __main_flb;
-                CEnhancedObject.htShemotAzamim[__main_flb] = (Object)"__main_flb";
+                htControls["__main_flb"] = __main_flb;
+                CEnhancedObject.htShemotAzamim[__main_flb] = "__main_flb";
                 // The new resizer is wired to the shared event handler, which is how resize events
                 // reach __main_flb_resize.
                 __main_flb.Resize += new System.EventHandler(CEnhancedObject.MetapelEruim);
-                if (htControls[(Object)"__main_ob"] != null)
+                if (htControls["__main_ob"] != null)
                 {
-                    CEnhancedObject.htShemotAzamim.Remove(htControls[(Object)"__main_ob"]);
+                    CEnhancedObject.htShemotAzamim.Remove(htControls["__main_ob"]);
                 }
                 __main_ob = new Door.Object(bool.Parse("false".ToLower(cul)));
-                htControls[(Object)"__main_ob"] = __main_ob;
-                CEnhancedObject.htShemotAzamim[__main_ob] = (Object)"__main_ob";
+                htControls["__main_ob"] = __main_ob;
+                CEnhancedObject.htShemotAzamim[__main_ob] = "__main_ob";
                 __main_ob.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", "Form" + var__main_nform));
                 // The form's current size is kept as the base from which the next resize works out
                 // its scale.
@@ -469,7 +469,7 @@ namespace Dbasic
                     ci = "0";
                     while ((ci == "" ? 0 : double.Parse(ci, cul)) <= var__main_qfields - 1)
                     {
-                        __main_table1.TableStyles[0].GridColumnStyles[var__main_namarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]].Width = (int)(var__main_lenarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))] * 1);
+                        __main_table1.TableStyles[0].GridColumnStyles[var__main_namarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]].Width = var__main_lenarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))];
                         ci = (double.Parse(ci, cul) + 1) + "";
                     }
                 }
@@ -531,7 +531,7 @@ namespace Dbasic
                         }
                         netvalue = ((netvalue == "" ? 0 : double.Parse(netvalue, cul)) * 7.5 * var__main_xscale + 10).ToString(cul);
                     }
-                    __main_table2.TableStyles[0].GridColumnStyles[var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]].Width = (int)((netvalue == "" ? 0 : double.Parse(netvalue, cul)) * 1);
+                    __main_table2.TableStyles[0].GridColumnStyles[var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]].Width = (int)(netvalue == "" ? 0 : double.Parse(netvalue, cul));
                     // var__main_totalwt2 adds up the widths of all Table2 columns and is reset to
                     // 0 at the start of each call.
                     var__main_totalwt2 = (int)(var__main_totalwt2 + (netvalue == "" ? 0 : double.Parse(netvalue, cul)));
@@ -583,29 +583,29 @@ namespace Dbasic
                 __main_wlog("get_qso_from_table", "");
                 // Fills var__main_qso from the current row of Table1 by column name; the slot
                 // order, 0 to 22, must stay as it is, ending with the record number N in slot 22.
-                var__main_qso[0] = (string)__main_table1.GetCell("call", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[1] = (string)__main_table1.GetCell("F", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[2] = (string)__main_table1.GetCell("mode", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[3] = (string)__main_table1.GetCell("name", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[4] = (string)__main_table1.GetCell("qth", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[5] = (string)__main_table1.GetCell("rsts", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[6] = (string)__main_table1.GetCell("rstr", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[7] = (string)__main_table1.GetCell("dat", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[8] = (string)__main_table1.GetCell("comment", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[9] = (string)__main_table1.GetCell("locator", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[10] = (string)__main_table1.GetCell("state", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[11] = (string)__main_table1.GetCell("iota", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[12] = (string)__main_table1.GetCell("via", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[13] = (string)__main_table1.GetCell("prim", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[14] = (string)__main_table1.GetCell("dop", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[15] = (string)__main_table1.GetCell("inf", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[16] = (string)__main_table1.GetCell("addd", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[17] = (string)__main_table1.GetCell("zap", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[18] = (string)__main_table1.GetCell("myloc", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[19] = (string)__main_table1.GetCell("myrda", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[20] = (string)__main_table1.GetCell("dxcc", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[21] = (string)__main_table1.GetCell("status", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[22] = (string)__main_table1.GetCell("N", (int)((double)__main_table1.CurrentCell.RowNumber), true);
+                var__main_qso[0] = (string)__main_table1.GetCell("call", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[1] = (string)__main_table1.GetCell("F", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[2] = (string)__main_table1.GetCell("mode", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[3] = (string)__main_table1.GetCell("name", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[4] = (string)__main_table1.GetCell("qth", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[5] = (string)__main_table1.GetCell("rsts", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[6] = (string)__main_table1.GetCell("rstr", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[7] = (string)__main_table1.GetCell("dat", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[8] = (string)__main_table1.GetCell("comment", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[9] = (string)__main_table1.GetCell("locator", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[10] = (string)__main_table1.GetCell("state", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[11] = (string)__main_table1.GetCell("iota", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[12] = (string)__main_table1.GetCell("via", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[13] = (string)__main_table1.GetCell("prim", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[14] = (string)__main_table1.GetCell("dop", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[15] = (string)__main_table1.GetCell("inf", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[16] = (string)__main_table1.GetCell("addd", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[17] = (string)__main_table1.GetCell("zap", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[18] = (string)__main_table1.GetCell("myloc", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[19] = (string)__main_table1.GetCell("myrda", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[20] = (string)__main_table1.GetCell("dxcc", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[21] = (string)__main_table1.GetCell("status", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[22] = (string)__main_table1.GetCell("N", __main_table1.CurrentCell.RowNumber, true);
                 return "";
             }
             catch (Exception __ex__)

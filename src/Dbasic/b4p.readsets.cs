@@ -441,7 +441,7 @@ while(!LCompareEqual(_line,"@eof@")) {
 				// The file gives seconds, and the timer uses milliseconds plus one second. For
 				// example, "INTERVAL=5" gives 6000 ms.
 				var__main_gpsinterval = (int)(double.Parse(me.Other.SubString(_value,9,(int)(_value.Length-9d)),cul)*1000d + 1000d);
-				((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_timer1"]).Interval = (int)var__main_gpsinterval;
+				((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_timer1"]).Interval = var__main_gpsinterval;
 				}
 				if (me.Other.SubString(_value,0,5)=="PORT=") {
 				var__main_gpsport = me.Other.SubString(_value,5,(int)(_value.Length-5d));}
@@ -522,12 +522,12 @@ while(!LCompareEqual(_line,"@eof@")) {
 				// value it switches to.
 				_btntext = (var__main_buttontype + "=" + var__main_buttonvalue.ToString(cul)).ToLower(cul);
 				__main_button6.Text = _btntext;
-				_btnwidth = (__main_button6.Width/1).ToString(cul);
-				__main_button6.Width = (int)((_btntext.Length*7d + 15d)*1d);
+				_btnwidth = __main_button6.Width.ToString(cul);
+				__main_button6.Width = (int)(_btntext.Length*7d + 15d);
 				// The button is resized to the caption at about 7 px per character plus 15, and
 				// shifted so its right edge stays in place. For example, a 100 px button that
 				// becomes 64 px moves 36 px to the right.
-				__main_button6.Left = (int)(((__main_button6.Left/1 + (_btnwidth==""?0d:Double.Parse(_btnwidth,cul)) - __main_button6.Width/1)*1d));}
+				__main_button6.Left = (int)(__main_button6.Left + (_btnwidth==""?0d:Double.Parse(_btnwidth,cul)) - __main_button6.Width);}
 				_handled = true; 
 				 }
 
@@ -697,8 +697,8 @@ if (htStreams.Contains("_main_c1")) {
 htStreams.Remove("_main_c1");	GC.Collect();}
 				// If nothing was starred, these default to index 0. An empty list then throws when
 				// index 0 is set.
-				__main_combobox3.SelectedIndex = (int)var__main_savef;
-				__main_combobox4.SelectedIndex = (int)var__main_savemode;
+				__main_combobox3.SelectedIndex = var__main_savef;
+				__main_combobox4.SelectedIndex = var__main_savemode;
 				var__main_fieldst2 = var__main_fieldst2.Remove((int)(var__main_fieldst2.Length-1d),1);
 				return "";
 			}
