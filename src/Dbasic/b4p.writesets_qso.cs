@@ -38,7 +38,7 @@ namespace Dbasic
                 {
                     if (varline.Replace(" ", "") != "") 
                     {
-                        if (varline[(int)0].ToString(cul) == "[") 
+                        if (varline[0].ToString(cul) == "[") 
                         {
                             ((System.IO.StreamWriter)htStreams["_main_c2"]).WriteLine("");
                             secName = varline;
@@ -133,20 +133,20 @@ namespace Dbasic
                         {
                             dateFormat = "z d".ToLower(cul).Replace("m", "M");
                             var__main_tmps = DateTime.Now.ToString(dateFormat, cul).Split(" ".ToCharArray());
-                            var__main_utcdiff =(Int32)((-1)*(Double.Parse(var__main_tmps[(int)0], cul)));
+                            var__main_utcdiff =(Int32)((-1)*(Double.Parse(var__main_tmps[0], cul)));
                             dateFormat = "yyyymmdd".ToLower(cul).Replace("m", "M");
                             timeFormat = "HHmm".Replace("M", "m").Replace("S", "s").Replace("T", "t");
-                            varline = ( (DateTime.Now.AddHours(((Double)var__main_utcdiff)).ToString(dateFormat, cul)) 
-                            + (" " + (DateTime.Now.AddHours(((Double)var__main_utcdiff)).ToString(timeFormat, cul))) );
+                            varline = ( (DateTime.Now.AddHours(var__main_utcdiff).ToString(dateFormat, cul)) 
+                            + (" " + (DateTime.Now.AddHours(var__main_utcdiff).ToString(timeFormat, cul))) );
                         }
                         else if (secName == "[RSTSend]") 
                         {
                             var__main_s = varline.ToUpper(cul);
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)7) == "NUMBER=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 7) == "NUMBER=") 
                             {
                                 varline = ( "number=" + (var__main_numbersend.ToString(cul)) );
                             }
-                            else if (this.Other.SubString(( var__main_s ), (int)0, (int)3) == "ON=") 
+                            else if (this.Other.SubString(( var__main_s ), 0, 3) == "ON=") 
                             {
                                 if (LCompareEqual(var__main_conteststate.ToString(cul), "1")) 
                                 {
@@ -169,7 +169,7 @@ namespace Dbasic
                         else if (secName == "[GPS]") 
                         {
                             var__main_s = varline.ToUpper(cul);
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)5) == "TYPE=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 5) == "TYPE=") 
                             {
                                 varline = ( "type=" + (var__main_gpstype.ToString(cul)) );
                             }
@@ -177,7 +177,7 @@ namespace Dbasic
                         else if (secName == "[BigKbd]") 
                         {
                             var__main_s = varline.ToUpper(cul);
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)3) == "BC=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 3) == "BC=") 
                             {
                                 varline = ( "bc=" + (var__main_dropboxscale.ToString(cul)) );
                             }
@@ -185,19 +185,19 @@ namespace Dbasic
                         else if (secName == "[CW]") 
                         {
                             var__main_s = varline.ToLower(cul);
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)5) == "freq=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 5) == "freq=") 
                             {
                                 varline = ( "freq=" + (var__main_cwfreq.ToString(cul)) );
                             }
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)4) == "dot=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 4) == "dot=") 
                             {
                                 varline = ( "dot=" + (var__main_cwdot.ToString(cul)) );
                             }
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)10) == "dash_corr=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 10) == "dash_corr=") 
                             {
                                 varline = ( "dash_corr=" + (var__main_cwdashcorr.ToString(cul)) );
                             }
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)11) == "pause_corr=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 11) == "pause_corr=") 
                             {
                                 varline = ( "pause_corr=" + (var__main_cwpausecorr.ToString(cul)) );
                             }
@@ -205,11 +205,11 @@ namespace Dbasic
                         else if (secName == "[SQL]") 
                         {
                             var__main_s = varline.ToLower(cul);
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)6) == "title=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 6) == "title=") 
                             {
                                 varline = ( "title=" + var__main_sqltitle );
                             }
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)4) == "sql=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 4) == "sql=") 
                             {
                                 varline = ( "sql=" + var__main_sqlrqst );
                             }
@@ -217,19 +217,19 @@ namespace Dbasic
                         else if (secName == "[Resize]") 
                         {
                             var__main_s = varline.ToLower(cul);
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)6) == "scale=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 6) == "scale=") 
                             {
                                 varline = ( "scale=" + (var__main_xscale.ToString(cul)) );
                             }
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)7) == "expand=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 7) == "expand=") 
                             {
                                 varline = ( "expand=" + (var__main_yexpand.ToString(cul)) );
                             }
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)8) == "offsetx=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 8) == "offsetx=") 
                             {
                                 varline = ( "offsetX=" + (var__main_xoffset.ToString(cul)) );
                             }
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)8) == "offsety=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 8) == "offsety=") 
                             {
                                 varline = ( "offsetY=" + (var__main_yoffset.ToString(cul)) );
                             }
@@ -237,7 +237,7 @@ namespace Dbasic
                         else if (secName == "[SWL]") 
                         {
                             var__main_s = varline.ToLower(cul);
-                            if (this.Other.SubString(( var__main_s ), (int)0, (int)5) == "2way=") 
+                            if (this.Other.SubString(( var__main_s ), 0, 5) == "2way=") 
                             {
                                 if ((var__main_swl2way) >= 2) 
                                 {
@@ -295,7 +295,7 @@ namespace Dbasic
                         var__main_ntiks = ((Int32)__main_dzhwo.GetTickCount());
                         Double numItiks = (((Double)var__main_ntiks)-((Double)var__main_otiks));
                         varItiks = numItiks.ToString(cul);
-                        var__main_otiks = ((Int32)var__main_ntiks);
+                        var__main_otiks = var__main_ntiks;
                     }
                     htStreams.Add("_main_c3", new CStreamWriter(Path.Combine(b4pdir, (b4pdir+"\\log.log")), true, System.Text.Encoding.UTF8));
                     ((System.IO.StreamWriter)htStreams["_main_c3"]).WriteLine((var__main_ntiks.ToString(cul)) 
@@ -430,13 +430,13 @@ namespace Dbasic
                     varsql = ( varsql + "'" + SqlText(var__main_qso[(int)(Double.Parse(( varI ), cul))]) + "'," );
                     varI = (col + 1).ToString(cul);
                 }
-                String recordNo = var__main_qso[(int)22]; varsql = varsql  + ((recordNo != null) ? recordNo : "") + ")";
+                String recordNo = var__main_qso[22]; varsql = varsql  + ((recordNo != null) ? recordNo : "") + ")";
                 __main_command.CommandText = varsql;
                 __main_command.ExecuteNonQuery();
                 if (LCompareEqual(var__main_par, "1")) 
                 {
                     __main_connection.EndTransaction();
-                    String rowNo = var__main_qso[(int)22]; if ((!LCompareEqual(( rowNo != null ? rowNo : "" ), "0"))) 
+                    String rowNo = var__main_qso[22]; if ((!LCompareEqual(( rowNo != null ? rowNo : "" ), "0"))) 
                     {
                         __main_table1.AddRow(new Object    
                         []  {
@@ -572,14 +572,13 @@ namespace Dbasic
                     var__main_loca[(int)(Double.Parse(( varI ), cul))] = ((Int32)(((Int32)varloc[(int)(Double.Parse(( varI ), cul)
                     )].ToString(cul)[(int)0])-65))  ;
                 }
-                var__main_loca[(int)2] = ((Int32)(var__main_loca[(int)2]+17));
-                var__main_loca[(int)3] = ((Int32)(var__main_loca[(int)3]+17));
-                var__main_loca[(int)6] = ((Int32)(var__main_loca[(int)6]+5));
-                var__main_loca[(int)7] = ((Int32)(var__main_loca[(int)7]+5)); 
-                var__main_longitude = ((-1)*(((var__main_loca[(int)0]*20d)+((var__main_loca[(int)2]*2d)+((var__main_loca[(int)4]/12d)+((var__main_loca[(int)6]     
-                /120d)+((var__main_loca[(int)8]/2880d)-180d))))))); 
-                var__main_latitude = ((var__main_loca[(int)1]*10d)+(var__main_loca[(int)3]+((var__main_loca[(int)5]/24d)+((var__main_loca[(int)7]/240d)+((var__main_loca[(int
-                )9]/5760d)-90d)))));
+                var__main_loca[2] = var__main_loca[2]+17;
+                var__main_loca[3] = var__main_loca[3]+17;
+                var__main_loca[6] = var__main_loca[6]+5;
+                var__main_loca[7] = var__main_loca[7]+5; 
+                var__main_longitude = ((-1)*(((var__main_loca[0]*20d)+((var__main_loca[2]*2d)+((var__main_loca[4]/12d)+((var__main_loca[6]     
+                /120d)+((var__main_loca[8]/2880d)-180d))))))); 
+                var__main_latitude = ((var__main_loca[1]*10d)+(var__main_loca[3]+((var__main_loca[5]/24d)+((var__main_loca[7]/240d)+((var__main_loca[9]/5760d)-90d)))));
                 return "";
             }
             catch (Exception exc) 
