@@ -81,10 +81,10 @@ namespace Dbasic
                                 varI = "0";
                                 for (Double col = 0, lastCol = (((Double)__main_table1.dataTable.Columns.Count)-2); col <= lastCol; col++) 
                                 {
-                                    varline = ( ( varline + ((__main_table1.TableStyles[0].GridColumnStyles[(__main_table1.TableStyles[0].GridColumnStyles[(int)Double.Parse(varI, cul)].MappingName)]).Width/1d).ToString(cul) ) + "," );
+                                    varline = ( ( varline + __main_table1.TableStyles[0].GridColumnStyles[(__main_table1.TableStyles[0].GridColumnStyles[(int)Double.Parse(varI, cul)].MappingName)].Width.ToString(cul) ) + "," );
                                     varI = (col + 1).ToString(cul);
                                 }
-                                varline = ( varline + ((__main_table1.TableStyles[0].GridColumnStyles[(__main_table1.TableStyles[0].GridColumnStyles[__main_table1.dataTable.Columns.Count - 1].MappingName)]).Width/1d).ToString(cul) );
+                                varline = ( varline + __main_table1.TableStyles[0].GridColumnStyles[(__main_table1.TableStyles[0].GridColumnStyles[__main_table1.dataTable.Columns.Count - 1].MappingName)].Width.ToString(cul) );
                             }
                         }
                         else if (secName == "[Table2]") 
@@ -95,10 +95,10 @@ namespace Dbasic
                                 varI = "0";
                                 for (Double col = 0, lastCol = (((Double)__main_table2.dataTable.Columns.Count)-2); col <= lastCol; col++) 
                                 {
-                                    varline = ( ( varline + ((__main_table2.TableStyles[0].GridColumnStyles[(__main_table2.TableStyles[0].GridColumnStyles[(int)Double.Parse(varI, cul)].MappingName)]).Width/1d).ToString(cul) ) + "," );
+                                    varline = ( ( varline + __main_table2.TableStyles[0].GridColumnStyles[(__main_table2.TableStyles[0].GridColumnStyles[(int)Double.Parse(varI, cul)].MappingName)].Width.ToString(cul) ) + "," );
                                     varI = (col + 1).ToString(cul);
                                 }
-                                varline = ( varline + ((__main_table2.TableStyles[0].GridColumnStyles[(__main_table2.TableStyles[0].GridColumnStyles[__main_table2.dataTable.Columns.Count - 1].MappingName)]).Width/1d).ToString(cul) );
+                                varline = ( varline + __main_table2.TableStyles[0].GridColumnStyles[(__main_table2.TableStyles[0].GridColumnStyles[__main_table2.dataTable.Columns.Count - 1].MappingName)].Width.ToString(cul) );
                             }
                         }
                         else if (secName == "[Table3]") 
@@ -109,10 +109,10 @@ namespace Dbasic
                                 varI = "0";
                                 for (Double col = 0, lastCol = (((Double)__main_table3.dataTable.Columns.Count)-2); col <= lastCol; col++) 
                                 {
-                                    varline = ( ( varline + ((__main_table3.TableStyles[0].GridColumnStyles[(__main_table3.TableStyles[0].GridColumnStyles[(int)Double.Parse(varI, cul)].MappingName)]).Width/1d).ToString(cul) ) + "," );
+                                    varline = ( ( varline + __main_table3.TableStyles[0].GridColumnStyles[(__main_table3.TableStyles[0].GridColumnStyles[(int)Double.Parse(varI, cul)].MappingName)].Width.ToString(cul) ) + "," );
                                     varI = (col + 1).ToString(cul);
                                 }
-                                varline = ( varline + ((__main_table3.TableStyles[0].GridColumnStyles[(__main_table3.TableStyles[0].GridColumnStyles[__main_table3.dataTable.Columns.Count - 1].MappingName)]).Width/1d).ToString(cul) );
+                                varline = ( varline + __main_table3.TableStyles[0].GridColumnStyles[(__main_table3.TableStyles[0].GridColumnStyles[__main_table3.dataTable.Columns.Count - 1].MappingName)].Width.ToString(cul) );
                             }
                         }
                         else if (secName == "[TableDXCC]") 
@@ -123,10 +123,10 @@ namespace Dbasic
                                 varI = "0";
                                 for (Double col = 0, lastCol = (((Double)__main_table6.dataTable.Columns.Count)-2); col <= lastCol; col++) 
                                 {
-                                    varline = ( ( varline + ((__main_table6.TableStyles[0].GridColumnStyles[(__main_table6.TableStyles[0].GridColumnStyles[(int)Double.Parse(varI, cul)].MappingName)]).Width/1d).ToString(cul) ) + "," );
+                                    varline = ( ( varline + __main_table6.TableStyles[0].GridColumnStyles[(__main_table6.TableStyles[0].GridColumnStyles[(int)Double.Parse(varI, cul)].MappingName)].Width.ToString(cul) ) + "," );
                                     varI = (col + 1).ToString(cul);
                                 }
-                                varline = ( varline + ((__main_table6.TableStyles[0].GridColumnStyles[(__main_table6.TableStyles[0].GridColumnStyles[__main_table6.dataTable.Columns.Count - 1].MappingName)]).Width/1d).ToString(cul) );
+                                varline = ( varline + __main_table6.TableStyles[0].GridColumnStyles[(__main_table6.TableStyles[0].GridColumnStyles[__main_table6.dataTable.Columns.Count - 1].MappingName)].Width.ToString(cul) );
                             }
                         }
                         else if (secName == "[LastExit]") 
