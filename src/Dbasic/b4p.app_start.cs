@@ -11,28 +11,27 @@ namespace Dbasic
         // --- start of subdef: main_app_start
         private string __main_app_start()
         {
-            string val = "";
-            string ret = "";
+            string utcOffset = "";
             string s = "";
             string buf = "";
             int i = 0;
             int resumeAt = 0;
-            double d1 = 0, d2 = 0;
+            double lastExtraSlot = 0, extraSlot = 0;
             CEnhancedTimer timer1;
-            double iUBnad19 = 0, iUBdo19 = 0, iUBnad21 = 0, iUBdo21 = 0;
+            double lastNameIndex = 0, nameIndex = 0, lastLabelSlot = 0, labelSlot = 0;
             string s1 = "";
 
             try
             {
 
                 // Re-entry after a caught registry error. The four locals are restored in the
-                // reverse order of the localVars array built in the catch block (ret, s, s1, buf),
+                // reverse order of the localVars array built in the catch block (utcOffset, s, s1, buf),
                 // so changing either side alone mixes up the values.
                 if (err_main_app_start > 0) {
                     buf = (string)localVars[3];
                     s1 = (string)localVars[2];
                     s = (string)localVars[1];
-                    ret = (string)localVars[0];
+                    utcOffset = (string)localVars[0];
                     // Back from a registry error: 1 skips the registry settings, 2 recreates the key
                     if (err_main_app_start == 1 || err_main_app_start == 2) {
                         resumeAt = err_main_app_start;
@@ -96,8 +95,8 @@ namespace Dbasic
                     __main_prepresizer("4");
                     // The saved size is scaled by the screen factors that prepresizer has just
                     // worked out, so this must come after that call.
-                    var__main_f13wid = (int) (var__main_f13wid * (double)scaleX);
-                    var__main_f13hei = (int) (var__main_f13hei * (double)scaleY);
+                    var__main_f13wid = (int) (var__main_f13wid * scaleX);
+                    var__main_f13hei = (int) (var__main_f13hei * scaleY);
 
                     __main_wlog("___", scaleX.ToString(cul) + "x" + scaleY.ToString(cul) + "=" + var__main_wform.ToString(cul) + "x" + var__main_hform.ToString(cul) + "|" + 
                         var__main_f13wid.ToString(cul) + "x" + var__main_f13hei.ToString(cul));
@@ -160,11 +159,11 @@ namespace Dbasic
                     // first token is used, and its sign is flipped, so at UTC+3 the result in
                     // utcdiff is -3.
                     dateFormat = "z d".ToLower(cul).Replace("m","M");
-                    var__main_tmps = new DateTime((long) DateTime.Now.Ticks).ToString(dateFormat, cul).Split(" ".ToCharArray());
+                    var__main_tmps = new DateTime(DateTime.Now.Ticks).ToString(dateFormat, cul).Split(" ".ToCharArray());
 
-                    ret = var__main_tmps[0];
+                    utcOffset = var__main_tmps[0];
                     // A null or empty token counts as an offset of 0 instead of failing the parse.
-                    var__main_utcdiff = (int) ( - 1 * (ret == null ? 0d : double.Parse( ret == "" ? "0" : ret ,cul)) );
+                    var__main_utcdiff = (int) ( - 1 * (utcOffset == null ? 0d : double.Parse( utcOffset == "" ? "0" : utcOffset ,cul)) );
                     // The shared date and time formats are switched to the log's own layout (for
                     // example 20240131 and 1405) only after the offset has been read, because the
                     // lines above use dateFormat for their own purpose.
@@ -175,7 +174,7 @@ namespace Dbasic
                     // qfields comes from the length of the array, not from the names filled in
                     // below. The list filled further down shows exactly qfields entries, and an
                     // unset slot shows as an empty string.
-                    var__main_qfields = (int) (double) var__main_namarr.GetLength(0);
+                    var__main_qfields = var__main_namarr.GetLength(0);
                     var__main_namarr[0] = "call";
                     var__main_namarr[1] = "F";
                     var__main_namarr[2] = "mode";
@@ -245,13 +244,13 @@ namespace Dbasic
                     // the counter both as a number and as a string and parses the string to index
                     // the arrays.
                     s = "0";
-                    d1 = 5;
-                    d2 =  (s=="" ? 0d : (double)double.Parse( s ) );
-                    while ( d2<=d1 ) {
-                        var__main_dops[ (int) (s=="" ? 0d : (double)double.Parse( s )) ] = "";
-                        var__main_dopl[ (int) (s=="" ? 0d : (double)double.Parse( s )) ] = "";
-                        d2 =  ( d2 + 1 );
-                        s = ( d2 ).ToString(cul);}
+                    lastExtraSlot = 5;
+                    extraSlot =  (s=="" ? 0d : double.Parse( s ) );
+                    while ( extraSlot<=lastExtraSlot ) {
+                        var__main_dops[ (int) (s=="" ? 0d : double.Parse( s )) ] = "";
+                        var__main_dopl[ (int) (s=="" ? 0d : double.Parse( s )) ] = "";
+                        extraSlot =  ( extraSlot + 1 );
+                        s = ( extraSlot ).ToString(cul);}
 
                     // Index 0 is not used, so months run 1–12. February is stored as 28, so any
                     // leap-year handling has to happen where this table is read.
@@ -307,7 +306,7 @@ namespace Dbasic
                     var__main_gpstype = 1;
                     // gpstype counts from 1 and the combo box counts from 0, so type 1 selects the
                     // first entry.
-                    __main_combobox51.SelectedIndex = ( int ) ( var__main_gpstype - 1 );
+                    __main_combobox51.SelectedIndex = var__main_gpstype - 1;
                     Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
                     // The settings must be read before the language choice, because they set
                     // multilanguage and langfile. If a language file is missing, multilang turns
@@ -321,12 +320,12 @@ namespace Dbasic
                         __main_ruslang();
 
                     s = "0";
-                    iUBnad19 = var__main_qfields-1;
-                    iUBdo19 = (s=="" ? 0d : (double)double.Parse( s ) );
-                    while ( iUBdo19<=iUBnad19 ) {
-                        __main_combobox2.Items.Add((s1 = var__main_namarr[ (int) (s=="" ? 0d : (double)double.Parse( s )) ]) == null ? "" : s1);
-                        iUBdo19 =  ( iUBdo19 + 1 );
-                        s = ( iUBdo19 ).ToString(cul);}
+                    lastNameIndex = var__main_qfields-1;
+                    nameIndex = (s=="" ? 0d : double.Parse( s ) );
+                    while ( nameIndex<=lastNameIndex ) {
+                        __main_combobox2.Items.Add((s1 = var__main_namarr[ (int) (s=="" ? 0d : double.Parse( s )) ]) == null ? "" : s1);
+                        nameIndex =  ( nameIndex + 1 );
+                        s = ( nameIndex ).ToString(cul);}
                     __main_combobox2.SelectedIndex = 0;
                     __main_combobox1.Items.Add(var__main_lefmen1);
                     __main_combobox1.Items.Add(var__main_lefmen2);
@@ -347,12 +346,12 @@ namespace Dbasic
                     __main_combobox1.Items.Add("CAT");
                     __main_combobox1.SelectedIndex = 0;
                     s = "0";
-                    iUBnad21 = 5;
-                    iUBdo21 =  (s=="" ? 0d : (double)double.Parse( s ) );
-                    while ( iUBdo21<=iUBnad21 ) {
-                        __main_combobox5.Items.Add(((buf = var__main_dopl[ (int) (s=="" ? 0d : (double)double.Parse( s )) ]) == null ? "" : buf).ToLower(cul));
-                        iUBdo21 =  ( iUBdo21 + 1 );
-                        s = ( iUBdo21 ).ToString(cul);}
+                    lastLabelSlot = 5;
+                    labelSlot =  (s=="" ? 0d : double.Parse( s ) );
+                    while ( labelSlot<=lastLabelSlot ) {
+                        __main_combobox5.Items.Add(((buf = var__main_dopl[ (int) (s=="" ? 0d : double.Parse( s )) ]) == null ? "" : buf).ToLower(cul));
+                        labelSlot =  ( labelSlot + 1 );
+                        s = ( labelSlot ).ToString(cul);}
                     __main_combobox5.SelectedIndex = 0;
                     __main_combobox111.Items.Add("RDA");
                     __main_combobox111.Items.Add("URDA");
@@ -459,13 +458,12 @@ namespace Dbasic
                   {
                       lastError = __e;
                       err_main_app_start = i;
-                      localVars = new object[] { ret, s, s1, buf };
+                      localVars = new object[] { utcOffset, s, s1, buf };
                       // The recursive call passes through the same try block, so a failure in the
                       // write block or afterwards, with i still above 0, sets err_main_app_start
                       // to a value other than 1 or 2 and calls again. resumeAt then stays 0 and
                       // the full setup runs again.
-                      val = __main_app_start();
-                      return val;
+                      return __main_app_start();
                   }
 
                   ShowError(__e, "_main_app_start");
@@ -477,7 +475,7 @@ namespace Dbasic
         // --- start of subdef: main_init_db
         private string __main_init_db(  )
         {
-            string a1 = "";
+            string cellValue = "";
 
             try
             {
@@ -507,13 +505,13 @@ namespace Dbasic
 					var__main_rereadtable1 = 0 ;
                 __main_wlog("get_all_qso", ".");
                 // The count of contacts loaded at start-up is kept as a baseline.
-                var__main_beg_qso_n = (int) (double) var__main_qso_n;
+                var__main_beg_qso_n = var__main_qso_n;
                 __main_table1_selectionchanged("call", "0");
                 __main_wlog("Show", ".");
                 
 				// When the total column width is at least the grid width, the check box is set and
 				// the column headers are hidden.
-				if ( (double)var__main_totalwt2 >= (double)(__main_table2.Width/1) ) {
+				if ( var__main_totalwt2 >= __main_table2.Width ) {
 					__main_checkbox1.Checked = bool.Parse("true".ToLower(cul));
 					__main_table2.TableStyles[0].ColumnHeadersVisible = bool.Parse("false".ToLower(cul));
 				}
@@ -523,12 +521,12 @@ namespace Dbasic
 				// empty.
 				if ( LCompareEqual(var__main_operchg, "true" ) && __main_table1.dataTable.DefaultView.Count > 0)
 				{
-					a1 = ( string ) __main_table1.GetCell( "myloc", 0, true );
-					if (!LCompareEqual(a1, ""))
-						var__main_operloc = a1;
-					a1 = ( string ) __main_table1.GetCell( "myrda", 0, true );
-					if (!LCompareEqual(a1, ""))
-						var__main_operrda = a1;
+					cellValue = ( string ) __main_table1.GetCell( "myloc", 0, true );
+					if (!LCompareEqual(cellValue, ""))
+						var__main_operloc = cellValue;
+					cellValue = ( string ) __main_table1.GetCell( "myrda", 0, true );
+					if (!LCompareEqual(cellValue, ""))
+						var__main_operrda = cellValue;
 				}
 
                 Cursor.Current = bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
@@ -555,7 +553,7 @@ namespace Dbasic
             if ( !LCompareEqual(var__main_langfile, "" ) ) {
                 // The file is read only if it exists under the program directory. A missing file
                 // or an empty name turns multi-language mode off.
-                if ( bool.Parse( (( bool ) System.IO.File.Exists( System.IO.Path.Combine(b4pdir, b4pdir + "\\" + var__main_langfile ) )).ToString(cul).ToLower(cul)) ) {
+                if ( System.IO.File.Exists( System.IO.Path.Combine(b4pdir, b4pdir + "\\" + var__main_langfile ) ) ) {
                     htStreams.Add("_main_c1",new CStreamReader(  System.IO.Path.Combine(b4pdir, b4pdir + "\\" + var__main_langfile ) , System.Text.Encoding.UTF8  ));
                     lstr = ((StreamReader)htStreams["_main_c1"]).ReadLine();
                     // Line reading stops at end of file. A file line that is literally "@eof@"
@@ -565,8 +563,8 @@ namespace Dbasic
                     lcount = "0";
                     while (!(LCompareEqual(vasz, "@eof@" )))
                     {
-                    var__main_langarr[ (int) (lcount=="" ? 0d : (double)double.Parse( lcount ) ) ] = vasz;
-                    lcount = ( (lcount=="" ? 0d : (double)double.Parse( lcount )) + 1 ).ToString(cul);
+                    var__main_langarr[ (int) (lcount=="" ? 0d : double.Parse( lcount ) ) ] = vasz;
+                    lcount = ( (lcount=="" ? 0d : double.Parse( lcount )) + 1 ).ToString(cul);
                     vasz = (stmp1=((StreamReader)htStreams["_main_c1"]).ReadLine())==null ? "@eof@" : stmp1;
                     }
 

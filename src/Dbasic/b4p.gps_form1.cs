@@ -14,14 +14,14 @@ namespace Dbasic
         private string __main_gps_gpsdecoded()
         {
             string thetime = "";
-            string thedate = "";
+            string utcOffset = "";
             string year = "";
             string month = "";
             string day = "";
             string hours = "";
             string minutes = "";
             string seconds = "";
-            string lat = "";
+            string locator = "";
 
             try
             {
@@ -51,7 +51,7 @@ namespace Dbasic
                         // turn UTC into local time.
                         dateFormat = "z d".ToLower(cul).Replace("m", "M");
                         var__main_tmps = new DateTime((DateTime.Now).Ticks).ToString(dateFormat, cul).Split(" ".ToCharArray());
-                        thedate = var__main_tmps[0];
+                        utcOffset = var__main_tmps[0];
                         dateFormat = "yyyymmdd".ToLower(cul).Replace("m", "M");
                         // Each part is cut from a fixed-width string: "yyyyMMdd" gives year at
                         // 0-4, month at 4-2 and day at 6-2, for example "20240315" gives 2024, 03,
@@ -68,7 +68,7 @@ namespace Dbasic
                         // The offset is added as a number, so hours can leave the 0-23 range here,
                         // for example 23 + 2 gives 25 and 1 - 5 gives -4; the carry below brings
                         // them back.
-                        hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + (thedate == "" ? 0 : double.Parse(thedate, cul))).ToString(cul);
+                        hours = ((hours == "" ? 0 : double.Parse(hours, cul)) + (utcOffset == "" ? 0 : double.Parse(utcOffset, cul))).ToString(cul);
                         var__main_daysinmonth[2] = DateTime.DaysInMonth((int)(year == "" ? 0 : double.Parse(year, cul)), 2);
                         
                         // The carry is a chain: a second overflow adds a minute, a minute overflow
@@ -134,23 +134,23 @@ namespace Dbasic
                         __main_listbox51.Items.Add(var__main_mesgps7 + __main_gps.Longitude.ToString(cul));
                         // __main_calc_loc gets the longitude with its sign flipped, then the
                         // latitude.
-                        lat = __main_calc_loc(((-1) * __main_gps.Longitude).ToString(cul), __main_gps.Latitude.ToString(cul));
+                        locator = __main_calc_loc(((-1) * __main_gps.Longitude).ToString(cul), __main_gps.Latitude.ToString(cul));
                         // A locator is accepted only when three fixes in a row give the same
                         // value; until then it is shown with a trailing "?" and var__main_operloc
                         // keeps its old value.
-                        if (CompareEqual(var__main_oldloc, lat) && CompareEqual(var__main_ooldloc, lat))
+                        if (CompareEqual(var__main_oldloc, locator) && CompareEqual(var__main_ooldloc, locator))
                         {
-                            var__main_operloc = lat;
-                            __main_textbox52.Text = lat;
+                            var__main_operloc = locator;
+                            __main_textbox52.Text = locator;
                         }
                         else
                         {
-                            __main_textbox52.Text = lat + "?";
+                            __main_textbox52.Text = locator + "?";
                         }
                         // The history is shifted oldest-first, so the current value becomes the
                         // previous and the previous becomes the one before.
                         var__main_ooldloc = var__main_oldloc;
-                        var__main_oldloc = lat;
+                        var__main_oldloc = locator;
                     }
                 }
                 if (__main_gps.SeaLevelAltitude.ToString(cul) != __main_gps.InvalidData.ToString(cul))
@@ -268,23 +268,23 @@ namespace Dbasic
             try
             {
                 __main_wlog("PrepResizer", var__main_nform);
-                if (htControls[(Object)"__main_flb"] != null)
+                if (htControls["__main_flb"] != null)
                 {
-                    CEnhancedObject.htShemotAzamim.Remove(htControls[(Object)"__main_flb"]);
+                    CEnhancedObject.htShemotAzamim.Remove(htControls["__main_flb"]);
                 }
                 __main_flb = new FormLib.FormLib((Form)CEnhancedObject.GetControlStringOrRef("main", "Form" + var__main_nform), this);
-                htControls[(Object)"__main_flb"] = __main_flb;
-                CEnhancedObject.htShemotAzamim[__main_flb] = (Object)"__main_flb";
+                htControls["__main_flb"] = __main_flb;
+                CEnhancedObject.htShemotAzamim[__main_flb] = "__main_flb";
                 // The new resizer is wired to the shared event handler, which is how resize events
                 // reach __main_flb_resize.
                 __main_flb.Resize += new System.EventHandler(CEnhancedObject.MetapelEruim);
-                if (htControls[(Object)"__main_ob"] != null)
+                if (htControls["__main_ob"] != null)
                 {
-                    CEnhancedObject.htShemotAzamim.Remove(htControls[(Object)"__main_ob"]);
+                    CEnhancedObject.htShemotAzamim.Remove(htControls["__main_ob"]);
                 }
                 __main_ob = new Door.Object(bool.Parse("false".ToLower(cul)));
-                htControls[(Object)"__main_ob"] = __main_ob;
-                CEnhancedObject.htShemotAzamim[__main_ob] = (Object)"__main_ob";
+                htControls["__main_ob"] = __main_ob;
+                CEnhancedObject.htShemotAzamim[__main_ob] = "__main_ob";
                 __main_ob.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", "Form" + var__main_nform));
                 // The form's current size is kept as the base from which the next resize works out
                 // its scale.
@@ -355,7 +355,6 @@ namespace Dbasic
         private string __main_form1_show()
         {
             string pos = "";
-            string key = "";
 
             try
             {
@@ -370,7 +369,7 @@ namespace Dbasic
                     pos = "0";
                     while ((pos == "" ? 0 : double.Parse(pos, cul)) <= var__main_splarr.GetLength(0) - 1)
                     {
-                        __main_table2.AddCol(typeof(System.String), (key = var__main_splarr[(int)(pos == "" ? 0 : double.Parse(pos, cul))]), 40, false);
+                        __main_table2.AddCol(typeof(System.String), var__main_splarr[(int)(pos == "" ? 0 : double.Parse(pos, cul))], 40, false);
                         pos = (double.Parse(pos, cul) + 1) + "";
                     }
                 }
@@ -452,7 +451,6 @@ namespace Dbasic
         private string __main_get_all_qso()
         {
             string ci = "";
-            string ni = "";
 
             try
             {
@@ -471,7 +469,7 @@ namespace Dbasic
                     ci = "0";
                     while ((ci == "" ? 0 : double.Parse(ci, cul)) <= var__main_qfields - 1)
                     {
-                        __main_table1.TableStyles[0].GridColumnStyles[(ni = var__main_namarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))])].Width = (int)(var__main_lenarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))] * 1);
+                        __main_table1.TableStyles[0].GridColumnStyles[var__main_namarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]].Width = var__main_lenarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))];
                         ci = (double.Parse(ci, cul) + 1) + "";
                     }
                 }
@@ -488,10 +486,7 @@ namespace Dbasic
         private string __main_table1_selectionchanged(string var__main_colname, string var__main_row)
         {
             string ci = "";
-            string at = "";
             string netvalue = "";
-            string att = "";
-            string atss = "";
 
             try
             {
@@ -511,7 +506,7 @@ namespace Dbasic
                 ci = "0";
                 while ((ci == "" ? 0 : double.Parse(ci, cul)) <= var__main_splarr.GetLength(0) - 1)
                 {
-                    __main_table2.SetCell((at = var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]), 0, (String)__main_table1.GetCell((att = var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]), (int)(var__main_row == "" ? 0 : double.Parse(var__main_row, cul)), true));
+                    __main_table2.SetCell(var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))], 0, (String)__main_table1.GetCell(var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))], (int)(var__main_row == "" ? 0 : double.Parse(var__main_row, cul)), true));
                     ci = (double.Parse(ci, cul) + 1) + "";
                 }
                 // var__main_splarr is split again from var__main_fieldst2 here, so the copy loop
@@ -529,14 +524,14 @@ namespace Dbasic
                     }
                     else
                     {
-                        netvalue = ((String)__main_table2.GetCell((att = var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]), 0, true)).Length + "";
+                        netvalue = ((String)__main_table2.GetCell(var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))], 0, true)).Length + "";
                         if ((netvalue == "" ? 0 : double.Parse(netvalue, cul)) < 4)
                         {
                             netvalue = "4";
                         }
                         netvalue = ((netvalue == "" ? 0 : double.Parse(netvalue, cul)) * 7.5 * var__main_xscale + 10).ToString(cul);
                     }
-                    __main_table2.TableStyles[0].GridColumnStyles[(atss = var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))])].Width = (int)((netvalue == "" ? 0 : double.Parse(netvalue, cul)) * 1);
+                    __main_table2.TableStyles[0].GridColumnStyles[var__main_splarr[(int)(ci == "" ? 0 : double.Parse(ci, cul))]].Width = (int)(netvalue == "" ? 0 : double.Parse(netvalue, cul));
                     // var__main_totalwt2 adds up the widths of all Table2 columns and is reset to
                     // 0 at the start of each call.
                     var__main_totalwt2 = (int)(var__main_totalwt2 + (netvalue == "" ? 0 : double.Parse(netvalue, cul)));
@@ -588,29 +583,29 @@ namespace Dbasic
                 __main_wlog("get_qso_from_table", "");
                 // Fills var__main_qso from the current row of Table1 by column name; the slot
                 // order, 0 to 22, must stay as it is, ending with the record number N in slot 22.
-                var__main_qso[0] = (string)__main_table1.GetCell("call", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[1] = (string)__main_table1.GetCell("F", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[2] = (string)__main_table1.GetCell("mode", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[3] = (string)__main_table1.GetCell("name", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[4] = (string)__main_table1.GetCell("qth", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[5] = (string)__main_table1.GetCell("rsts", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[6] = (string)__main_table1.GetCell("rstr", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[7] = (string)__main_table1.GetCell("dat", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[8] = (string)__main_table1.GetCell("comment", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[9] = (string)__main_table1.GetCell("locator", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[10] = (string)__main_table1.GetCell("state", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[11] = (string)__main_table1.GetCell("iota", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[12] = (string)__main_table1.GetCell("via", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[13] = (string)__main_table1.GetCell("prim", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[14] = (string)__main_table1.GetCell("dop", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[15] = (string)__main_table1.GetCell("inf", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[16] = (string)__main_table1.GetCell("addd", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[17] = (string)__main_table1.GetCell("zap", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[18] = (string)__main_table1.GetCell("myloc", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[19] = (string)__main_table1.GetCell("myrda", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[20] = (string)__main_table1.GetCell("dxcc", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[21] = (string)__main_table1.GetCell("status", (int)((double)__main_table1.CurrentCell.RowNumber), true);
-                var__main_qso[22] = (string)__main_table1.GetCell("N", (int)((double)__main_table1.CurrentCell.RowNumber), true);
+                var__main_qso[0] = (string)__main_table1.GetCell("call", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[1] = (string)__main_table1.GetCell("F", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[2] = (string)__main_table1.GetCell("mode", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[3] = (string)__main_table1.GetCell("name", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[4] = (string)__main_table1.GetCell("qth", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[5] = (string)__main_table1.GetCell("rsts", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[6] = (string)__main_table1.GetCell("rstr", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[7] = (string)__main_table1.GetCell("dat", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[8] = (string)__main_table1.GetCell("comment", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[9] = (string)__main_table1.GetCell("locator", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[10] = (string)__main_table1.GetCell("state", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[11] = (string)__main_table1.GetCell("iota", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[12] = (string)__main_table1.GetCell("via", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[13] = (string)__main_table1.GetCell("prim", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[14] = (string)__main_table1.GetCell("dop", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[15] = (string)__main_table1.GetCell("inf", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[16] = (string)__main_table1.GetCell("addd", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[17] = (string)__main_table1.GetCell("zap", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[18] = (string)__main_table1.GetCell("myloc", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[19] = (string)__main_table1.GetCell("myrda", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[20] = (string)__main_table1.GetCell("dxcc", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[21] = (string)__main_table1.GetCell("status", __main_table1.CurrentCell.RowNumber, true);
+                var__main_qso[22] = (string)__main_table1.GetCell("N", __main_table1.CurrentCell.RowNumber, true);
                 return "";
             }
             catch (Exception __ex__)
