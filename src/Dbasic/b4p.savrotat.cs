@@ -37,7 +37,7 @@ namespace Dbasic
                 // IndexOutOfRangeException at the first slot past its end, and that lands in the
                 // catch below.
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_label44.Top / 1)));
-                // Every odd-numbered write is followed by this increment, so each value goes into
+                // Every write is followed by this increment, so each value goes into
                 // the next free slot. Slot 0 is label44.Top, and after this line _r is "1".
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_label44.Left / 1)));
@@ -378,7 +378,7 @@ namespace Dbasic
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_table6.Height / 1)));
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
                 // button62 and button63 use slots 154 to 157 as Top then Left. button64 stores
-                // only Top, in slot 158, so the next pair starts at an even slot again.
+                // only Top, in slot 158, so the next pair starts at slot 159.
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button62.Top / 1)));
                 _r = ((_r == "" ? 0 : Double.Parse(_r, cul)) + 1).ToString(cul);
                 var__main_elrot[(int)(_r == "" ? 0 : Double.Parse(_r, cul))] = (int)(0 + System.Convert.ToInt32((__main_button62.Left / 1)));
