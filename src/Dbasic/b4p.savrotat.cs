@@ -760,11 +760,11 @@ namespace Dbasic
                 // count in var__main_elrotind and the error report show which happened.
                 _r = "";
             }
-            catch (Exception e103) {
+            catch (Exception ex) {
               // The exception and the tag "_main_savrotat" are handed to ShowError, which reports
               // the failure. Execution then falls through to return an empty string, so no
               // exception leaves this method.
-              ShowError(e103, "_main_savrotat");
+              ShowError(ex, "_main_savrotat");
               _r = "";};
             return _r;
         }
