@@ -879,14 +879,14 @@ namespace Dbasic
 					errStep = 1;
 					// Any old browser is removed from the name table first, so the name maps to
 					// only one control.
-					if (htControls[(object)"__main_web"]!=null) {
-						CEnhancedObject.htShemotAzamim.Remove(htControls[(object)"__main_web"]);
+					if (htControls["__main_web"]!=null) {
+						CEnhancedObject.htShemotAzamim.Remove(htControls["__main_web"]);
 					}
 					// The size is scaled in the same way as the keys: 230 by 145 units times
 					// scaleX or scaleY times xscale, with yexpand applied to the height as well.
-					__main_web = new WebBrowser.WebBrowser((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","Form9"),4,4,(int)(230 * (double)scaleX*var__main_xscale),(int)(145 * (double)scaleY*var__main_xscale*var__main_yexpand));
-					htControls[(object)"__main_web"] = (object)__main_web;
-					CEnhancedObject.htShemotAzamim[(object)__main_web] = (object)"__main_web";
+					__main_web = new WebBrowser.WebBrowser((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","Form9"),4,4,(int)(230 * scaleX*var__main_xscale),(int)(145 * scaleY*var__main_xscale*var__main_yexpand));
+					htControls["__main_web"] = __main_web;
+					CEnhancedObject.htShemotAzamim[__main_web] = "__main_web";
 					// All three browser events go to the shared event handler, which finds the
 					// control by the name registered above.
 					__main_web.DocumentCompleted += new EventHandler(CEnhancedObject.MetapelEruim);
