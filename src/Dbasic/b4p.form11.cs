@@ -33,13 +33,13 @@ namespace Dbasic
 				if (htControls["__main_obj"] != null) {
 					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_obj"]);
 				}
-				__main_obj = new Door.Object(bool.Parse("true".ToLower(cul)));
+				__main_obj = new Door.Object(true);
 				htControls["__main_obj"] = __main_obj;
 				CEnhancedObject.htShemotAzamim[__main_obj] = "__main_obj";
 				if (htControls["__main_o"] != null) {
 					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_o"]);
 				}
-				__main_o = new Door.Object(bool.Parse("false".ToLower(cul)));
+				__main_o = new Door.Object(false);
 				htControls["__main_o"] = __main_o;
 				CEnhancedObject.htShemotAzamim[__main_o] = "__main_o";
 				var__main_tablename = var__main_table;
@@ -98,7 +98,7 @@ namespace Dbasic
 		private string __main_eventscrollh_newevent()
 		{			try
 			{
-				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+				__main_pnledit.Visible = false;
 
 				return "";
 			}
@@ -107,7 +107,7 @@ namespace Dbasic
 		private string __main_eventscrollv_newevent()
 		{			try
 			{
-				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+				__main_pnledit.Visible = false;
 
 				return "";
 			}
@@ -146,8 +146,8 @@ namespace Dbasic
 					this.var__main_f11row = (s3 = var__main_edittable[1]) != null? s3 : "";
 					// The id is taken from the grid row, so saving works on the record even if the
 					// grid rows change later.
-					var__main_f11id = (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("false".ToLower(cul)));
-					__main_timer11.Enabled = bool.Parse("true".ToLower(cul));
+					var__main_f11id = (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), false);
+					__main_timer11.Enabled = true;
 				}
 
 				return "";
@@ -175,7 +175,7 @@ namespace Dbasic
 			{
 				// One-shot: the timer is disabled first so the box is placed once per click.
 				// MouseDown ignores clicks while the timer is still enabled.
-				__main_timer11.Enabled = bool.Parse("false".ToLower(cul));
+				__main_timer11.Enabled = false;
 				// The row height is measured once per setup. It is stored as the string "0" until
 				// calcrowsize has run.
 				if (LCompareEqual(((s0 = var__main_edittable[2]) != null? s0 : ""), "0")) {
@@ -205,8 +205,8 @@ namespace Dbasic
 				__main_txtedit.Width = (int)((__main_pnledit.Width / 1 - 27) * 1);
 				__main_btnaccept.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
 				__main_btnrefuse.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
-				__main_pnledit.Visible = bool.Parse("true".ToLower(cul));
-				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(((s12 = var__main_edittable[0]) != null? s12 : ""), (int)((s13 = var__main_edittable[1]) != null? double.Parse(s13 == ""? "0" : s13, cul) : 0), bool.Parse("true".ToLower(cul)));
+				__main_pnledit.Visible = true;
+				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(((s12 = var__main_edittable[0]) != null? s12 : ""), (int)((s13 = var__main_edittable[1]) != null? double.Parse(s13 == ""? "0" : s13, cul) : 0), true);
 				__main_txtedit.SelectionLength = (int)__main_txtedit.Text.Length;
 				__main_txtedit.Focus();
 
@@ -345,7 +345,7 @@ namespace Dbasic
 		private string __main_btnaccept_click()
 		{			try
 			{
-				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+				__main_pnledit.Visible = false;
 				// The id column is the key that saves and deletes use, so it is never written from
 				// the edit box.
 				if (!LCompareEqual(var__main_f11col, "id"))
@@ -363,7 +363,7 @@ namespace Dbasic
 		private string __main_btnrefuse_click()
 		{			try
 			{
-				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+				__main_pnledit.Visible = false;
 
 				return "";
 			}
@@ -397,7 +397,7 @@ namespace Dbasic
 			string s1 = "";
 			{			try
 			{
-				Cursor.Current = bool.Parse("true".ToLower(cul))? Cursors.WaitCursor : Cursors.Default;
+				Cursor.Current = Cursors.WaitCursor;
 				// fgetdict stays "true" while the page loads, so other handlers can tell a load
 				// from a user change.
 				var__main_fgetdict = "true";
@@ -431,7 +431,7 @@ namespace Dbasic
 				// setedit runs again after every load, because ExecuteTable rebuilds the grid.
 				__main_setedit("Table11");
 				var__main_fgetdict = "false";
-				Cursor.Current = bool.Parse("false".ToLower(cul))? Cursors.WaitCursor : Cursors.Default;
+				Cursor.Current = Cursors.Default;
 
 				return "";
 			}
@@ -495,8 +495,8 @@ namespace Dbasic
 				if ((this.Other.IsNumber(var__main_f11id.ToString(cul)).ToLower(cul) == "true")) {
 					// The confirmation shows the row's first column and its id, read from the row
 					// that was clicked last; that row's id is the one deleted, also after a reload.
-					var__main_f11id = (int)(double)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("false".ToLower(cul)));
-					s0 = __main_table11.TableStyles[0].GridColumnStyles[0].MappingName + "=" + (string)__main_table11.GetCell(__main_table11.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("true".ToLower(cul))) + ",id=" + (string)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("true".ToLower(cul))) + "\r\n" + var__main_mesdel5;
+					var__main_f11id = (int)(double)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), false);
+					s0 = __main_table11.TableStyles[0].GridColumnStyles[0].MappingName + "=" + (string)__main_table11.GetCell(__main_table11.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), true) + ",id=" + (string)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), true) + "\r\n" + var__main_mesdel5;
 					s1 = ((int)System.Windows.Forms.MessageBox.Show(s0, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
 					if (LCompareEqual(s1, "6"))
 					{

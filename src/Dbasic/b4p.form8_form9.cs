@@ -815,7 +815,7 @@ namespace Dbasic
 				__main_wlog("Form8_Close", "");
 				// Shows the wait cursor while the list is reloaded; it is set back to the default
 				// cursor below.
-				System.Windows.Forms.Cursor.Current = bool.Parse("True".ToLower(cul))?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default;
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 				// Fields and contacts are reloaded only when f2wrt holds the text "true".
 				// Otherwise closing does not touch the list on Form1.
 				if (LCompareEqual(var__main_f2wrt,"true")) {
@@ -823,7 +823,7 @@ namespace Dbasic
 					__main_get_all_qso();
 					__main_form1.Refresh();
 				}
-				System.Windows.Forms.Cursor.Current = bool.Parse("False".ToLower(cul))?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default;
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 return "";
 
 			} catch(Exception ex) {

@@ -462,7 +462,7 @@ namespace Dbasic
     // The take-over button is only ever shown here, and only in Insert mode. Nothing in this
     // method hides it again.
     if (LCompareEqual(var__main_form2mode, "Insert")) {
-    __main_button931.Visible = bool.Parse("true".ToLower(cul));
+    __main_button931.Visible = true;
     }
     }
     }
@@ -498,7 +498,7 @@ namespace Dbasic
     // The reread button is offered only when widt1 holds at least one entry. A null widt1 throws
     // here, and the error is reported through ShowError.
     if (var__main_widt1.GetLength(0) > 0) {
-    __main_button101.Visible = bool.Parse("true".ToLower(cul));
+    __main_button101.Visible = true;
     }
     // The GPS interval is stored in milliseconds, with 1000 added, and is shown in seconds without
     // that offset: 3000 is shown as "2". The close handler does the reverse.
@@ -509,9 +509,9 @@ namespace Dbasic
     __main_textbox105.Text = (var__main_cwdashcorr).ToString(cul);
     __main_textbox106.Text = (var__main_cwpausecorr).ToString(cul);
     // The contest box is on for any state other than 0.
-    __main_checkbox103.Checked = bool.Parse("true".ToLower(cul));
+    __main_checkbox103.Checked = true;
     if (LCompareEqual((var__main_conteststate).ToString(cul), "0")) {
-    __main_checkbox103.Checked = bool.Parse("false".ToLower(cul));
+    __main_checkbox103.Checked = false;
     }
     __main_textbox112.Text = (var__main_numbersend).ToString(cul);
     __main_textbox113.Text = var__main_rstsen;
@@ -560,7 +560,7 @@ namespace Dbasic
     private string __main_checkbox102_click() {
     try {
     if (LCompareEqual((var__main_swl2way).ToString(cul), "0")) {
-    __main_checkbox102.Checked = bool.Parse("false".ToLower(cul));
+    __main_checkbox102.Checked = false;
     }
     if (LCompareEqual((var__main_swl2way).ToString(cul), "1")) {
     if ((__main_checkbox102.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
@@ -588,16 +588,16 @@ namespace Dbasic
     try {
     if ((__main_checkbox103.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
     var__main_conteststate = 1;
-    __main_textbox2.Visible = bool.Parse("true".ToLower(cul));
-    __main_textbox3.Visible = bool.Parse("true".ToLower(cul));
-    __main_combobox6.Visible = bool.Parse("false".ToLower(cul));
-    __main_combobox7.Visible = bool.Parse("false".ToLower(cul));
+    __main_textbox2.Visible = true;
+    __main_textbox3.Visible = true;
+    __main_combobox6.Visible = false;
+    __main_combobox7.Visible = false;
     var__main_rstsend = var__main_rstsen;
     } else {
-    __main_textbox2.Visible = bool.Parse("false".ToLower(cul));
-    __main_textbox3.Visible = bool.Parse("false".ToLower(cul));
-    __main_combobox6.Visible = bool.Parse("true".ToLower(cul));
-    __main_combobox7.Visible = bool.Parse("true".ToLower(cul));
+    __main_textbox2.Visible = false;
+    __main_textbox3.Visible = false;
+    __main_combobox6.Visible = true;
+    __main_combobox7.Visible = true;
     var__main_conteststate = 0;
     var__main_rstsen = var__main_rstsend;
     var__main_rstsend = "";
