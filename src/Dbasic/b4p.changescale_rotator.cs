@@ -12,7 +12,6 @@ namespace Dbasic
 		private string __main_changescale(
 		string var__main_kx,string var__main_ky,string var__main_sx,string var__main_sy,string var__main_f4)
 		{
-			string functionReturnValue="";
 			
 			
 			string index="";
@@ -142,19 +141,16 @@ namespace Dbasic
 					position=position+1d;
 					index=(position).ToString(cul);
 				}
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} catch(Exception exc) {
 				ShowError(exc,"_main_changescale");
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} finally {
 			}
 		}
 		
 		private string __main_button104_click()
 		{
-			string functionReturnValue="";
 			
 			bool _continue_=false;
 			try {
@@ -215,12 +211,10 @@ namespace Dbasic
 						_continue_=true;
 						break;
 				}
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} catch(Exception exc) {
 				ShowError(exc,"_main_button104_click");
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} finally {
 			}
 		}
@@ -230,7 +224,6 @@ namespace Dbasic
 		/// </summary>
 		private string __main_rotator()
 		{
-			string functionReturnValue="";
 			try {
 				__main_wlog("Rotator",var__main_flrot.ToString(cul));
 				if(LCompareEqual(var__main_flrot.ToString(cul),"0")) {
@@ -245,12 +238,10 @@ namespace Dbasic
 					__main_rotatv();
 					var__main_flrot=0;
 				}
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} catch(Exception exc) {
 				ShowError(exc,"_main_rotator");
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} finally {
 			}
 		}
