@@ -120,10 +120,6 @@ namespace Dbasic
 		/// </summary>
 		private string __main_eventmousedown_newevent()
 		{
-			string s0 = "";
-			string s1 = "";
-			string s2 = "";
-			string s3 = "";
 			{			try
 			{
 				if (__main_timer11.Enabled.ToString(cul).ToLower(cul) == "true") {
@@ -133,7 +129,7 @@ namespace Dbasic
 				var__main_edittable[4] = this.Other.GetStringFromObject(__main_o.GetProperty("X"));
 				var__main_edittable[5] = this.Other.GetStringFromObject(__main_o.GetProperty("Y"));
 				__main_obj.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", var__main_tablename));
-				__main_o.Value = __main_obj.RunMethod("HitTest", ((s0 = var__main_edittable[4]) != null? s0 : ""), "System.Int32", ((s1 = var__main_edittable[5]) != null? s1 : ""), "System.Int32");
+				__main_o.Value = __main_obj.RunMethod("HitTest", var__main_edittable[4] ?? "", "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 				// For a hit on a scroll bar, y is replaced by the Y that HitTest reports.
 				if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "Scroll") {
 					var__main_edittable[5] = this.Other.GetStringFromObject(__main_o.GetProperty("Y"));
@@ -142,8 +138,8 @@ namespace Dbasic
 				{
 					var__main_edittable[0] =  ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[(int)this.Other.GetDoubleFromObject(__main_o.GetProperty("Column"))].MappingName;
 					var__main_edittable[1] = this.Other.GetStringFromObject(__main_o.GetProperty("Row"));
-					this.var__main_f11col = (s2 = var__main_edittable[0]) != null? s2 : "";
-					this.var__main_f11row = (s3 = var__main_edittable[1]) != null? s3 : "";
+					this.var__main_f11col = var__main_edittable[0] ?? "";
+					this.var__main_f11row = var__main_edittable[1] ?? "";
 					// The id is taken from the grid row, so saving works on the record even if the
 					// grid rows change later.
 					var__main_f11id = (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), false);
@@ -157,9 +153,7 @@ namespace Dbasic
 		}
 		private string __main_timer11_tick()
 		{
-			string s0 = "";
 			string s1 = "";
-			string s2 = "";
 			string s3 = "";
 			string s4 = "";
 			string s5 = "";
@@ -168,8 +162,6 @@ namespace Dbasic
 			string s8 = "";
 			string s9 = "";
 			string s10 = "";
-			string s11 = "";
-			string s12 = "";
 			string s13 = "";
 			{			try
 			{
@@ -178,14 +170,14 @@ namespace Dbasic
 				__main_timer11.Enabled = false;
 				// The row height is measured once per setup. It is stored as the string "0" until
 				// calcrowsize has run.
-				if (LCompareEqual(((s0 = var__main_edittable[2]) != null? s0 : ""), "0")) {
+				if (LCompareEqual(var__main_edittable[2] ?? "", "0")) {
 					__main_calcrowsize();
 				}
 				s1 = "1";
 				s1 = scaleY.ToString(cul);
 				// The edit box's left edge is the grid's on-screen x of the clicked column, found
 				// by probing with HitTest, then divided by scaleY so it is in unscaled form units.
-				__main_pnledit.Left = (int)(double.Parse(__main_calccolumnposition(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.Columns[((s2 = var__main_edittable[0]) != null? s2 : "")].Ordinal.ToString(cul)), cul) / (s1 == ""? 0 : double.Parse(s1, cul)) * 1);
+				__main_pnledit.Left = (int)(double.Parse(__main_calccolumnposition(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.Columns[var__main_edittable[0] ?? ""].Ordinal.ToString(cul)), cul) / (s1 == ""? 0 : double.Parse(s1, cul)) * 1);
 				// s3 is how far the click lies below the top of its row: (click y − header offset)
 				// mod row height. Example: offset 20, row height 18, y 60 gives 40 % 18 = 4, so
 				// the row starts at y 56.
@@ -200,13 +192,13 @@ namespace Dbasic
 				// Left. This only holds if edittable[2] (row height) and edittable[3] (header
 				// offset) are already measured; a row height of 0 makes the modulo NaN.
 				__main_pnledit.Top = (int)((((s10 = var__main_edittable[5]) != null? double.Parse(s10 == ""? "0" : s10, cul) : 0) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Top / 1 - (s3 == ""? 0 : double.Parse(s3, cul))) / (s1 == ""? 0 : double.Parse(s1, cul)) * 1);
-				__main_pnledit.Width = (int)(((double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[((s11 = var__main_edittable[0]) != null? s11 : "")].Width / 1 + 20) * 1);
+				__main_pnledit.Width = (int)(((double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[var__main_edittable[0] ?? ""].Width / 1 + 20) * 1);
 				__main_pnledit.Height = (int)(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Font.Size * 2.5 * 1);
 				__main_txtedit.Width = (int)((__main_pnledit.Width / 1 - 27) * 1);
 				__main_btnaccept.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
 				__main_btnrefuse.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
 				__main_pnledit.Visible = true;
-				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(((s12 = var__main_edittable[0]) != null? s12 : ""), (int)((s13 = var__main_edittable[1]) != null? double.Parse(s13 == ""? "0" : s13, cul) : 0), true);
+				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(var__main_edittable[0] ?? "", (int)((s13 = var__main_edittable[1]) != null? double.Parse(s13 == ""? "0" : s13, cul) : 0), true);
 				__main_txtedit.SelectionLength = (int)__main_txtedit.Text.Length;
 				__main_txtedit.Focus();
 
@@ -223,20 +215,16 @@ namespace Dbasic
 		private string __main_calccolumnposition(string var__main_colnumber)
 		{
 			string s0 = "";
-			string s1 = "";
-			string s2 = "";
 			string s3 = "";
 			string s4 = "";
-			string s5 = "";
 			string s6 = "";
-			string s7 = "";
 			string s8 = "";
 			string s9 = "";
 			string s10 = "";
 			{			try
 			{
-				s0 = ((s1 = var__main_edittable[4]) != null? s1 : "");
-				__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", ((s2 = var__main_edittable[5]) != null? s2 : ""), "System.Int32");
+				s0 = var__main_edittable[4] ?? "";
+				__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 				// A miss at the click point means y is below the last row, so the probe row is
 				// moved up one row height.
 				if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "None")
@@ -244,7 +232,7 @@ namespace Dbasic
 					var__main_edittable[5] = (((s3 = var__main_edittable[5]) != null? double.Parse(s3 == ""? "0" : s3, cul) : 0) - ((s4 = var__main_edittable[2]) != null? double.Parse(s4 == ""? "0" : s4, cul) : 0)).ToString(cul);
 				}
 				while ((s0 == ""? 0 : double.Parse(s0, cul)) > 1) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", ((s5 = var__main_edittable[5]) != null? s5 : ""), "System.Int32");
+					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 					if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Column")) < (var__main_colnumber == ""? 0 : double.Parse(var__main_colnumber, cul)))
 					{
 						break;
@@ -253,7 +241,7 @@ namespace Dbasic
 				}
 				s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 2).ToString(cul);
 				while ((s0 == ""? 0 : double.Parse(s0, cul)) < ((s6 = var__main_edittable[4]) != null? double.Parse(s6 == ""? "0" : s6, cul) : 0)) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", ((s7 = var__main_edittable[5]) != null? s7 : ""), "System.Int32");
+					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 					if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Column")) >= (var__main_colnumber == ""? 0 : double.Parse(var__main_colnumber, cul)))
 					{
 						break;
