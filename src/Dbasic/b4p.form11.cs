@@ -153,16 +153,13 @@ namespace Dbasic
 		}
 		private string __main_timer11_tick()
 		{
-			string s1 = "";
-			string s3 = "";
-			string s4 = "";
-			string s5 = "";
-			string s6 = "";
-			string s7 = "";
-			string s8 = "";
-			string s9 = "";
-			string s10 = "";
-			string s13 = "";
+			string scale = "";
+			string rowOffset = "";
+			string clickY = "";
+			string headerOffset = "";
+			string rowHeight = "";
+			string margin = "";
+			string row = "";
 			{			try
 			{
 				// One-shot: the timer is disabled first so the box is placed once per click.
@@ -173,32 +170,32 @@ namespace Dbasic
 				if (LCompareEqual(var__main_edittable[2] ?? "", "0")) {
 					__main_calcrowsize();
 				}
-				s1 = "1";
-				s1 = scaleY.ToString(cul);
+				scale = "1";
+				scale = scaleY.ToString(cul);
 				// The edit box's left edge is the grid's on-screen x of the clicked column, found
 				// by probing with HitTest, then divided by scaleY so it is in unscaled form units.
-				__main_pnledit.Left = (int)(double.Parse(__main_calccolumnposition(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.Columns[var__main_edittable[0] ?? ""].Ordinal.ToString(cul)), cul) / (s1 == ""? 0 : double.Parse(s1, cul)) * 1);
-				// s3 is how far the click lies below the top of its row: (click y − header offset)
+				__main_pnledit.Left = (int)(double.Parse(__main_calccolumnposition(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.Columns[var__main_edittable[0] ?? ""].Ordinal.ToString(cul)), cul) / (scale == ""? 0 : double.Parse(scale, cul)) * 1);
+				// rowOffset is how far the click lies below the top of its row: (click y − header offset)
 				// mod row height. Example: offset 20, row height 18, y 60 gives 40 % 18 = 4, so
 				// the row starts at y 56.
-				s3 = ((((s4 = var__main_edittable[5]) != null? double.Parse(s4 == ""? "0" : s4, cul) : 0) - ((s5 = var__main_edittable[3]) != null? double.Parse(s5 == ""? "0" : s5, cul) : 0)) % ((s6 = var__main_edittable[2]) != null? double.Parse(s6 == ""? "0" : s6, cul) : 0)).ToString(cul);
+				rowOffset = ((((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) - ((headerOffset = var__main_edittable[3]) != null? double.Parse(headerOffset == ""? "0" : headerOffset, cul) : 0)) % ((rowHeight = var__main_edittable[2]) != null? double.Parse(rowHeight == ""? "0" : rowHeight, cul) : 0)).ToString(cul);
 				// A click within edittable[6] pixels of a row boundary (5 when cPPC is true,
 				// otherwise 1) is treated as belonging to the row above, so y is moved up by one
 				// row height.
-				if ((s3 == ""? 0 : double.Parse(s3, cul)) < ((s7 = var__main_edittable[6]) != null? double.Parse(s7 == ""? "0" : s7, cul) : 0)) {
-					var__main_edittable[5] = (((s8 = var__main_edittable[5]) != null? double.Parse(s8 == ""? "0" : s8, cul) : 0) - ((s9 = var__main_edittable[2]) != null? double.Parse(s9 == ""? "0" : s9, cul) : 0)).ToString(cul);
+				if ((rowOffset == ""? 0 : double.Parse(rowOffset, cul)) < ((margin = var__main_edittable[6]) != null? double.Parse(margin == ""? "0" : margin, cul) : 0)) {
+					var__main_edittable[5] = (((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) - ((rowHeight = var__main_edittable[2]) != null? double.Parse(rowHeight == ""? "0" : rowHeight, cul) : 0)).ToString(cul);
 				}
 				// Top = click y minus its offset inside the row, plus the grid's Top, scaled like
 				// Left. This only holds if edittable[2] (row height) and edittable[3] (header
 				// offset) are already measured; a row height of 0 makes the modulo NaN.
-				__main_pnledit.Top = (int)((((s10 = var__main_edittable[5]) != null? double.Parse(s10 == ""? "0" : s10, cul) : 0) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Top / 1 - (s3 == ""? 0 : double.Parse(s3, cul))) / (s1 == ""? 0 : double.Parse(s1, cul)) * 1);
+				__main_pnledit.Top = (int)((((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Top / 1 - (rowOffset == ""? 0 : double.Parse(rowOffset, cul))) / (scale == ""? 0 : double.Parse(scale, cul)) * 1);
 				__main_pnledit.Width = (int)(((double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[var__main_edittable[0] ?? ""].Width / 1 + 20) * 1);
 				__main_pnledit.Height = (int)(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Font.Size * 2.5 * 1);
 				__main_txtedit.Width = (int)((__main_pnledit.Width / 1 - 27) * 1);
 				__main_btnaccept.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
 				__main_btnrefuse.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
 				__main_pnledit.Visible = true;
-				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(var__main_edittable[0] ?? "", (int)((s13 = var__main_edittable[1]) != null? double.Parse(s13 == ""? "0" : s13, cul) : 0), true);
+				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(var__main_edittable[0] ?? "", (int)((row = var__main_edittable[1]) != null? double.Parse(row == ""? "0" : row, cul) : 0), true);
 				__main_txtedit.SelectionLength = (int)__main_txtedit.Text.Length;
 				__main_txtedit.Focus();
 
@@ -214,50 +211,48 @@ namespace Dbasic
 		/// </summary>
 		private string __main_calccolumnposition(string var__main_colnumber)
 		{
-			string s0 = "";
-			string s3 = "";
-			string s4 = "";
-			string s6 = "";
-			string s8 = "";
-			string s9 = "";
-			string s10 = "";
+			string probeX = "";
+			string clickY = "";
+			string rowHeight = "";
+			string clickX = "";
+			string row = "";
 			{			try
 			{
-				s0 = var__main_edittable[4] ?? "";
-				__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
+				probeX = var__main_edittable[4] ?? "";
+				__main_o.Value = __main_obj.RunMethod("HitTest", probeX, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 				// A miss at the click point means y is below the last row, so the probe row is
 				// moved up one row height.
 				if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "None")
 				{
-					var__main_edittable[5] = (((s3 = var__main_edittable[5]) != null? double.Parse(s3 == ""? "0" : s3, cul) : 0) - ((s4 = var__main_edittable[2]) != null? double.Parse(s4 == ""? "0" : s4, cul) : 0)).ToString(cul);
+					var__main_edittable[5] = (((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) - ((rowHeight = var__main_edittable[2]) != null? double.Parse(rowHeight == ""? "0" : rowHeight, cul) : 0)).ToString(cul);
 				}
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) > 1) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
+				while ((probeX == ""? 0 : double.Parse(probeX, cul)) > 1) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", probeX, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 					if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Column")) < (var__main_colnumber == ""? 0 : double.Parse(var__main_colnumber, cul)))
 					{
 						break;
 					}
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) - 20).ToString(cul);
+					probeX = ((probeX == ""? 0 : double.Parse(probeX, cul)) - 20).ToString(cul);
 				}
-				s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 2).ToString(cul);
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) < ((s6 = var__main_edittable[4]) != null? double.Parse(s6 == ""? "0" : s6, cul) : 0)) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
+				probeX = ((probeX == ""? 0 : double.Parse(probeX, cul)) + 2).ToString(cul);
+				while ((probeX == ""? 0 : double.Parse(probeX, cul)) < ((clickX = var__main_edittable[4]) != null? double.Parse(clickX == ""? "0" : clickX, cul) : 0)) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", probeX, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 					if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Column")) >= (var__main_colnumber == ""? 0 : double.Parse(var__main_colnumber, cul)))
 					{
 						break;
 					}
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 2).ToString(cul);
+					probeX = ((probeX == ""? 0 : double.Parse(probeX, cul)) + 2).ToString(cul);
 				}
 				// If the probes landed on a row past the clicked one, y is pulled back by one row
 				// height so Top is computed for the clicked row.
-				if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Row")) > ((s8 = var__main_edittable[1]) != null? double.Parse(s8 == ""? "0" : s8, cul) : 0)) {
-					var__main_edittable[5] = (((s9 = var__main_edittable[5]) != null? double.Parse(s9 == ""? "0" : s9, cul) : 0) - ((s10 = var__main_edittable[2]) != null? double.Parse(s10 == ""? "0" : s10, cul) : 0)).ToString(cul);
+				if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Row")) > ((row = var__main_edittable[1]) != null? double.Parse(row == ""? "0" : row, cul) : 0)) {
+					var__main_edittable[5] = (((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) - ((rowHeight = var__main_edittable[2]) != null? double.Parse(rowHeight == ""? "0" : rowHeight, cul) : 0)).ToString(cul);
 				}
 				if (cPPC.ToLower(cul) == "true") {
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) - 3).ToString(cul);
+					probeX = ((probeX == ""? 0 : double.Parse(probeX, cul)) - 3).ToString(cul);
 				}
 
-				return ((s0 == ""? 0 : double.Parse(s0, cul)) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Left / 1).ToString(cul);
+				return ((probeX == ""? 0 : double.Parse(probeX, cul)) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Left / 1).ToString(cul);
 			}
 			catch (Exception ex) { ShowError(ex, "_main_calccolumnposition"); return ""; }
 			}
@@ -270,60 +265,60 @@ namespace Dbasic
 		/// </summary>
 		private string __main_calcrowsize()
 		{
-			string s0 = "";
-			string s1 = "";
-			string s2 = "";
-			string s3 = "";
-			string s4 = "";
+			string probeY = "";
+			string rowAdded = "";
+			string firstRow = "";
+			string reachedRow = "";
+			string nextRowTop = "";
 			{			try
 			{
-				s0 = "1";
-				s1 = "false";
+				probeY = "1";
+				rowAdded = "false";
 				// With a single row there is no second row boundary to measure, so a blank row is
 				// added for the scan and removed afterwards.
 				if (((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.DefaultView.Count.ToString(cul) == "1") {
-					s1 = "true";
+					rowAdded = "true";
 					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).AddRow(new object[] {});
 				}
 				__main_obj.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", var__main_tablename));
 				// The first cell is looked for only within the top 50 pixels. The row boundaries
 				// are looked for only up to 100 pixels.
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) < 50) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", s0, "System.Int32");
+				while ((probeY == ""? 0 : double.Parse(probeY, cul)) < 50) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", probeY, "System.Int32");
 					if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "Cell")
 					{
 						break;
 					}
 
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+					probeY = ((probeY == ""? 0 : double.Parse(probeY, cul)) + 1).ToString(cul);
 				}
-				var__main_edittable[3] = ((s0 == ""? 0 : double.Parse(s0, cul)) - 1).ToString(cul);
-				s2 = this.Other.GetStringFromObject(__main_o.GetProperty("Row"));
-				s3 = s2;
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) < 100) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", s0, "System.Int32");
-					if (CompareEqual(s3, s2))
+				var__main_edittable[3] = ((probeY == ""? 0 : double.Parse(probeY, cul)) - 1).ToString(cul);
+				firstRow = this.Other.GetStringFromObject(__main_o.GetProperty("Row"));
+				reachedRow = firstRow;
+				while ((probeY == ""? 0 : double.Parse(probeY, cul)) < 100) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", probeY, "System.Int32");
+					if (CompareEqual(reachedRow, firstRow))
 					{
-						if (RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((s2 == ""? 0 : double.Parse(s2, cul)) + 1).ToString(cul)))
+						if (RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((firstRow == ""? 0 : double.Parse(firstRow, cul)) + 1).ToString(cul)))
 						{
-							s3 = ((s2 == ""? 0 : double.Parse(s2, cul)) + 1).ToString(cul);
-							s4 = s0;
+							reachedRow = ((firstRow == ""? 0 : double.Parse(firstRow, cul)) + 1).ToString(cul);
+							nextRowTop = probeY;
 						}
 					}
-					if (CompareEqual(s3, ((s2 == ""? 0 : double.Parse(s2, cul)) + 1).ToString(cul)) && (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "None" || RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((s2 == ""? 0 : double.Parse(s2, cul)) + 2).ToString(cul))))
+					if (CompareEqual(reachedRow, ((firstRow == ""? 0 : double.Parse(firstRow, cul)) + 1).ToString(cul)) && (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "None" || RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((firstRow == ""? 0 : double.Parse(firstRow, cul)) + 2).ToString(cul))))
 					{
 						break;
 					}
 
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+					probeY = ((probeY == ""? 0 : double.Parse(probeY, cul)) + 1).ToString(cul);
 				}
 				// This removes only the temporary row added above. AcceptChanges keeps the
 				// deletion from being seen as a pending change.
-				if (s1.ToLower(cul) == "true") {
+				if (rowAdded.ToLower(cul) == "true") {
 					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.DefaultView[1].Delete();
 					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.AcceptChanges();
 				}
-				var__main_edittable[2] = ((s0 == ""? 0 : double.Parse(s0, cul)) - (s4 == ""? 0 : double.Parse(s4, cul))).ToString(cul);
+				var__main_edittable[2] = ((probeY == ""? 0 : double.Parse(probeY, cul)) - (nextRowTop == ""? 0 : double.Parse(nextRowTop, cul))).ToString(cul);
 
 				return "";
 			}
@@ -381,8 +376,8 @@ namespace Dbasic
 		/// </summary>
 		private string __main_getdict(string var__main_dict, string var__main_part)
 		{
-			string s0 = "";
-			string s1 = "";
+			string index = "";
+			string sql = "";
 			{			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
@@ -397,23 +392,23 @@ namespace Dbasic
 				}
 				__main_readric.Close();
 				__main_combobox112.Items.Clear();
-				s0 = "0";
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) <= ((var__main_dictrecs == ""? 0 : double.Parse(var__main_dictrecs, cul)) / var__main_qdictrecsinpart)) {
-					__main_combobox112.Items.Add(s0);
+				index = "0";
+				while ((index == ""? 0 : double.Parse(index, cul)) <= ((var__main_dictrecs == ""? 0 : double.Parse(var__main_dictrecs, cul)) / var__main_qdictrecsinpart)) {
+					__main_combobox112.Items.Add(index);
 
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+					index = ((index == ""? 0 : double.Parse(index, cul)) + 1).ToString(cul);
 				}
 				__main_combobox112.SelectedIndex = (int)((var__main_part == ""? 0 : double.Parse(var__main_part, cul)));
-				s1 = "SELECT * FROM " + var__main_dict + " WHERE id between " + ((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) * var__main_qdictrecsinpart).ToString(cul) + " and " + (((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) + 1) * var__main_qdictrecsinpart - 1).ToString(cul) + " ORDER BY id";
-				__main_comric.CommandText = s1;
+				sql = "SELECT * FROM " + var__main_dict + " WHERE id between " + ((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) * var__main_qdictrecsinpart).ToString(cul) + " and " + (((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) + 1) * var__main_qdictrecsinpart - 1).ToString(cul) + " ORDER BY id";
+				__main_comric.CommandText = sql;
 				__main_comric.ExecuteTable((DataGrid)CEnhancedObject.GetControlStringOrRef("main", "Table11"), 0);
 				__main_combobox113.Items.Clear();
-				s0 = "0";
+				index = "0";
 				// The field chooser lists the grid's column names in display order.
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
-					__main_combobox113.Items.Add(__main_table11.TableStyles[0].GridColumnStyles[(int)(s0 == ""? 0 : double.Parse(s0, cul))].MappingName);
+				while ((index == ""? 0 : double.Parse(index, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
+					__main_combobox113.Items.Add(__main_table11.TableStyles[0].GridColumnStyles[(int)(index == ""? 0 : double.Parse(index, cul))].MappingName);
 
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+					index = ((index == ""? 0 : double.Parse(index, cul)) + 1).ToString(cul);
 				}
 				__main_combobox113.SelectedIndex = 0;
 				// setedit runs again after every load, because ExecuteTable rebuilds the grid.
@@ -428,41 +423,41 @@ namespace Dbasic
 		}
 		private string __main_button111_click()
 		{
-			string s0 = "";
-			string s1 = "";
-			string s2 = "";
-			string s3 = "";
-			string s4 = "";
+			string answer = "";
+			string sql = "";
+			string newId = "";
+			string values = "";
+			string index = "";
 			{			try
 			{
 				// 6 is the numeric value of DialogResult.Yes.
-				s0 = ((int)System.Windows.Forms.MessageBox.Show(var__main_mesdel4, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
-				if (LCompareEqual(s0, "6"))
+				answer = ((int)System.Windows.Forms.MessageBox.Show(var__main_mesdel4, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+				if (LCompareEqual(answer, "6"))
 				{
 					// A new record gets the next id after the largest one, 1 in an empty table.
 					// Every other column is set to an empty string.
-					s1 = "SELECT max(id)+1 FROM " + var__main_dictname;
-					__main_comric.CommandText = s1;
+					sql = "SELECT max(id)+1 FROM " + var__main_dictname;
+					__main_comric.CommandText = sql;
 					__main_readric.Value = __main_comric.ExecuteReader();
 					bool _readnextrow_1 = __main_readric.ReadNextRow();
 					if (_readnextrow_1.ToString(cul).ToLower(cul) == "true") {
-						s2 = __main_readric.GetValue(0) == "" ? "1" : __main_readric.GetValue(0);
+						newId = __main_readric.GetValue(0) == "" ? "1" : __main_readric.GetValue(0);
 					}
 					__main_readric.Close();
-					s1 = "INSERT INTO " + var__main_dictname + " (";
-					s3 = "";
-					s4 = "0";
-					while ((s4 == ""? 0 : double.Parse(s4, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
-						if (__main_table11.TableStyles[0].GridColumnStyles[(int)(s4 == ""? 0 : double.Parse(s4, cul))].MappingName != "id")
+					sql = "INSERT INTO " + var__main_dictname + " (";
+					values = "";
+					index = "0";
+					while ((index == ""? 0 : double.Parse(index, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
+						if (__main_table11.TableStyles[0].GridColumnStyles[(int)(index == ""? 0 : double.Parse(index, cul))].MappingName != "id")
 						{
-							s1 = s1 + __main_table11.TableStyles[0].GridColumnStyles[(int)(s4 == ""? 0 : double.Parse(s4, cul))].MappingName + ",";
-							s3 += "'',";
+							sql = sql + __main_table11.TableStyles[0].GridColumnStyles[(int)(index == ""? 0 : double.Parse(index, cul))].MappingName + ",";
+							values += "'',";
 						}
 
-						s4 = ((s4 == ""? 0 : double.Parse(s4, cul)) + 1).ToString(cul);
+						index = ((index == ""? 0 : double.Parse(index, cul)) + 1).ToString(cul);
 					}
-					s1 = s1 + "id) VALUES(" + s3 + s2 + ")";
-					__main_comric.CommandText = s1;
+					sql = sql + "id) VALUES(" + values + newId + ")";
+					__main_comric.CommandText = sql;
 					__main_comric.ExecuteNonQuery();
 					__main_getdict(var__main_dictname, Math.Floor((var__main_dictrecs == ""? 0 : double.Parse(var__main_dictrecs, cul)) / var__main_qdictrecsinpart).ToString(cul));
 					// Selects the last row of the reloaded page, in its first displayed column.
@@ -476,20 +471,20 @@ namespace Dbasic
 		}
 		private string __main_button112_click()
 		{
-			string s0 = "";
-			string s1 = "";
+			string text = "";
+			string answer = "";
 			{			try
 			{
 				if ((this.Other.IsNumber(var__main_f11id.ToString(cul)).ToLower(cul) == "true")) {
 					// The confirmation shows the row's first column and its id, read from the row
 					// that was clicked last; that row's id is the one deleted, also after a reload.
 					var__main_f11id = (int)(double)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), false);
-					s0 = __main_table11.TableStyles[0].GridColumnStyles[0].MappingName + "=" + (string)__main_table11.GetCell(__main_table11.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), true) + ",id=" + (string)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), true) + "\r\n" + var__main_mesdel5;
-					s1 = ((int)System.Windows.Forms.MessageBox.Show(s0, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
-					if (LCompareEqual(s1, "6"))
+					text = __main_table11.TableStyles[0].GridColumnStyles[0].MappingName + "=" + (string)__main_table11.GetCell(__main_table11.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), true) + ",id=" + (string)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), true) + "\r\n" + var__main_mesdel5;
+					answer = ((int)System.Windows.Forms.MessageBox.Show(text, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+					if (LCompareEqual(answer, "6"))
 					{
-						s0 = "DELETE FROM " + var__main_dictname + " WHERE id=" + var__main_f11id.ToString(cul);
-						__main_comric.CommandText = s0;
+						text = "DELETE FROM " + var__main_dictname + " WHERE id=" + var__main_f11id.ToString(cul);
+						__main_comric.CommandText = text;
 						__main_comric.ExecuteNonQuery();
 						// Reloads the page stored in dictpart, so the grid no longer shows the
 						// deleted row.
