@@ -174,7 +174,7 @@ namespace Dbasic
 				scale = scaleY.ToString(cul);
 				// The edit box's left edge is the grid's on-screen x of the clicked column, found
 				// by probing with HitTest, then divided by scaleY so it is in unscaled form units.
-				__main_pnledit.Left = (int)(double.Parse(__main_calccolumnposition(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.Columns[var__main_edittable[0] ?? ""].Ordinal.ToString(cul)), cul) / (scale == ""? 0 : double.Parse(scale, cul)) * 1);
+				__main_pnledit.Left = (int)(double.Parse(__main_calccolumnposition(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.Columns[var__main_edittable[0] ?? ""].Ordinal.ToString(cul)), cul) / (scale == ""? 0 : double.Parse(scale, cul)));
 				// rowOffset is how far the click lies below the top of its row: (click y − header offset)
 				// mod row height. Example: offset 20, row height 18, y 60 gives 40 % 18 = 4, so
 				// the row starts at y 56.
@@ -188,15 +188,15 @@ namespace Dbasic
 				// Top = click y minus its offset inside the row, plus the grid's Top, scaled like
 				// Left. This only holds if edittable[2] (row height) and edittable[3] (header
 				// offset) are already measured; a row height of 0 makes the modulo NaN.
-				__main_pnledit.Top = (int)((((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Top / 1 - (rowOffset == ""? 0 : double.Parse(rowOffset, cul))) / (scale == ""? 0 : double.Parse(scale, cul)) * 1);
-				__main_pnledit.Width = (int)(((double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[var__main_edittable[0] ?? ""].Width / 1 + 20) * 1);
-				__main_pnledit.Height = (int)(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Font.Size * 2.5 * 1);
-				__main_txtedit.Width = (int)((__main_pnledit.Width / 1 - 27) * 1);
-				__main_btnaccept.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
-				__main_btnrefuse.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
+				__main_pnledit.Top = (int)((((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Top - (rowOffset == ""? 0 : double.Parse(rowOffset, cul))) / (scale == ""? 0 : double.Parse(scale, cul)));
+				__main_pnledit.Width = ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[var__main_edittable[0] ?? ""].Width + 20;
+				__main_pnledit.Height = (int)(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Font.Size * 2.5);
+				__main_txtedit.Width = __main_pnledit.Width - 27;
+				__main_btnaccept.Left = __main_pnledit.Width - 25;
+				__main_btnrefuse.Left = __main_pnledit.Width - 25;
 				__main_pnledit.Visible = true;
 				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(var__main_edittable[0] ?? "", (int)((row = var__main_edittable[1]) != null? double.Parse(row == ""? "0" : row, cul) : 0), true);
-				__main_txtedit.SelectionLength = (int)__main_txtedit.Text.Length;
+				__main_txtedit.SelectionLength = __main_txtedit.Text.Length;
 				__main_txtedit.Focus();
 
 				return "";
@@ -252,7 +252,7 @@ namespace Dbasic
 					probeX = ((probeX == ""? 0 : double.Parse(probeX, cul)) - 3).ToString(cul);
 				}
 
-				return ((probeX == ""? 0 : double.Parse(probeX, cul)) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Left / 1).ToString(cul);
+				return ((probeX == ""? 0 : double.Parse(probeX, cul)) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Left).ToString(cul);
 			}
 			catch (Exception ex) { ShowError(ex, "_main_calccolumnposition"); return ""; }
 			}
@@ -333,7 +333,7 @@ namespace Dbasic
 				// the edit box.
 				if (!LCompareEqual(var__main_f11col, "id"))
 				{
-					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).SetCell(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.ColumnNumber].MappingName, (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.RowNumber, __main_txtedit.Text);
+					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).SetCell(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.ColumnNumber].MappingName, ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.RowNumber, __main_txtedit.Text);
 					// The grid cell is updated for display, and wr_str saves the value by the id
 					// recorded at click time.
 					__main_wr_str(var__main_f11col, __main_txtedit.Text, var__main_f11id.ToString(cul));
@@ -361,7 +361,7 @@ namespace Dbasic
 				var__main_fgetdict = "false";
 				// The table name is taken from the chosen combobox item and put straight into the
 				// SQL text.
-				var__main_dictname = __main_combobox111.Items[(int)(double)__main_combobox111.SelectedIndex].ToString();
+				var__main_dictname = __main_combobox111.Items[__main_combobox111.SelectedIndex].ToString();
 				__main_combobox112.Items.Add("0");
 				__main_getdict(var__main_dictname, "0");
 
