@@ -122,7 +122,7 @@ namespace Dbasic
 		{
 			{			try
 			{
-				if (__main_timer11.Enabled.ToString(cul).ToLower(cul) == "true") {
+				if (__main_timer11.Enabled) {
 					return "";
 				}
 				__main_o.Value = __main_eventmousedown.Data;
@@ -387,7 +387,7 @@ namespace Dbasic
 				__main_comric.CommandText = "SELECT count(*) FROM " + var__main_dict;
 				__main_readric.Value = __main_comric.ExecuteReader();
 				bool _readnextrow_1 = __main_readric.ReadNextRow();
-				if (_readnextrow_1.ToString(cul).ToLower(cul) == "true") {
+				if (_readnextrow_1) {
 					var__main_dictrecs = __main_readric.GetValue(0);
 				}
 				__main_readric.Close();
@@ -440,7 +440,7 @@ namespace Dbasic
 					__main_comric.CommandText = sql;
 					__main_readric.Value = __main_comric.ExecuteReader();
 					bool _readnextrow_1 = __main_readric.ReadNextRow();
-					if (_readnextrow_1.ToString(cul).ToLower(cul) == "true") {
+					if (_readnextrow_1) {
 						newId = __main_readric.GetValue(0) == "" ? "1" : __main_readric.GetValue(0);
 					}
 					__main_readric.Close();

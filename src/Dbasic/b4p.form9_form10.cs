@@ -543,7 +543,7 @@ namespace Dbasic
     /// </summary>
     private string __main_checkbox101_click() {
     try {
-    if ((__main_checkbox101.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox101.Checked) {
     __main_combobox8.Items[3] = "Telnet";
     }
     return "";
@@ -563,12 +563,12 @@ namespace Dbasic
     __main_checkbox102.Checked = false;
     }
     if (LCompareEqual((var__main_swl2way).ToString(cul), "1")) {
-    if ((__main_checkbox102.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox102.Checked) {
     var__main_swl2way = 2;
     }
     }
     if (LCompareEqual((var__main_swl2way).ToString(cul), "2")) {
-    if ((__main_checkbox102.Checked.ToString(cul).ToLower(cul)) == "false") {
+    if (!__main_checkbox102.Checked) {
     var__main_swl2way = 1;
     }
     }
@@ -586,7 +586,7 @@ namespace Dbasic
     /// </summary>
     private string __main_checkbox103_click() {
     try {
-    if ((__main_checkbox103.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox103.Checked) {
     var__main_conteststate = 1;
     __main_textbox2.Visible = true;
     __main_textbox3.Visible = true;
@@ -613,7 +613,7 @@ namespace Dbasic
     try {
     // voyager is kept as the text "true" or "false", not as a bool.
     var__main_voyager = "false";
-    if ((__main_checkbox104.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox104.Checked) {
     var__main_voyager = "true";
     }
     return "";
@@ -628,7 +628,7 @@ namespace Dbasic
     // fwlog is "true" only while the box is checked. Turning it on writes a marker line through
     // wlog.
     var__main_fwlog = "false";
-    if ((__main_checkbox105.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox105.Checked) {
     var__main_fwlog = "true";
     __main_wlog("-----", "wlog is on");
     }
@@ -645,7 +645,7 @@ namespace Dbasic
     private string __main_checkbox106_click() {
     try {
     var__main_dropboxscale = 1;
-    if ((__main_checkbox106.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox106.Checked) {
     var__main_dropboxscale = 2;
     }
     return "";
