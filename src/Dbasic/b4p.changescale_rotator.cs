@@ -152,16 +152,13 @@ namespace Dbasic
 		private string __main_button104_click()
 		{
 			
-			bool _continue_=false;
 			try {
 				__main_wlog("Button104_Click",var__main_flrot.ToString(cul));
-				_continue_=false;
 				// The mode text decides what turns. "1" and any unlisted value rotate only the
 				// layout. "2" and "3" also set the screen orientation through mcorien.
 				switch(__main_textbox114.Text) {
 					case "1":
 						__main_rotator();
-						_continue_=true;
 						break;
 					case "2":
 						// With resizeflg "1", mode 2 rotates only the layout.
@@ -181,7 +178,6 @@ namespace Dbasic
 								__main_rotator();
 							}
 						}
-						_continue_=true;
 						break;
 					case "3":
 						// With resizeflg "1", mode 3 turns only the screen and leaves the layout
@@ -204,11 +200,9 @@ namespace Dbasic
 							}
 							__main_mcorien.OrientScr();
 						}
-						_continue_=true;
 						break;
 					default:
 						__main_rotator();
-						_continue_=true;
 						break;
 				}
 				return "";
