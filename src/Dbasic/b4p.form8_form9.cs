@@ -372,14 +372,14 @@ namespace Dbasic
 				__main_wlog("Button841_Click", var__main_bigkbdnum.ToString(cul));
 				// The lists on this form and on the main form share the same item order, so an
 				// index copied across picks the same frequency or mode.
-				__main_combobox3.SelectedIndex = (int)(__main_combobox81.SelectedIndex);
-				__main_combobox4.SelectedIndex = (int)(__main_combobox82.SelectedIndex);
-				freq = __main_combobox3.Items[(int)(__main_combobox3.SelectedIndex)].ToString();
-				mode = __main_combobox4.Items[(int)(__main_combobox4.SelectedIndex)].ToString();
+				__main_combobox3.SelectedIndex = __main_combobox81.SelectedIndex;
+				__main_combobox4.SelectedIndex = __main_combobox82.SelectedIndex;
+				freq = __main_combobox3.Items[__main_combobox3.SelectedIndex].ToString();
+				mode = __main_combobox4.Items[__main_combobox4.SelectedIndex].ToString();
 				
 				// A null entry in the field list reads as an empty name. It then matches no
 				// branch, so nothing is written, but the index still advances.
-				field = var__main_bigkbdfields[(int)var__main_bigkbdnum] ?? "";
+				field = var__main_bigkbdfields[var__main_bigkbdnum] ?? "";
 				if (LCompareEqual(field,"call")) {
 					// An empty call sign leaves the method at once. The index does not advance and
 					// the buffer is not cleared, so the keyboard stays on the call field until
@@ -447,8 +447,8 @@ namespace Dbasic
 				// The index stops at the last field of the list. From there each further press
 				// rewrites that same field.
 				if (var__main_bigkbdnum<var__main_bigkbdfields.GetLength(0)-1) {
-					var__main_bigkbdnum = (int)((var__main_bigkbdnum+1));
-					field = var__main_bigkbdfields[(int)var__main_bigkbdnum] ?? "";
+					var__main_bigkbdnum = var__main_bigkbdnum+1;
+					field = var__main_bigkbdfields[var__main_bigkbdnum] ?? "";
 					__main_form8.Text = String.Concat("  ",field,"     (",freq,"  ",mode,")");
 				}
 				else {
@@ -459,7 +459,7 @@ namespace Dbasic
 				// The field is read again because the index may or may not have moved above. The
 				// frequency list shows only on the "f" field and the mode list only on the "mode"
 				// field.
-				field = var__main_bigkbdfields[(int)var__main_bigkbdnum] ?? "";
+				field = var__main_bigkbdfields[var__main_bigkbdnum] ?? "";
 				__main_combobox81.Visible = LCompareEqual(field,"f");
 				__main_combobox82.Visible = LCompareEqual(field,"mode");
 				var__main_form7str = "";
@@ -539,12 +539,12 @@ namespace Dbasic
 				// Runs the Enter handler first so the text still in the buffer is stored in its
 				// field before the contact is written.
 				__main_button841_click();
-				__main_combobox3.SelectedIndex = (int)(__main_combobox81.SelectedIndex);
+				__main_combobox3.SelectedIndex = __main_combobox81.SelectedIndex;
 				// The chosen frequency and mode indexes are kept so the next contact opens with
 				// the same choices.
-				var__main_savef = (int)(__main_combobox81.SelectedIndex);
-				__main_combobox4.SelectedIndex = (int)(__main_combobox82.SelectedIndex);
-				var__main_savemode = (int)(__main_combobox82.SelectedIndex);
+				var__main_savef = __main_combobox81.SelectedIndex;
+				__main_combobox4.SelectedIndex = __main_combobox82.SelectedIndex;
+				var__main_savemode = __main_combobox82.SelectedIndex;
 				// The stored prefix is cleared before button23 runs, so a prefix left from the
 				// previous contact is not reused.
 				var__main_dxccpref = "";
@@ -583,8 +583,8 @@ namespace Dbasic
 			{
 				// The main form's list is kept in step with this one, and the index is saved for
 				// the next contact.
-				__main_combobox3.SelectedIndex = (int)(__main_combobox81.SelectedIndex);
-				var__main_savef = (int)(__main_combobox81.SelectedIndex);
+				__main_combobox3.SelectedIndex = __main_combobox81.SelectedIndex;
+				var__main_savef = __main_combobox81.SelectedIndex;
                 return "";
 
 			} catch(Exception ex) {
@@ -625,8 +625,8 @@ namespace Dbasic
 		{
 			try
 			{
-				__main_combobox4.SelectedIndex = (int)(__main_combobox82.SelectedIndex);
-				var__main_savemode = (int)(__main_combobox82.SelectedIndex);
+				__main_combobox4.SelectedIndex = __main_combobox82.SelectedIndex;
+				var__main_savemode = __main_combobox82.SelectedIndex;
                 return "";
 
 			} catch(Exception ex) {
@@ -853,7 +853,7 @@ namespace Dbasic
 					__main_button931.Visible = false;
 					__main_label91.Text = "";
 					var__main_spotcall = "";
-					var__main_spotf = __main_combobox3.Items[(int)(__main_combobox3.SelectedIndex)].ToString();
+					var__main_spotf = __main_combobox3.Items[__main_combobox3.SelectedIndex].ToString();
 					// The band name from diap is changed into the name the spot page path expects
 					// for a few bands, for example "6" becomes "50" and "2" becomes "144". Any
 					// other band is used as it is.

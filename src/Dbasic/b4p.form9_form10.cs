@@ -404,7 +404,7 @@ namespace Dbasic
     for (; ((var__main_i1=="")?0:double.Parse(var__main_i1,cul)) <= (__main_combobox3.Items.Count - 1); var__main_i1 = (((var__main_i1=="")?0:double.Parse(var__main_i1,cul)) + 1).ToString(cul)) {
     if (LCompareEqual(var__main_spotf, __main_combobox3.Items[(int)((var__main_i1==""?0:double.Parse(var__main_i1,cul)))].ToString())) {
     var__main_savef = (int)((var__main_i1==""?0:double.Parse(var__main_i1,cul)));
-    __main_combobox3.SelectedIndex = (int)var__main_savef;
+    __main_combobox3.SelectedIndex = var__main_savef;
     break;
     }
     }
