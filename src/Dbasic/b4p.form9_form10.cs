@@ -447,18 +447,18 @@ namespace Dbasic
     /// </summary>
     private string __main_web_navigated() {
     string var__main_burl1 = "";
-    string var__main_s1 = "";
-    string var__main_filename1 = "";
+    string var__main_callstart = "";
+    string var__main_callend = "";
     try {
     var__main_burl1 = __main_web.URL;
-    var__main_s1 = var__main_burl1.IndexOf("/shspots/", 0).ToString(cul);
-    if (((var__main_s1=="")?0:double.Parse(var__main_s1,cul)) > 0) {
-    var__main_s1 = (((var__main_s1=="")?0:double.Parse(var__main_s1,cul)) + "/shspots/".Length).ToString(cul);
+    var__main_callstart = var__main_burl1.IndexOf("/shspots/", 0).ToString(cul);
+    if (((var__main_callstart=="")?0:double.Parse(var__main_callstart,cul)) > 0) {
+    var__main_callstart = (((var__main_callstart=="")?0:double.Parse(var__main_callstart,cul)) + "/shspots/".Length).ToString(cul);
     // This depends on diapazon still holding the band set by the last spot button. If a group
     // button such as "HF" was pressed last, the segment looked for is "/HF/".
-    var__main_filename1 = var__main_burl1.IndexOf((("/" + var__main_diapazon) + "/"), (int)((var__main_s1==""?0:double.Parse(var__main_s1,cul)))).ToString(cul);
-    if (((var__main_filename1=="")?0:double.Parse(var__main_filename1,cul)) > 0) {
-    var__main_spotcall = Other.SubString(var__main_burl1, (int)((var__main_s1==""?0:double.Parse(var__main_s1,cul))), (int)(((var__main_filename1==""?0:double.Parse(var__main_filename1,cul))) - ((var__main_s1==""?0:double.Parse(var__main_s1,cul)))));
+    var__main_callend = var__main_burl1.IndexOf((("/" + var__main_diapazon) + "/"), (int)((var__main_callstart==""?0:double.Parse(var__main_callstart,cul)))).ToString(cul);
+    if (((var__main_callend=="")?0:double.Parse(var__main_callend,cul)) > 0) {
+    var__main_spotcall = Other.SubString(var__main_burl1, (int)((var__main_callstart==""?0:double.Parse(var__main_callstart,cul))), (int)(((var__main_callend==""?0:double.Parse(var__main_callend,cul))) - ((var__main_callstart==""?0:double.Parse(var__main_callstart,cul)))));
     // The take-over button is only ever shown here, and only in Insert mode. Nothing in this
     // method hides it again.
     if (LCompareEqual(var__main_form2mode, "Insert")) {
