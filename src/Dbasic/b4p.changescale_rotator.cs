@@ -12,7 +12,6 @@ namespace Dbasic
 		private string __main_changescale(
 		string var__main_kx,string var__main_ky,string var__main_sx,string var__main_sy,string var__main_f4)
 		{
-			string functionReturnValue="";
 			
 			
 			string index="";
@@ -142,30 +141,24 @@ namespace Dbasic
 					position=position+1d;
 					index=(position).ToString(cul);
 				}
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} catch(Exception exc) {
 				ShowError(exc,"_main_changescale");
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} finally {
 			}
 		}
 		
 		private string __main_button104_click()
 		{
-			string functionReturnValue="";
 			
-			bool _continue_=false;
 			try {
 				__main_wlog("Button104_Click",var__main_flrot.ToString(cul));
-				_continue_=false;
 				// The mode text decides what turns. "1" and any unlisted value rotate only the
 				// layout. "2" and "3" also set the screen orientation through mcorien.
 				switch(__main_textbox114.Text) {
 					case "1":
 						__main_rotator();
-						_continue_=true;
 						break;
 					case "2":
 						// With resizeflg "1", mode 2 rotates only the layout.
@@ -185,7 +178,6 @@ namespace Dbasic
 								__main_rotator();
 							}
 						}
-						_continue_=true;
 						break;
 					case "3":
 						// With resizeflg "1", mode 3 turns only the screen and leaves the layout
@@ -208,19 +200,15 @@ namespace Dbasic
 							}
 							__main_mcorien.OrientScr();
 						}
-						_continue_=true;
 						break;
 					default:
 						__main_rotator();
-						_continue_=true;
 						break;
 				}
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} catch(Exception exc) {
 				ShowError(exc,"_main_button104_click");
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} finally {
 			}
 		}
@@ -230,7 +218,6 @@ namespace Dbasic
 		/// </summary>
 		private string __main_rotator()
 		{
-			string functionReturnValue="";
 			try {
 				__main_wlog("Rotator",var__main_flrot.ToString(cul));
 				if(LCompareEqual(var__main_flrot.ToString(cul),"0")) {
@@ -245,12 +232,10 @@ namespace Dbasic
 					__main_rotatv();
 					var__main_flrot=0;
 				}
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} catch(Exception exc) {
 				ShowError(exc,"_main_rotator");
-				functionReturnValue="";
-				return functionReturnValue;
+				return "";
 			} finally {
 			}
 		}

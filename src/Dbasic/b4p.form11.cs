@@ -33,13 +33,13 @@ namespace Dbasic
 				if (htControls["__main_obj"] != null) {
 					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_obj"]);
 				}
-				__main_obj = new Door.Object(bool.Parse("true".ToLower(cul)));
+				__main_obj = new Door.Object(true);
 				htControls["__main_obj"] = __main_obj;
 				CEnhancedObject.htShemotAzamim[__main_obj] = "__main_obj";
 				if (htControls["__main_o"] != null) {
 					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_o"]);
 				}
-				__main_o = new Door.Object(bool.Parse("false".ToLower(cul)));
+				__main_o = new Door.Object(false);
 				htControls["__main_o"] = __main_o;
 				CEnhancedObject.htShemotAzamim[__main_o] = "__main_o";
 				var__main_tablename = var__main_table;
@@ -98,7 +98,7 @@ namespace Dbasic
 		private string __main_eventscrollh_newevent()
 		{			try
 			{
-				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+				__main_pnledit.Visible = false;
 
 				return "";
 			}
@@ -107,7 +107,7 @@ namespace Dbasic
 		private string __main_eventscrollv_newevent()
 		{			try
 			{
-				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+				__main_pnledit.Visible = false;
 
 				return "";
 			}
@@ -120,20 +120,16 @@ namespace Dbasic
 		/// </summary>
 		private string __main_eventmousedown_newevent()
 		{
-			string s0 = "";
-			string s1 = "";
-			string s2 = "";
-			string s3 = "";
 			{			try
 			{
-				if (__main_timer11.Enabled.ToString(cul).ToLower(cul) == "true") {
+				if (__main_timer11.Enabled) {
 					return "";
 				}
 				__main_o.Value = __main_eventmousedown.Data;
 				var__main_edittable[4] = this.Other.GetStringFromObject(__main_o.GetProperty("X"));
 				var__main_edittable[5] = this.Other.GetStringFromObject(__main_o.GetProperty("Y"));
 				__main_obj.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", var__main_tablename));
-				__main_o.Value = __main_obj.RunMethod("HitTest", ((s0 = var__main_edittable[4]) != null? s0 : ""), "System.Int32", ((s1 = var__main_edittable[5]) != null? s1 : ""), "System.Int32");
+				__main_o.Value = __main_obj.RunMethod("HitTest", var__main_edittable[4] ?? "", "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 				// For a hit on a scroll bar, y is replaced by the Y that HitTest reports.
 				if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "Scroll") {
 					var__main_edittable[5] = this.Other.GetStringFromObject(__main_o.GetProperty("Y"));
@@ -142,12 +138,12 @@ namespace Dbasic
 				{
 					var__main_edittable[0] =  ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[(int)this.Other.GetDoubleFromObject(__main_o.GetProperty("Column"))].MappingName;
 					var__main_edittable[1] = this.Other.GetStringFromObject(__main_o.GetProperty("Row"));
-					this.var__main_f11col = (s2 = var__main_edittable[0]) != null? s2 : "";
-					this.var__main_f11row = (s3 = var__main_edittable[1]) != null? s3 : "";
+					this.var__main_f11col = var__main_edittable[0] ?? "";
+					this.var__main_f11row = var__main_edittable[1] ?? "";
 					// The id is taken from the grid row, so saving works on the record even if the
 					// grid rows change later.
-					var__main_f11id = (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("false".ToLower(cul)));
-					__main_timer11.Enabled = bool.Parse("true".ToLower(cul));
+					var__main_f11id = (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), false);
+					__main_timer11.Enabled = true;
 				}
 
 				return "";
@@ -157,57 +153,50 @@ namespace Dbasic
 		}
 		private string __main_timer11_tick()
 		{
-			string s0 = "";
-			string s1 = "";
-			string s2 = "";
-			string s3 = "";
-			string s4 = "";
-			string s5 = "";
-			string s6 = "";
-			string s7 = "";
-			string s8 = "";
-			string s9 = "";
-			string s10 = "";
-			string s11 = "";
-			string s12 = "";
-			string s13 = "";
+			string scale = "";
+			string rowOffset = "";
+			string clickY = "";
+			string headerOffset = "";
+			string rowHeight = "";
+			string margin = "";
+			string row = "";
 			{			try
 			{
 				// One-shot: the timer is disabled first so the box is placed once per click.
 				// MouseDown ignores clicks while the timer is still enabled.
-				__main_timer11.Enabled = bool.Parse("false".ToLower(cul));
+				__main_timer11.Enabled = false;
 				// The row height is measured once per setup. It is stored as the string "0" until
 				// calcrowsize has run.
-				if (LCompareEqual(((s0 = var__main_edittable[2]) != null? s0 : ""), "0")) {
+				if (LCompareEqual(var__main_edittable[2] ?? "", "0")) {
 					__main_calcrowsize();
 				}
-				s1 = "1";
-				s1 = scaleY.ToString(cul);
+				scale = "1";
+				scale = scaleY.ToString(cul);
 				// The edit box's left edge is the grid's on-screen x of the clicked column, found
 				// by probing with HitTest, then divided by scaleY so it is in unscaled form units.
-				__main_pnledit.Left = (int)(double.Parse(__main_calccolumnposition(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.Columns[((s2 = var__main_edittable[0]) != null? s2 : "")].Ordinal.ToString(cul)), cul) / (s1 == ""? 0 : double.Parse(s1, cul)) * 1);
-				// s3 is how far the click lies below the top of its row: (click y − header offset)
+				__main_pnledit.Left = (int)(double.Parse(__main_calccolumnposition(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.Columns[var__main_edittable[0] ?? ""].Ordinal.ToString(cul)), cul) / (scale == ""? 0 : double.Parse(scale, cul)));
+				// rowOffset is how far the click lies below the top of its row: (click y − header offset)
 				// mod row height. Example: offset 20, row height 18, y 60 gives 40 % 18 = 4, so
 				// the row starts at y 56.
-				s3 = ((((s4 = var__main_edittable[5]) != null? double.Parse(s4 == ""? "0" : s4, cul) : 0) - ((s5 = var__main_edittable[3]) != null? double.Parse(s5 == ""? "0" : s5, cul) : 0)) % ((s6 = var__main_edittable[2]) != null? double.Parse(s6 == ""? "0" : s6, cul) : 0)).ToString(cul);
+				rowOffset = ((((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) - ((headerOffset = var__main_edittable[3]) != null? double.Parse(headerOffset == ""? "0" : headerOffset, cul) : 0)) % ((rowHeight = var__main_edittable[2]) != null? double.Parse(rowHeight == ""? "0" : rowHeight, cul) : 0)).ToString(cul);
 				// A click within edittable[6] pixels of a row boundary (5 when cPPC is true,
 				// otherwise 1) is treated as belonging to the row above, so y is moved up by one
 				// row height.
-				if ((s3 == ""? 0 : double.Parse(s3, cul)) < ((s7 = var__main_edittable[6]) != null? double.Parse(s7 == ""? "0" : s7, cul) : 0)) {
-					var__main_edittable[5] = (((s8 = var__main_edittable[5]) != null? double.Parse(s8 == ""? "0" : s8, cul) : 0) - ((s9 = var__main_edittable[2]) != null? double.Parse(s9 == ""? "0" : s9, cul) : 0)).ToString(cul);
+				if ((rowOffset == ""? 0 : double.Parse(rowOffset, cul)) < ((margin = var__main_edittable[6]) != null? double.Parse(margin == ""? "0" : margin, cul) : 0)) {
+					var__main_edittable[5] = (((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) - ((rowHeight = var__main_edittable[2]) != null? double.Parse(rowHeight == ""? "0" : rowHeight, cul) : 0)).ToString(cul);
 				}
 				// Top = click y minus its offset inside the row, plus the grid's Top, scaled like
 				// Left. This only holds if edittable[2] (row height) and edittable[3] (header
 				// offset) are already measured; a row height of 0 makes the modulo NaN.
-				__main_pnledit.Top = (int)((((s10 = var__main_edittable[5]) != null? double.Parse(s10 == ""? "0" : s10, cul) : 0) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Top / 1 - (s3 == ""? 0 : double.Parse(s3, cul))) / (s1 == ""? 0 : double.Parse(s1, cul)) * 1);
-				__main_pnledit.Width = (int)(((double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[((s11 = var__main_edittable[0]) != null? s11 : "")].Width / 1 + 20) * 1);
-				__main_pnledit.Height = (int)(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Font.Size * 2.5 * 1);
-				__main_txtedit.Width = (int)((__main_pnledit.Width / 1 - 27) * 1);
-				__main_btnaccept.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
-				__main_btnrefuse.Left = (int)((__main_pnledit.Width / 1 - 25) * 1);
-				__main_pnledit.Visible = bool.Parse("true".ToLower(cul));
-				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(((s12 = var__main_edittable[0]) != null? s12 : ""), (int)((s13 = var__main_edittable[1]) != null? double.Parse(s13 == ""? "0" : s13, cul) : 0), bool.Parse("true".ToLower(cul)));
-				__main_txtedit.SelectionLength = (int)__main_txtedit.Text.Length;
+				__main_pnledit.Top = (int)((((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Top - (rowOffset == ""? 0 : double.Parse(rowOffset, cul))) / (scale == ""? 0 : double.Parse(scale, cul)));
+				__main_pnledit.Width = ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[var__main_edittable[0] ?? ""].Width + 20;
+				__main_pnledit.Height = (int)(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Font.Size * 2.5);
+				__main_txtedit.Width = __main_pnledit.Width - 27;
+				__main_btnaccept.Left = __main_pnledit.Width - 25;
+				__main_btnrefuse.Left = __main_pnledit.Width - 25;
+				__main_pnledit.Visible = true;
+				__main_txtedit.Text = (string)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).GetCell(var__main_edittable[0] ?? "", (int)((row = var__main_edittable[1]) != null? double.Parse(row == ""? "0" : row, cul) : 0), true);
+				__main_txtedit.SelectionLength = __main_txtedit.Text.Length;
 				__main_txtedit.Focus();
 
 				return "";
@@ -222,54 +211,48 @@ namespace Dbasic
 		/// </summary>
 		private string __main_calccolumnposition(string var__main_colnumber)
 		{
-			string s0 = "";
-			string s1 = "";
-			string s2 = "";
-			string s3 = "";
-			string s4 = "";
-			string s5 = "";
-			string s6 = "";
-			string s7 = "";
-			string s8 = "";
-			string s9 = "";
-			string s10 = "";
+			string probeX = "";
+			string clickY = "";
+			string rowHeight = "";
+			string clickX = "";
+			string row = "";
 			{			try
 			{
-				s0 = ((s1 = var__main_edittable[4]) != null? s1 : "");
-				__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", ((s2 = var__main_edittable[5]) != null? s2 : ""), "System.Int32");
+				probeX = var__main_edittable[4] ?? "";
+				__main_o.Value = __main_obj.RunMethod("HitTest", probeX, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 				// A miss at the click point means y is below the last row, so the probe row is
 				// moved up one row height.
 				if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "None")
 				{
-					var__main_edittable[5] = (((s3 = var__main_edittable[5]) != null? double.Parse(s3 == ""? "0" : s3, cul) : 0) - ((s4 = var__main_edittable[2]) != null? double.Parse(s4 == ""? "0" : s4, cul) : 0)).ToString(cul);
+					var__main_edittable[5] = (((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) - ((rowHeight = var__main_edittable[2]) != null? double.Parse(rowHeight == ""? "0" : rowHeight, cul) : 0)).ToString(cul);
 				}
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) > 1) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", ((s5 = var__main_edittable[5]) != null? s5 : ""), "System.Int32");
+				while ((probeX == ""? 0 : double.Parse(probeX, cul)) > 1) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", probeX, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 					if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Column")) < (var__main_colnumber == ""? 0 : double.Parse(var__main_colnumber, cul)))
 					{
 						break;
 					}
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) - 20).ToString(cul);
+					probeX = ((probeX == ""? 0 : double.Parse(probeX, cul)) - 20).ToString(cul);
 				}
-				s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 2).ToString(cul);
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) < ((s6 = var__main_edittable[4]) != null? double.Parse(s6 == ""? "0" : s6, cul) : 0)) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", s0, "System.Int32", ((s7 = var__main_edittable[5]) != null? s7 : ""), "System.Int32");
+				probeX = ((probeX == ""? 0 : double.Parse(probeX, cul)) + 2).ToString(cul);
+				while ((probeX == ""? 0 : double.Parse(probeX, cul)) < ((clickX = var__main_edittable[4]) != null? double.Parse(clickX == ""? "0" : clickX, cul) : 0)) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", probeX, "System.Int32", var__main_edittable[5] ?? "", "System.Int32");
 					if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Column")) >= (var__main_colnumber == ""? 0 : double.Parse(var__main_colnumber, cul)))
 					{
 						break;
 					}
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 2).ToString(cul);
+					probeX = ((probeX == ""? 0 : double.Parse(probeX, cul)) + 2).ToString(cul);
 				}
 				// If the probes landed on a row past the clicked one, y is pulled back by one row
 				// height so Top is computed for the clicked row.
-				if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Row")) > ((s8 = var__main_edittable[1]) != null? double.Parse(s8 == ""? "0" : s8, cul) : 0)) {
-					var__main_edittable[5] = (((s9 = var__main_edittable[5]) != null? double.Parse(s9 == ""? "0" : s9, cul) : 0) - ((s10 = var__main_edittable[2]) != null? double.Parse(s10 == ""? "0" : s10, cul) : 0)).ToString(cul);
+				if (this.Other.GetDoubleFromObject(__main_o.GetProperty("Row")) > ((row = var__main_edittable[1]) != null? double.Parse(row == ""? "0" : row, cul) : 0)) {
+					var__main_edittable[5] = (((clickY = var__main_edittable[5]) != null? double.Parse(clickY == ""? "0" : clickY, cul) : 0) - ((rowHeight = var__main_edittable[2]) != null? double.Parse(rowHeight == ""? "0" : rowHeight, cul) : 0)).ToString(cul);
 				}
 				if (cPPC.ToLower(cul) == "true") {
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) - 3).ToString(cul);
+					probeX = ((probeX == ""? 0 : double.Parse(probeX, cul)) - 3).ToString(cul);
 				}
 
-				return ((s0 == ""? 0 : double.Parse(s0, cul)) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Left / 1).ToString(cul);
+				return ((probeX == ""? 0 : double.Parse(probeX, cul)) + ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).Left).ToString(cul);
 			}
 			catch (Exception ex) { ShowError(ex, "_main_calccolumnposition"); return ""; }
 			}
@@ -282,60 +265,60 @@ namespace Dbasic
 		/// </summary>
 		private string __main_calcrowsize()
 		{
-			string s0 = "";
-			string s1 = "";
-			string s2 = "";
-			string s3 = "";
-			string s4 = "";
+			string probeY = "";
+			string rowAdded = "";
+			string firstRow = "";
+			string reachedRow = "";
+			string nextRowTop = "";
 			{			try
 			{
-				s0 = "1";
-				s1 = "false";
+				probeY = "1";
+				rowAdded = "false";
 				// With a single row there is no second row boundary to measure, so a blank row is
 				// added for the scan and removed afterwards.
 				if (((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.DefaultView.Count.ToString(cul) == "1") {
-					s1 = "true";
+					rowAdded = "true";
 					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).AddRow(new object[] {});
 				}
 				__main_obj.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", var__main_tablename));
 				// The first cell is looked for only within the top 50 pixels. The row boundaries
 				// are looked for only up to 100 pixels.
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) < 50) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", s0, "System.Int32");
+				while ((probeY == ""? 0 : double.Parse(probeY, cul)) < 50) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", probeY, "System.Int32");
 					if (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "Cell")
 					{
 						break;
 					}
 
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+					probeY = ((probeY == ""? 0 : double.Parse(probeY, cul)) + 1).ToString(cul);
 				}
-				var__main_edittable[3] = ((s0 == ""? 0 : double.Parse(s0, cul)) - 1).ToString(cul);
-				s2 = this.Other.GetStringFromObject(__main_o.GetProperty("Row"));
-				s3 = s2;
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) < 100) {
-					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", s0, "System.Int32");
-					if (CompareEqual(s3, s2))
+				var__main_edittable[3] = ((probeY == ""? 0 : double.Parse(probeY, cul)) - 1).ToString(cul);
+				firstRow = this.Other.GetStringFromObject(__main_o.GetProperty("Row"));
+				reachedRow = firstRow;
+				while ((probeY == ""? 0 : double.Parse(probeY, cul)) < 100) {
+					__main_o.Value = __main_obj.RunMethod("HitTest", "5", "System.Int32", probeY, "System.Int32");
+					if (CompareEqual(reachedRow, firstRow))
 					{
-						if (RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((s2 == ""? 0 : double.Parse(s2, cul)) + 1).ToString(cul)))
+						if (RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((firstRow == ""? 0 : double.Parse(firstRow, cul)) + 1).ToString(cul)))
 						{
-							s3 = ((s2 == ""? 0 : double.Parse(s2, cul)) + 1).ToString(cul);
-							s4 = s0;
+							reachedRow = ((firstRow == ""? 0 : double.Parse(firstRow, cul)) + 1).ToString(cul);
+							nextRowTop = probeY;
 						}
 					}
-					if (CompareEqual(s3, ((s2 == ""? 0 : double.Parse(s2, cul)) + 1).ToString(cul)) && (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "None" || RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((s2 == ""? 0 : double.Parse(s2, cul)) + 2).ToString(cul))))
+					if (CompareEqual(reachedRow, ((firstRow == ""? 0 : double.Parse(firstRow, cul)) + 1).ToString(cul)) && (this.Other.GetStringFromObject(__main_o.GetProperty("Type")) == "None" || RCompareEqual(this.Other.GetStringFromObject(__main_o.GetProperty("Row")), ((firstRow == ""? 0 : double.Parse(firstRow, cul)) + 2).ToString(cul))))
 					{
 						break;
 					}
 
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+					probeY = ((probeY == ""? 0 : double.Parse(probeY, cul)) + 1).ToString(cul);
 				}
 				// This removes only the temporary row added above. AcceptChanges keeps the
 				// deletion from being seen as a pending change.
-				if (s1.ToLower(cul) == "true") {
+				if (rowAdded.ToLower(cul) == "true") {
 					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.DefaultView[1].Delete();
 					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).dataTable.AcceptChanges();
 				}
-				var__main_edittable[2] = ((s0 == ""? 0 : double.Parse(s0, cul)) - (s4 == ""? 0 : double.Parse(s4, cul))).ToString(cul);
+				var__main_edittable[2] = ((probeY == ""? 0 : double.Parse(probeY, cul)) - (nextRowTop == ""? 0 : double.Parse(nextRowTop, cul))).ToString(cul);
 
 				return "";
 			}
@@ -345,12 +328,12 @@ namespace Dbasic
 		private string __main_btnaccept_click()
 		{			try
 			{
-				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+				__main_pnledit.Visible = false;
 				// The id column is the key that saves and deletes use, so it is never written from
 				// the edit box.
 				if (!LCompareEqual(var__main_f11col, "id"))
 				{
-					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).SetCell(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.ColumnNumber].MappingName, (int)(double)((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.RowNumber, __main_txtedit.Text);
+					((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).SetCell(((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).TableStyles[0].GridColumnStyles[((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.ColumnNumber].MappingName, ((Dbasic.EnhancedControls.CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__main_tablename, "main").ToLower(cul)]).CurrentCell.RowNumber, __main_txtedit.Text);
 					// The grid cell is updated for display, and wr_str saves the value by the id
 					// recorded at click time.
 					__main_wr_str(var__main_f11col, __main_txtedit.Text, var__main_f11id.ToString(cul));
@@ -363,7 +346,7 @@ namespace Dbasic
 		private string __main_btnrefuse_click()
 		{			try
 			{
-				__main_pnledit.Visible = bool.Parse("false".ToLower(cul));
+				__main_pnledit.Visible = false;
 
 				return "";
 			}
@@ -378,7 +361,7 @@ namespace Dbasic
 				var__main_fgetdict = "false";
 				// The table name is taken from the chosen combobox item and put straight into the
 				// SQL text.
-				var__main_dictname = __main_combobox111.Items[(int)(double)__main_combobox111.SelectedIndex].ToString();
+				var__main_dictname = __main_combobox111.Items[__main_combobox111.SelectedIndex].ToString();
 				__main_combobox112.Items.Add("0");
 				__main_getdict(var__main_dictname, "0");
 
@@ -393,45 +376,45 @@ namespace Dbasic
 		/// </summary>
 		private string __main_getdict(string var__main_dict, string var__main_part)
 		{
-			string s0 = "";
-			string s1 = "";
+			string index = "";
+			string sql = "";
 			{			try
 			{
-				Cursor.Current = bool.Parse("true".ToLower(cul))? Cursors.WaitCursor : Cursors.Default;
+				Cursor.Current = Cursors.WaitCursor;
 				// fgetdict stays "true" while the page loads, so other handlers can tell a load
 				// from a user change.
 				var__main_fgetdict = "true";
 				__main_comric.CommandText = "SELECT count(*) FROM " + var__main_dict;
 				__main_readric.Value = __main_comric.ExecuteReader();
 				bool _readnextrow_1 = __main_readric.ReadNextRow();
-				if (_readnextrow_1.ToString(cul).ToLower(cul) == "true") {
+				if (_readnextrow_1) {
 					var__main_dictrecs = __main_readric.GetValue(0);
 				}
 				__main_readric.Close();
 				__main_combobox112.Items.Clear();
-				s0 = "0";
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) <= ((var__main_dictrecs == ""? 0 : double.Parse(var__main_dictrecs, cul)) / var__main_qdictrecsinpart)) {
-					__main_combobox112.Items.Add(s0);
+				index = "0";
+				while ((index == ""? 0 : double.Parse(index, cul)) <= ((var__main_dictrecs == ""? 0 : double.Parse(var__main_dictrecs, cul)) / var__main_qdictrecsinpart)) {
+					__main_combobox112.Items.Add(index);
 
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+					index = ((index == ""? 0 : double.Parse(index, cul)) + 1).ToString(cul);
 				}
 				__main_combobox112.SelectedIndex = (int)((var__main_part == ""? 0 : double.Parse(var__main_part, cul)));
-				s1 = "SELECT * FROM " + var__main_dict + " WHERE id between " + ((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) * var__main_qdictrecsinpart).ToString(cul) + " and " + (((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) + 1) * var__main_qdictrecsinpart - 1).ToString(cul) + " ORDER BY id";
-				__main_comric.CommandText = s1;
+				sql = "SELECT * FROM " + var__main_dict + " WHERE id between " + ((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) * var__main_qdictrecsinpart).ToString(cul) + " and " + (((var__main_part == ""? 0 : double.Parse(var__main_part, cul)) + 1) * var__main_qdictrecsinpart - 1).ToString(cul) + " ORDER BY id";
+				__main_comric.CommandText = sql;
 				__main_comric.ExecuteTable((DataGrid)CEnhancedObject.GetControlStringOrRef("main", "Table11"), 0);
 				__main_combobox113.Items.Clear();
-				s0 = "0";
+				index = "0";
 				// The field chooser lists the grid's column names in display order.
-				while ((s0 == ""? 0 : double.Parse(s0, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
-					__main_combobox113.Items.Add(__main_table11.TableStyles[0].GridColumnStyles[(int)(s0 == ""? 0 : double.Parse(s0, cul))].MappingName);
+				while ((index == ""? 0 : double.Parse(index, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
+					__main_combobox113.Items.Add(__main_table11.TableStyles[0].GridColumnStyles[(int)(index == ""? 0 : double.Parse(index, cul))].MappingName);
 
-					s0 = ((s0 == ""? 0 : double.Parse(s0, cul)) + 1).ToString(cul);
+					index = ((index == ""? 0 : double.Parse(index, cul)) + 1).ToString(cul);
 				}
 				__main_combobox113.SelectedIndex = 0;
 				// setedit runs again after every load, because ExecuteTable rebuilds the grid.
 				__main_setedit("Table11");
 				var__main_fgetdict = "false";
-				Cursor.Current = bool.Parse("false".ToLower(cul))? Cursors.WaitCursor : Cursors.Default;
+				Cursor.Current = Cursors.Default;
 
 				return "";
 			}
@@ -440,41 +423,41 @@ namespace Dbasic
 		}
 		private string __main_button111_click()
 		{
-			string s0 = "";
-			string s1 = "";
-			string s2 = "";
-			string s3 = "";
-			string s4 = "";
+			string answer = "";
+			string sql = "";
+			string newId = "";
+			string values = "";
+			string index = "";
 			{			try
 			{
 				// 6 is the numeric value of DialogResult.Yes.
-				s0 = ((int)System.Windows.Forms.MessageBox.Show(var__main_mesdel4, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
-				if (LCompareEqual(s0, "6"))
+				answer = ((int)System.Windows.Forms.MessageBox.Show(var__main_mesdel4, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+				if (LCompareEqual(answer, "6"))
 				{
 					// A new record gets the next id after the largest one, 1 in an empty table.
 					// Every other column is set to an empty string.
-					s1 = "SELECT max(id)+1 FROM " + var__main_dictname;
-					__main_comric.CommandText = s1;
+					sql = "SELECT max(id)+1 FROM " + var__main_dictname;
+					__main_comric.CommandText = sql;
 					__main_readric.Value = __main_comric.ExecuteReader();
 					bool _readnextrow_1 = __main_readric.ReadNextRow();
-					if (_readnextrow_1.ToString(cul).ToLower(cul) == "true") {
-						s2 = __main_readric.GetValue(0) == "" ? "1" : __main_readric.GetValue(0);
+					if (_readnextrow_1) {
+						newId = __main_readric.GetValue(0) == "" ? "1" : __main_readric.GetValue(0);
 					}
 					__main_readric.Close();
-					s1 = "INSERT INTO " + var__main_dictname + " (";
-					s3 = "";
-					s4 = "0";
-					while ((s4 == ""? 0 : double.Parse(s4, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
-						if (__main_table11.TableStyles[0].GridColumnStyles[(int)(s4 == ""? 0 : double.Parse(s4, cul))].MappingName != "id")
+					sql = "INSERT INTO " + var__main_dictname + " (";
+					values = "";
+					index = "0";
+					while ((index == ""? 0 : double.Parse(index, cul)) <= __main_table11.dataTable.Columns.Count - 1) {
+						if (__main_table11.TableStyles[0].GridColumnStyles[(int)(index == ""? 0 : double.Parse(index, cul))].MappingName != "id")
 						{
-							s1 = s1 + __main_table11.TableStyles[0].GridColumnStyles[(int)(s4 == ""? 0 : double.Parse(s4, cul))].MappingName + ",";
-							s3 += "'',";
+							sql = sql + __main_table11.TableStyles[0].GridColumnStyles[(int)(index == ""? 0 : double.Parse(index, cul))].MappingName + ",";
+							values += "'',";
 						}
 
-						s4 = ((s4 == ""? 0 : double.Parse(s4, cul)) + 1).ToString(cul);
+						index = ((index == ""? 0 : double.Parse(index, cul)) + 1).ToString(cul);
 					}
-					s1 = s1 + "id) VALUES(" + s3 + s2 + ")";
-					__main_comric.CommandText = s1;
+					sql = sql + "id) VALUES(" + values + newId + ")";
+					__main_comric.CommandText = sql;
 					__main_comric.ExecuteNonQuery();
 					__main_getdict(var__main_dictname, Math.Floor((var__main_dictrecs == ""? 0 : double.Parse(var__main_dictrecs, cul)) / var__main_qdictrecsinpart).ToString(cul));
 					// Selects the last row of the reloaded page, in its first displayed column.
@@ -488,20 +471,20 @@ namespace Dbasic
 		}
 		private string __main_button112_click()
 		{
-			string s0 = "";
-			string s1 = "";
+			string text = "";
+			string answer = "";
 			{			try
 			{
 				if ((this.Other.IsNumber(var__main_f11id.ToString(cul)).ToLower(cul) == "true")) {
 					// The confirmation shows the row's first column and its id, read from the row
 					// that was clicked last; that row's id is the one deleted, also after a reload.
-					var__main_f11id = (int)(double)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("false".ToLower(cul)));
-					s0 = __main_table11.TableStyles[0].GridColumnStyles[0].MappingName + "=" + (string)__main_table11.GetCell(__main_table11.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("true".ToLower(cul))) + ",id=" + (string)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), bool.Parse("true".ToLower(cul))) + "\r\n" + var__main_mesdel5;
-					s1 = ((int)System.Windows.Forms.MessageBox.Show(s0, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
-					if (LCompareEqual(s1, "6"))
+					var__main_f11id = (int)(double)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), false);
+					text = __main_table11.TableStyles[0].GridColumnStyles[0].MappingName + "=" + (string)__main_table11.GetCell(__main_table11.TableStyles[0].GridColumnStyles[0].MappingName, (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), true) + ",id=" + (string)__main_table11.GetCell("id", (int)(var__main_f11row == ""? 0 : double.Parse(var__main_f11row, cul)), true) + "\r\n" + var__main_mesdel5;
+					answer = ((int)System.Windows.Forms.MessageBox.Show(text, var__main_mesdel3, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
+					if (LCompareEqual(answer, "6"))
 					{
-						s0 = "DELETE FROM " + var__main_dictname + " WHERE id=" + var__main_f11id.ToString(cul);
-						__main_comric.CommandText = s0;
+						text = "DELETE FROM " + var__main_dictname + " WHERE id=" + var__main_f11id.ToString(cul);
+						__main_comric.CommandText = text;
 						__main_comric.ExecuteNonQuery();
 						// Reloads the page stored in dictpart, so the grid no longer shows the
 						// deleted row.

@@ -404,7 +404,7 @@ namespace Dbasic
     for (; ((var__main_i1=="")?0:double.Parse(var__main_i1,cul)) <= (__main_combobox3.Items.Count - 1); var__main_i1 = (((var__main_i1=="")?0:double.Parse(var__main_i1,cul)) + 1).ToString(cul)) {
     if (LCompareEqual(var__main_spotf, __main_combobox3.Items[(int)((var__main_i1==""?0:double.Parse(var__main_i1,cul)))].ToString())) {
     var__main_savef = (int)((var__main_i1==""?0:double.Parse(var__main_i1,cul)));
-    __main_combobox3.SelectedIndex = (int)var__main_savef;
+    __main_combobox3.SelectedIndex = var__main_savef;
     break;
     }
     }
@@ -447,22 +447,22 @@ namespace Dbasic
     /// </summary>
     private string __main_web_navigated() {
     string var__main_burl1 = "";
-    string var__main_s1 = "";
-    string var__main_filename1 = "";
+    string var__main_callstart = "";
+    string var__main_callend = "";
     try {
     var__main_burl1 = __main_web.URL;
-    var__main_s1 = var__main_burl1.IndexOf("/shspots/", 0).ToString(cul);
-    if (((var__main_s1=="")?0:double.Parse(var__main_s1,cul)) > 0) {
-    var__main_s1 = (((var__main_s1=="")?0:double.Parse(var__main_s1,cul)) + "/shspots/".Length).ToString(cul);
+    var__main_callstart = var__main_burl1.IndexOf("/shspots/", 0).ToString(cul);
+    if (((var__main_callstart=="")?0:double.Parse(var__main_callstart,cul)) > 0) {
+    var__main_callstart = (((var__main_callstart=="")?0:double.Parse(var__main_callstart,cul)) + "/shspots/".Length).ToString(cul);
     // This depends on diapazon still holding the band set by the last spot button. If a group
     // button such as "HF" was pressed last, the segment looked for is "/HF/".
-    var__main_filename1 = var__main_burl1.IndexOf((("/" + var__main_diapazon) + "/"), (int)((var__main_s1==""?0:double.Parse(var__main_s1,cul)))).ToString(cul);
-    if (((var__main_filename1=="")?0:double.Parse(var__main_filename1,cul)) > 0) {
-    var__main_spotcall = Other.SubString(var__main_burl1, (int)((var__main_s1==""?0:double.Parse(var__main_s1,cul))), (int)(((var__main_filename1==""?0:double.Parse(var__main_filename1,cul))) - ((var__main_s1==""?0:double.Parse(var__main_s1,cul)))));
+    var__main_callend = var__main_burl1.IndexOf((("/" + var__main_diapazon) + "/"), (int)((var__main_callstart==""?0:double.Parse(var__main_callstart,cul)))).ToString(cul);
+    if (((var__main_callend=="")?0:double.Parse(var__main_callend,cul)) > 0) {
+    var__main_spotcall = Other.SubString(var__main_burl1, (int)((var__main_callstart==""?0:double.Parse(var__main_callstart,cul))), (int)(((var__main_callend==""?0:double.Parse(var__main_callend,cul))) - ((var__main_callstart==""?0:double.Parse(var__main_callstart,cul)))));
     // The take-over button is only ever shown here, and only in Insert mode. Nothing in this
     // method hides it again.
     if (LCompareEqual(var__main_form2mode, "Insert")) {
-    __main_button931.Visible = bool.Parse("true".ToLower(cul));
+    __main_button931.Visible = true;
     }
     }
     }
@@ -498,7 +498,7 @@ namespace Dbasic
     // The reread button is offered only when widt1 holds at least one entry. A null widt1 throws
     // here, and the error is reported through ShowError.
     if (var__main_widt1.GetLength(0) > 0) {
-    __main_button101.Visible = bool.Parse("true".ToLower(cul));
+    __main_button101.Visible = true;
     }
     // The GPS interval is stored in milliseconds, with 1000 added, and is shown in seconds without
     // that offset: 3000 is shown as "2". The close handler does the reverse.
@@ -509,9 +509,9 @@ namespace Dbasic
     __main_textbox105.Text = (var__main_cwdashcorr).ToString(cul);
     __main_textbox106.Text = (var__main_cwpausecorr).ToString(cul);
     // The contest box is on for any state other than 0.
-    __main_checkbox103.Checked = bool.Parse("true".ToLower(cul));
+    __main_checkbox103.Checked = true;
     if (LCompareEqual((var__main_conteststate).ToString(cul), "0")) {
-    __main_checkbox103.Checked = bool.Parse("false".ToLower(cul));
+    __main_checkbox103.Checked = false;
     }
     __main_textbox112.Text = (var__main_numbersend).ToString(cul);
     __main_textbox113.Text = var__main_rstsen;
@@ -543,7 +543,7 @@ namespace Dbasic
     /// </summary>
     private string __main_checkbox101_click() {
     try {
-    if ((__main_checkbox101.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox101.Checked) {
     __main_combobox8.Items[3] = "Telnet";
     }
     return "";
@@ -560,15 +560,15 @@ namespace Dbasic
     private string __main_checkbox102_click() {
     try {
     if (LCompareEqual((var__main_swl2way).ToString(cul), "0")) {
-    __main_checkbox102.Checked = bool.Parse("false".ToLower(cul));
+    __main_checkbox102.Checked = false;
     }
     if (LCompareEqual((var__main_swl2way).ToString(cul), "1")) {
-    if ((__main_checkbox102.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox102.Checked) {
     var__main_swl2way = 2;
     }
     }
     if (LCompareEqual((var__main_swl2way).ToString(cul), "2")) {
-    if ((__main_checkbox102.Checked.ToString(cul).ToLower(cul)) == "false") {
+    if (!__main_checkbox102.Checked) {
     var__main_swl2way = 1;
     }
     }
@@ -586,18 +586,18 @@ namespace Dbasic
     /// </summary>
     private string __main_checkbox103_click() {
     try {
-    if ((__main_checkbox103.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox103.Checked) {
     var__main_conteststate = 1;
-    __main_textbox2.Visible = bool.Parse("true".ToLower(cul));
-    __main_textbox3.Visible = bool.Parse("true".ToLower(cul));
-    __main_combobox6.Visible = bool.Parse("false".ToLower(cul));
-    __main_combobox7.Visible = bool.Parse("false".ToLower(cul));
+    __main_textbox2.Visible = true;
+    __main_textbox3.Visible = true;
+    __main_combobox6.Visible = false;
+    __main_combobox7.Visible = false;
     var__main_rstsend = var__main_rstsen;
     } else {
-    __main_textbox2.Visible = bool.Parse("false".ToLower(cul));
-    __main_textbox3.Visible = bool.Parse("false".ToLower(cul));
-    __main_combobox6.Visible = bool.Parse("true".ToLower(cul));
-    __main_combobox7.Visible = bool.Parse("true".ToLower(cul));
+    __main_textbox2.Visible = false;
+    __main_textbox3.Visible = false;
+    __main_combobox6.Visible = true;
+    __main_combobox7.Visible = true;
     var__main_conteststate = 0;
     var__main_rstsen = var__main_rstsend;
     var__main_rstsend = "";
@@ -613,7 +613,7 @@ namespace Dbasic
     try {
     // voyager is kept as the text "true" or "false", not as a bool.
     var__main_voyager = "false";
-    if ((__main_checkbox104.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox104.Checked) {
     var__main_voyager = "true";
     }
     return "";
@@ -628,7 +628,7 @@ namespace Dbasic
     // fwlog is "true" only while the box is checked. Turning it on writes a marker line through
     // wlog.
     var__main_fwlog = "false";
-    if ((__main_checkbox105.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox105.Checked) {
     var__main_fwlog = "true";
     __main_wlog("-----", "wlog is on");
     }
@@ -645,7 +645,7 @@ namespace Dbasic
     private string __main_checkbox106_click() {
     try {
     var__main_dropboxscale = 1;
-    if ((__main_checkbox106.Checked.ToString(cul).ToLower(cul)).ToLower(cul) == "true") {
+    if (__main_checkbox106.Checked) {
     var__main_dropboxscale = 2;
     }
     return "";
