@@ -17,7 +17,6 @@ namespace Dbasic
 		/// </summary>
 		string __main_setbutf13(string var__main_i, string var__main_bw, string var__main_bc, string var__main_hei, string var__main_sts)
 {
-	string __rt=""; //set default return value for all event methods;
 	//drawing;
 try{string var__main_asi = "";
 // The caption is lowercased before measuring and display, so the uppercase-only adjustments for
@@ -43,16 +42,13 @@ else {};
 ((IText)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Text = var__main_sts;
 // Advances the cursor past this button, so the next call starts at its right edge with no gap.
 var__main_butbou[0] = (int)(var__main_butbou[0] + (var__main_asi == "" ? 0 : double.Parse(var__main_asi, cul)));;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_setbutf13");__rt = "";
-return __rt;
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_setbutf13");return "";
 ;};
 }
 string __main_compstrlen(string var__main_ins)
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_ans = "";
 string var__main_i = "";
 string var__main_ch = "";
@@ -124,11 +120,9 @@ return null;;
 }
 // The result is a decimal string in the cul culture, such as "1.1". Callers parse it back with the
 // same culture.
-__rt = "" + var__main_ans + "";
-return __rt;;
+return "" + var__main_ans + "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_compstrlen");__rt = "";
-return __rt;
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_compstrlen");return "";
 ;};
 }
 string __main_bclose_click()
@@ -161,7 +155,6 @@ catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f13closeev");
 /// </summary>
 string __main_newf(string var__main_form, string var__main_left, string var__main_top, string var__main_width, string var__main_height, string var__main_eve)
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_eventname = "NewF";
 __main_wlog("" + var__main_eventname + "","" + var__main_left + ";" + var__main_top + ";" + var__main_width + ";" + var__main_height + "");;
 // The old frmobj is removed from the name table before it is replaced, so that stale objects are
@@ -194,11 +187,9 @@ __main_frmobj.SetProperty("Height",var__main_height);;
 // Wires the form's close event to the handler named in eve, so closing the window resets that
 // window's flag.
 AddRuntimeEvent("_" + Dbasic.Other.FixRuntimeControlName(var__main_form, "main"), "close", "_" + Dbasic.Other.FixRuntimeControlName(var__main_eve, "main"));;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_newf");__rt = "";
-return __rt;
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_newf");return "";
 ;};
 }
 /// <summary>
@@ -207,7 +198,6 @@ return __rt;
 /// </summary>
 string __main_border(string var__main_width, string var__main_color)
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_i = "";
 var__main_lastbordercolor = var__main_color;
 ;
@@ -223,11 +213,9 @@ for(;
 ((Dbasic.EnhancedControls.CEnhancedForm)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_lastform, "main").ToLower(cul) ]).line(((Dbasic.EnhancedControls.CEnhancedForm)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_lastform, "main").ToLower(cul) ]).graphics, (int)((var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_lastwidth == "" ? 0 : double.Parse(var__main_lastwidth, cul)) / scaleX - (var__main_width == "" ? 0 : double.Parse(var__main_width, cul)) - (var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_lastheight == "" ? 0 : double.Parse(var__main_lastheight, cul)) / scaleY - 20D - (var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), Color.FromArgb((int)(var__main_color == "" ? 0 : double.Parse(var__main_color, cul))), true, false);;
 };
 }
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_border");__rt = "";
-return __rt;
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_border");return "";
 ;};
 }
 /// <summary>
@@ -236,7 +224,6 @@ return __rt;
 /// </summary>
 string __main_testcwpars()
 {
-	string __rt=""; //set default return value for all event methods;
 	//check values of config parameters;
 try{if(var__main_cwfreq<100){
 var__main_cwfreq = 100;
@@ -286,11 +273,9 @@ var__main_cwpausecorr = 300;
 }
 else {};
 ;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_testcwpars");__rt = "";
-return __rt;
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_testcwpars");return "";
 ;};
 }
 string __main_button131_click()
@@ -420,7 +405,6 @@ catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button145_cli
 /// </summary>
 string __main_textbox131_keypress(string var__main_key)
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_eventname = "TextBox131_KeyPress";
 // Logs the key as its character code. An empty key string would throw here and be passed to
 // ShowError.
@@ -428,15 +412,12 @@ __main_wlog("" + var__main_eventname + "","" + ((int)(var__main_key[0])).ToStrin
 __main_textbox131.Text = "";
 ;
 __main_cwplayer("" + var__main_key + "");;
-__rt = "";
-return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_textbox131_keypress");__rt = "";
-return __rt;
+return "";}
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_textbox131_keypress");return "";
 ;};
 }
 string __main_button130_click()
 {
-	string __rt=""; //set default return value for all event methods;
 // A flag below 2 means the window is not currently shown, so this opens it. Otherwise the button
 // toggles it closed. The back color marks the state.
 try{if(var__main_f14flag<2){
@@ -448,11 +429,9 @@ __main_form14.close();;
 var__main_f14flag = 1;;
 __main_button130.BackColor = Color.FromArgb(255, 255, 255);;
 };
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button130_click");__rt = "";
-return __rt;
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button130_click");return "";
 ;};
 }
 /// <summary>
@@ -461,7 +440,6 @@ return __rt;
 /// </summary>
 string __main_f14show()
 {
-	string __rt=""; //set default return value for all event methods;
 	//witdh of border;
 try{string var__main_brw = "";
 var__main_brw = "2";
@@ -485,23 +463,18 @@ __main_form14.Text = __main_form2.Text;;
 __main_form14.show();;
 // The flag is set to 2 only after a successful show, so a failed show can be retried.
 var__main_f14flag = 2;;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f14show");__rt = "";
-return __rt;
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f14show");return "";
 ;};
 }
 string __main_f14closeev()
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_eventname = "F14CloseEv";	;
 __main_wlog("" + var__main_eventname + "","");;
 var__main_f14flag = 1;;
-__rt = "";
-return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f14closeev");__rt = "";
-return __rt;
+return "";}
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f14closeev");return "";
 ;};
 }
 string __main_button1401_click()
@@ -874,7 +847,6 @@ catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button151_cli
 }
 string __main_runsql()
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_eventname = "Button151_Click";
 __main_wlog("" + var__main_eventname + "","" + __main_textbox150.Text + "");;
 __main_table15.BringToFront();;
@@ -892,11 +864,9 @@ __main_command.ExecuteTable((DataGrid)CEnhancedObject.GetControlStringOrRef("mai
 return null;;
 }
 runQuery();;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_runsql");__rt = "";
-return __rt;
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_runsql");return "";
 ;};
 }
 string __main_button152_click()
@@ -960,7 +930,6 @@ catch (Exception __saveLastError){ShowError(__saveLastError,"_main_form16_show")
 /// </summary>
 string __main_bar_valuechanged()
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_strg = "";
 // freqsetfl suppresses the change when the value was set by code. It is cleared here and in sendf,
 // which every setter calls after setting the value, so no change by the user is skipped.
@@ -980,11 +949,9 @@ __main_sendf(var__main_freqcat.ToString(cul));;
 }
 else {};
 var__main_freqsetfl = 0;;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_bar_valuechanged");__rt = "";
-return __rt;
+catch (Exception __saveLastError){ShowError(__saveLastError,"_main_bar_valuechanged");return "";
 ;};
 }
 		#endregion
