@@ -44,7 +44,7 @@ else {};
 var__main_butbou[0] = (int)(var__main_butbou[0] + (var__main_asi == "" ? 0 : double.Parse(var__main_asi, cul)));;
 return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_setbutf13");return "";
+catch (Exception e){ShowError(e,"_main_setbutf13");return "";
 ;};
 }
 string __main_compstrlen(string var__main_ins)
@@ -122,7 +122,7 @@ return null;;
 // same culture.
 return "" + var__main_ans + "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_compstrlen");return "";
+catch (Exception e){ShowError(e,"_main_compstrlen");return "";
 ;};
 }
 string __main_bclose_click()
@@ -135,7 +135,7 @@ __main_wlog("" + var__main_eventname + "","");;
 __main_form13.close();
 var__main_f13flag = 1;;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_bclose_click");return __rt;
+catch (Exception e){ShowError(e,"_main_bclose_click");return __rt;
 ;};
 }
 string __main_f13closeev()
@@ -145,7 +145,7 @@ string __main_f13closeev()
 __main_wlog("" + var__main_eventname + "","");;
 var__main_f13flag = 1;;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f13closeev");return __rt;
+catch (Exception e){ShowError(e,"_main_f13closeev");return __rt;
 ;};
 }
 /// <summary>
@@ -189,7 +189,7 @@ __main_frmobj.SetProperty("Height",var__main_height);;
 AddRuntimeEvent("_" + Dbasic.Other.FixRuntimeControlName(var__main_form, "main"), "close", "_" + Dbasic.Other.FixRuntimeControlName(var__main_eve, "main"));;
 return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_newf");return "";
+catch (Exception e){ShowError(e,"_main_newf");return "";
 ;};
 }
 /// <summary>
@@ -215,7 +215,7 @@ for(;
 }
 return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_border");return "";
+catch (Exception e){ShowError(e,"_main_border");return "";
 ;};
 }
 /// <summary>
@@ -275,7 +275,7 @@ else {};
 ;
 return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_testcwpars");return "";
+catch (Exception e){ShowError(e,"_main_testcwpars");return "";
 ;};
 }
 string __main_button131_click()
@@ -284,7 +284,7 @@ string __main_button131_click()
 	//enter one or one pair of chars;
 try{__main_cwplayer("" + " " + "" + __main_button131.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button131_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button131_click");return __rt;
 ;};
 }
 string __main_button132_click()
@@ -293,7 +293,7 @@ string __main_button132_click()
 try{__main_wlog("Button132_click","" + __main_button132.Text + "");;
 __main_cwplayer("" + " " + "" + __main_button132.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button132_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button132_click");return __rt;
 ;};
 }
 string __main_button133_click()
@@ -301,7 +301,7 @@ string __main_button133_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button133.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button133_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button133_click");return __rt;
 ;};
 }
 string __main_button134_click()
@@ -309,7 +309,7 @@ string __main_button134_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button134.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button134_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button134_click");return __rt;
 ;};
 }
 string __main_button135_click()
@@ -317,7 +317,7 @@ string __main_button135_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button135.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button135_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button135_click");return __rt;
 ;};
 }
 string __main_button136_click()
@@ -325,7 +325,7 @@ string __main_button136_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button136.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button136_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button136_click");return __rt;
 ;};
 }
 string __main_button137_click()
@@ -333,7 +333,7 @@ string __main_button137_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button137.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button137_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button137_click");return __rt;
 ;};
 }
 string __main_button138_click()
@@ -341,7 +341,7 @@ string __main_button138_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button138.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button138_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button138_click");return __rt;
 ;};
 }
 string __main_button139_click()
@@ -349,7 +349,7 @@ string __main_button139_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button139.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button139_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button139_click");return __rt;
 ;};
 }
 string __main_button140_click()
@@ -357,7 +357,7 @@ string __main_button140_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button140.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button140_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button140_click");return __rt;
 ;};
 }
 string __main_button141_click()
@@ -365,7 +365,7 @@ string __main_button141_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button141.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button141_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button141_click");return __rt;
 ;};
 }
 string __main_button142_click()
@@ -373,7 +373,7 @@ string __main_button142_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button142.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button142_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button142_click");return __rt;
 ;};
 }
 string __main_button143_click()
@@ -381,7 +381,7 @@ string __main_button143_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button143.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button143_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button143_click");return __rt;
 ;};
 }
 string __main_button144_click()
@@ -389,7 +389,7 @@ string __main_button144_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button144.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button144_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button144_click");return __rt;
 ;};
 }
 string __main_button145_click()
@@ -397,7 +397,7 @@ string __main_button145_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button145.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button145_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button145_click");return __rt;
 ;};
 }
 /// <summary>
@@ -413,7 +413,7 @@ __main_textbox131.Text = "";
 ;
 __main_cwplayer("" + var__main_key + "");;
 return "";}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_textbox131_keypress");return "";
+catch (Exception e){ShowError(e,"_main_textbox131_keypress");return "";
 ;};
 }
 string __main_button130_click()
@@ -431,7 +431,7 @@ __main_button130.BackColor = Color.FromArgb(255, 255, 255);;
 };
 return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button130_click");return "";
+catch (Exception e){ShowError(e,"_main_button130_click");return "";
 ;};
 }
 /// <summary>
@@ -465,7 +465,7 @@ __main_form14.show();;
 var__main_f14flag = 2;;
 return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f14show");return "";
+catch (Exception e){ShowError(e,"_main_f14show");return "";
 ;};
 }
 string __main_f14closeev()
@@ -474,7 +474,7 @@ try{string var__main_eventname = "F14CloseEv";	;
 __main_wlog("" + var__main_eventname + "","");;
 var__main_f14flag = 1;;
 return "";}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f14closeev");return "";
+catch (Exception e){ShowError(e,"_main_f14closeev");return "";
 ;};
 }
 string __main_button1401_click()
@@ -483,7 +483,7 @@ string __main_button1401_click()
 // Keypad buttons send a single character with no leading space, unlike the phrase buttons.
 try{__main_cwplayer("" + "" + "1" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1401_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1401_click");return __rt;
 ;};
 }
 string __main_button1402_click()
@@ -491,7 +491,7 @@ string __main_button1402_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "2" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1402_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1402_click");return __rt;
 ;};
 }
 string __main_button1403_click()
@@ -499,7 +499,7 @@ string __main_button1403_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "3" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1403_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1403_click");return __rt;
 ;};
 }
 string __main_button1404_click()
@@ -507,7 +507,7 @@ string __main_button1404_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "4" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1404_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1404_click");return __rt;
 ;};
 }
 string __main_button1405_click()
@@ -515,7 +515,7 @@ string __main_button1405_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "5" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1405_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1405_click");return __rt;
 ;};
 }
 string __main_button1406_click()
@@ -523,7 +523,7 @@ string __main_button1406_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "6" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1406_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1406_click");return __rt;
 ;};
 }
 string __main_button1407_click()
@@ -531,7 +531,7 @@ string __main_button1407_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "7" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1407_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1407_click");return __rt;
 ;};
 }
 string __main_button1408_click()
@@ -539,7 +539,7 @@ string __main_button1408_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "8" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1408_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1408_click");return __rt;
 ;};
 }
 string __main_button1409_click()
@@ -547,7 +547,7 @@ string __main_button1409_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "9" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1409_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1409_click");return __rt;
 ;};
 }
 string __main_button1410_click()
@@ -555,7 +555,7 @@ string __main_button1410_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "0" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1410_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1410_click");return __rt;
 ;};
 }
 string __main_button1411_click()
@@ -563,7 +563,7 @@ string __main_button1411_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "Q" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1411_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1411_click");return __rt;
 ;};
 }
 string __main_button1412_click()
@@ -571,7 +571,7 @@ string __main_button1412_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "W" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1412_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1412_click");return __rt;
 ;};
 }
 string __main_button1413_click()
@@ -579,7 +579,7 @@ string __main_button1413_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "E" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1413_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1413_click");return __rt;
 ;};
 }
 string __main_button1414_click()
@@ -587,7 +587,7 @@ string __main_button1414_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "R" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1414_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1414_click");return __rt;
 ;};
 }
 string __main_button1415_click()
@@ -595,7 +595,7 @@ string __main_button1415_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "T" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1415_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1415_click");return __rt;
 ;};
 }
 string __main_button1416_click()
@@ -603,7 +603,7 @@ string __main_button1416_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "Y" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1416_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1416_click");return __rt;
 ;};
 }
 string __main_button1417_click()
@@ -611,7 +611,7 @@ string __main_button1417_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "U" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1417_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1417_click");return __rt;
 ;};
 }
 string __main_button1418_click()
@@ -619,7 +619,7 @@ string __main_button1418_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "I" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1418_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1418_click");return __rt;
 ;};
 }
 string __main_button1419_click()
@@ -627,7 +627,7 @@ string __main_button1419_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "O" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1419_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1419_click");return __rt;
 ;};
 }
 string __main_button1420_click()
@@ -635,7 +635,7 @@ string __main_button1420_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "P" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1420_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1420_click");return __rt;
 ;};
 }
 string __main_button1421_click()
@@ -643,7 +643,7 @@ string __main_button1421_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "A" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1421_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1421_click");return __rt;
 ;};
 }
 string __main_button1422_click()
@@ -651,7 +651,7 @@ string __main_button1422_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "S" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1422_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1422_click");return __rt;
 ;};
 }
 string __main_button1423_click()
@@ -659,7 +659,7 @@ string __main_button1423_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "D" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1423_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1423_click");return __rt;
 ;};
 }
 string __main_button1424_click()
@@ -667,7 +667,7 @@ string __main_button1424_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "F" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1424_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1424_click");return __rt;
 ;};
 }
 string __main_button1425_click()
@@ -675,7 +675,7 @@ string __main_button1425_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "G" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1425_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1425_click");return __rt;
 ;};
 }
 string __main_button1426_click()
@@ -683,7 +683,7 @@ string __main_button1426_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "H" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1426_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1426_click");return __rt;
 ;};
 }
 string __main_button1427_click()
@@ -691,7 +691,7 @@ string __main_button1427_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "J" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1427_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1427_click");return __rt;
 ;};
 }
 string __main_button1428_click()
@@ -699,7 +699,7 @@ string __main_button1428_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "K" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1428_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1428_click");return __rt;
 ;};
 }
 string __main_button1429_click()
@@ -707,7 +707,7 @@ string __main_button1429_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "L" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1429_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1429_click");return __rt;
 ;};
 }
 string __main_button1430_click()
@@ -715,7 +715,7 @@ string __main_button1430_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "Z" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1430_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1430_click");return __rt;
 ;};
 }
 string __main_button1431_click()
@@ -723,7 +723,7 @@ string __main_button1431_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "X" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1431_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1431_click");return __rt;
 ;};
 }
 string __main_button1432_click()
@@ -731,7 +731,7 @@ string __main_button1432_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "C" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1432_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1432_click");return __rt;
 ;};
 }
 string __main_button1433_click()
@@ -739,7 +739,7 @@ string __main_button1433_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "V" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1433_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1433_click");return __rt;
 ;};
 }
 string __main_button1434_click()
@@ -747,7 +747,7 @@ string __main_button1434_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "B" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1434_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1434_click");return __rt;
 ;};
 }
 string __main_button1435_click()
@@ -755,7 +755,7 @@ string __main_button1435_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "N" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1435_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1435_click");return __rt;
 ;};
 }
 string __main_button1436_click()
@@ -763,7 +763,7 @@ string __main_button1436_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "M" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1436_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1436_click");return __rt;
 ;};
 }
 string __main_button1440_click()
@@ -772,7 +772,7 @@ string __main_button1440_click()
 // Sends two spaces as an explicit word gap.
 try{__main_cwplayer("" + " " + "" + " " + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1440_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1440_click");return __rt;
 ;};
 }
 string __main_button1441_click()
@@ -780,7 +780,7 @@ string __main_button1441_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "=" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1441_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1441_click");return __rt;
 ;};
 }
 string __main_button1442_click()
@@ -788,7 +788,7 @@ string __main_button1442_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "," + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1442_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1442_click");return __rt;
 ;};
 }
 string __main_button1443_click()
@@ -796,7 +796,7 @@ string __main_button1443_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "?" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1443_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1443_click");return __rt;
 ;};
 }
 string __main_button1450_click()
@@ -804,7 +804,7 @@ string __main_button1450_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_form14.close();;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1450_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1450_click");return __rt;
 ;};
 }
 string __main_form15_show()
@@ -819,7 +819,7 @@ __main_textbox150.BringToFront();;
 __main_label151.BringToFront();;
 __main_textbox150.Text = var__main_sqlrqst;;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_form15_show");return __rt;
+catch (Exception e){ShowError(e,"_main_form15_show");return __rt;
 ;};
 }
 string __main_textbox150_gotfocus()
@@ -829,7 +829,7 @@ try{__main_label151.Visible = bool.Parse(("false").ToLower(cul));;
 __main_textbox150.BringToFront();;
 __main_label151.BringToFront();;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_textbox150_gotfocus");return __rt;
+catch (Exception e){ShowError(e,"_main_textbox150_gotfocus");return __rt;
 ;};
 }
 /// <summary>
@@ -842,7 +842,7 @@ string __main_button151_click()
 try{__main_runsql();;
 __main_connection.EndTransaction();;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button151_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button151_click");return __rt;
 ;};
 }
 string __main_runsql()
@@ -866,7 +866,7 @@ return null;;
 runQuery();;
 return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_runsql");return "";
+catch (Exception e){ShowError(e,"_main_runsql");return "";
 ;};
 }
 string __main_button152_click()
@@ -875,7 +875,7 @@ string __main_button152_click()
 try{__main_wlog("F15Close","");;
 __main_form15.close();;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button152_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button152_click");return __rt;
 ;};
 }
 string __main_form16_show()
@@ -920,7 +920,7 @@ __main_bar2.BringToFront();;
 __main_button165.Text = var__main_mf15_6;;
 __main_button166.Text = __main_buexit.Text;;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_form16_show");return __rt;
+catch (Exception e){ShowError(e,"_main_form16_show");return __rt;
 ;};
 }
 /// <summary>
@@ -951,7 +951,7 @@ else {};
 var__main_freqsetfl = 0;;
 return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_bar_valuechanged");return "";
+catch (Exception e){ShowError(e,"_main_bar_valuechanged");return "";
 ;};
 }
 		#endregion
