@@ -13,7 +13,6 @@ public partial class b4p{
 private string  __main_bar2_valuechanged(){
  string format = "";
  string barValue = "";
- string result;
 try {
 // Only a user drag adds a frequency change. A programmatic reset to 1000 arrives here with the
 // flag at 1, so the frequency is not moved a second time.
@@ -45,8 +44,8 @@ this.__main_sendf(var__main_freqcat.ToString(cul));}
 // The new position must be stored even when the flag skipped tuning, so the next drag measures
 // from here.
 this.var__main_oldbar2=this.__main_bar2.Value;
-this.var__main_barsetfl=(int)(0);return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_bar2_valuechanged");return result="";}}
+this.var__main_barsetfl=(int)(0);return "";
+}catch (System.Exception ex){ShowError(ex,"_main_bar2_valuechanged");return "";}}
 
 private string  __main_combobox161_gotfocus(){
 try {
@@ -71,7 +70,6 @@ this.__main_combobox161.Height=(int)((double)this.__main_combobox161.Height/var_
 /// </summary>
 private string  __main_combobox161_selectionchanged(string var__main_index,string var__main_value){
  string format = "";
- string result;
 try {
 // For example, "14" becomes 14,000,000 Hz.
 var__main_freqcat=(int)((((var__main_value=="") ? 0 : double.Parse(var__main_value,cul))*1e+06));
@@ -87,8 +85,8 @@ this.__main_bar.Value=(int)(1);
 this.__main_bar.Value=(int)(0);
 this.__main_sendf(var__main_freqcat.ToString(cul));
 // Keeps the other band list on the same index. Both lists must have items in the same order.
-this.__main_combobox3.SelectedIndex=this.__main_combobox161.SelectedIndex;return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_combobox161_selectionchanged");return result="";}}
+this.__main_combobox3.SelectedIndex=this.__main_combobox161.SelectedIndex;return "";
+}catch (System.Exception ex){ShowError(ex,"_main_combobox161_selectionchanged");return "";}}
 
 /// <summary>
 /// Steps down 100 Hz. The four step buttons share this shape and differ only in the amount: -100,
@@ -97,7 +95,6 @@ this.__main_combobox3.SelectedIndex=this.__main_combobox161.SelectedIndex;return
 private string  __main_button161_click(){
  string format = "";
  string barValue = "";
- string result;
 try {
 var__main_freqcat=(int)(var__main_freqcat-100);
 string lowered="N0".ToLower(cul);
@@ -116,13 +113,12 @@ this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 // Recentres the coarse slider. Its handler then clears the flag and stores 1000 as the reference.
 // If the slider is already at 1000, no event fires and sendf below clears the flag.
 this.__main_bar2.Value=(int)(1000);
-this.__main_sendf(var__main_freqcat.ToString(cul));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button161_click");return result="";}}
+this.__main_sendf(var__main_freqcat.ToString(cul));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button161_click");return "";}}
 
 private string  __main_button162_click(){
  string format = "";
  string barValue = "";
- string result;
 try {
 var__main_freqcat=(int)(var__main_freqcat-10);
 string lowered="N0".ToLower(cul);
@@ -136,13 +132,12 @@ if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Ma
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
 this.__main_bar2.Value=(int)(1000);
-this.__main_sendf(var__main_freqcat.ToString(cul));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button162_click");return result="";}}
+this.__main_sendf(var__main_freqcat.ToString(cul));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button162_click");return "";}}
 
 private string  __main_button163_click(){
  string format = "";
  string barValue = "";
- string result;
 try {
 var__main_freqcat=(int)(var__main_freqcat+10);
 string lowered="N0".ToLower(cul);
@@ -156,13 +151,12 @@ if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Ma
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
 this.__main_bar2.Value=(int)(1000);
-this.__main_sendf(var__main_freqcat.ToString(cul));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button163_click");return result="";}}
+this.__main_sendf(var__main_freqcat.ToString(cul));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button163_click");return "";}}
 
 private string  __main_button164_click(){
  string format = "";
  string barValue = "";
- string result;
 try {
 var__main_freqcat=(int)(var__main_freqcat+100);
 string lowered="N0".ToLower(cul);
@@ -176,8 +170,8 @@ if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Ma
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
 this.__main_bar2.Value=(int)(1000);
-this.__main_sendf(var__main_freqcat.ToString(cul));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button164_click");return result="";}}
+this.__main_sendf(var__main_freqcat.ToString(cul));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button164_click");return "";}}
 
 /// <summary>
 /// Text that does not parse as a number throws in double.Parse. In that case nothing is sent and
@@ -185,7 +179,6 @@ this.__main_sendf(var__main_freqcat.ToString(cul));return result="";
 /// </summary>
 private string  __main_textbox161_lostfocus(){
  string barValue = "";
- string result;
 try {
 var__main_freqsetfl=(int)(1);
 var__main_barsetfl=(int)(1);
@@ -197,15 +190,14 @@ if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Ma
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
 this.__main_bar2.Value=(int)(1000);
-this.__main_sendf(var__main_freqcat.ToString(cul));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_textbox161_lostfocus");return result="";}}
+this.__main_sendf(var__main_freqcat.ToString(cul));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_textbox161_lostfocus");return "";}}
 
 /// <summary>
 /// Only Enter commits the typed frequency. All other keys are left to the textbox.
 /// </summary>
 private string  __main_textbox161_keypress(string var__main_key){
  string barValue = "";
- string result;
 try {
 if(LCompareEqual(var__main_key,'\r'.ToString(cul))){
 var__main_freqsetfl=(int)(1);
@@ -217,8 +209,8 @@ if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Ma
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
 this.__main_bar2.Value=(int)(1000);
-this.__main_sendf(var__main_freqcat.ToString(cul));}return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_textbox161_keypress");return result="";}}
+this.__main_sendf(var__main_freqcat.ToString(cul));}return "";
+}catch (System.Exception ex){ShowError(ex,"_main_textbox161_keypress");return "";}}
 
 /// <summary>
 /// Builds the set-frequency command: "FA", eleven zero-padded digits and ";". For example, 7035000
@@ -227,7 +219,6 @@ this.__main_sendf(var__main_freqcat.ToString(cul));}return result="";
 private string  __main_sendf(string var__main_fc){
  string command = "";
  string format = "";
- string result;
 try {
 string lowered="D11".ToLower(cul);
 format=lowered;
@@ -237,15 +228,14 @@ double frequency=(var__main_fc=="") ? 0 : double.Parse(var__main_fc,cul);
 command="FA"+((lowered[0]!='d') ? frequency.ToString(format,cul) : ((int)frequency).ToString(format,cul))+";";
 var__main_barsetfl=(int)(0);
 var__main_freqsetfl=(int)(0);
-this.__main_sendss(command);return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_sendf");return result="";}}
+this.__main_sendss(command);return "";
+}catch (System.Exception ex){ShowError(ex,"_main_sendf");return "";}}
 
 /// <summary>
 /// Memory slot 1. The eight slot buttons fill the same fifteen fields into their own arrays, each
 /// of which must hold at least 15 entries.
 /// </summary>
 private string  __main_button1611_click(){
- string result;
 try {
 // Layout: 0 frequency in Hz, 1 band index, 2 text, 3 list index, 4 to 10 the seven checkboxes, 11
 // and 12 the numeric values, 13 and 14 list indexes.
@@ -269,11 +259,10 @@ this.var__main_f16_1[13]=((this.__main_combobox163.SelectedIndex)).ToString(cul)
 this.var__main_f16_1[14]=((this.__main_combobox164.SelectedIndex)).ToString(cul);
 // Each press appends "frequency, band index" to the recall list. Pressing again adds a duplicate
 // entry while the slot array is overwritten.
-this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button1611_click");return result="";}}
+this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button1611_click");return "";}}
 
 private string  __main_button1612_click(){
- string result;
 try {
 this.var__main_f16_2[0]=((var__main_freqcat)).ToString(cul);
 this.__main_button1612.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
@@ -291,11 +280,10 @@ this.var__main_f16_2[11]=((this.__main_num161.Value)).ToString(cul);
 this.var__main_f16_2[12]=((this.__main_num162.Value)).ToString(cul);
 this.var__main_f16_2[13]=((this.__main_combobox163.SelectedIndex)).ToString(cul);
 this.var__main_f16_2[14]=((this.__main_combobox164.SelectedIndex)).ToString(cul);
-this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button1612_click");return result="";}}
+this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button1612_click");return "";}}
 
 private string  __main_button1613_click(){
- string result;
 try {
 this.var__main_f16_3[0]=((var__main_freqcat)).ToString(cul);
 this.__main_button1613.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
@@ -313,11 +301,10 @@ this.var__main_f16_3[11]=((this.__main_num161.Value)).ToString(cul);
 this.var__main_f16_3[12]=((this.__main_num162.Value)).ToString(cul);
 this.var__main_f16_3[13]=((this.__main_combobox163.SelectedIndex)).ToString(cul);
 this.var__main_f16_3[14]=((this.__main_combobox164.SelectedIndex)).ToString(cul);
-this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button1613_click");return result="";}}
+this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button1613_click");return "";}}
 
 private string  __main_button1614_click(){
- string result;
 try {
 this.var__main_f16_4[0]=((var__main_freqcat)).ToString(cul);
 this.__main_button1614.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
@@ -335,11 +322,10 @@ this.var__main_f16_4[11]=((this.__main_num161.Value)).ToString(cul);
 this.var__main_f16_4[12]=((this.__main_num162.Value)).ToString(cul);
 this.var__main_f16_4[13]=((this.__main_combobox163.SelectedIndex)).ToString(cul);
 this.var__main_f16_4[14]=((this.__main_combobox164.SelectedIndex)).ToString(cul);
-this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button1614_click");return result="";}}
+this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button1614_click");return "";}}
 
 private string  __main_button1615_click(){
- string result;
 try {
 this.var__main_f16_5[0]=((var__main_freqcat)).ToString(cul);
 this.__main_button1615.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
@@ -357,11 +343,10 @@ this.var__main_f16_5[11]=((this.__main_num161.Value)).ToString(cul);
 this.var__main_f16_5[12]=((this.__main_num162.Value)).ToString(cul);
 this.var__main_f16_5[13]=((this.__main_combobox163.SelectedIndex)).ToString(cul);
 this.var__main_f16_5[14]=((this.__main_combobox164.SelectedIndex)).ToString(cul);
-this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button1615_click");return result="";}}
+this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button1615_click");return "";}}
 
 private string  __main_button1616_click(){
- string result;
 try {
 this.var__main_f16_6[0]=((var__main_freqcat)).ToString(cul);
 this.__main_button1616.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
@@ -379,11 +364,10 @@ this.var__main_f16_6[11]=((this.__main_num161.Value)).ToString(cul);
 this.var__main_f16_6[12]=((this.__main_num162.Value)).ToString(cul);
 this.var__main_f16_6[13]=((this.__main_combobox163.SelectedIndex)).ToString(cul);
 this.var__main_f16_6[14]=((this.__main_combobox164.SelectedIndex)).ToString(cul);
-this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button1616_click");return result="";}}
+this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button1616_click");return "";}}
 
 private string  __main_button1617_click(){
- string result;
 try {
 this.var__main_f16_7[0]=((var__main_freqcat)).ToString(cul);
 this.__main_button1617.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
@@ -401,11 +385,10 @@ this.var__main_f16_7[11]=((this.__main_num161.Value)).ToString(cul);
 this.var__main_f16_7[12]=((this.__main_num162.Value)).ToString(cul);
 this.var__main_f16_7[13]=((this.__main_combobox163.SelectedIndex)).ToString(cul);
 this.var__main_f16_7[14]=((this.__main_combobox164.SelectedIndex)).ToString(cul);
-this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button1617_click");return result="";}}
+this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button1617_click");return "";}}
 
 private string  __main_button1618_click(){
- string result;
 try {
 this.var__main_f16_8[0]=((var__main_freqcat)).ToString(cul);
 this.__main_button1618.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
@@ -423,6 +406,6 @@ this.var__main_f16_8[11]=((this.__main_num161.Value)).ToString(cul);
 this.var__main_f16_8[12]=((this.__main_num162.Value)).ToString(cul);
 this.var__main_f16_8[13]=((this.__main_combobox163.SelectedIndex)).ToString(cul);
 this.var__main_f16_8[14]=((this.__main_combobox164.SelectedIndex)).ToString(cul);
-this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return result="";
-}catch (System.Exception ex){ShowError(ex,"_main_button1618_click");return result="";}}
+this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__main_combobox161.SelectedIndex.ToString(cul)));return "";
+}catch (System.Exception ex){ShowError(ex,"_main_button1618_click");return "";}}
 }}
