@@ -26,7 +26,7 @@ format=lowered;
 // decimals. double.Parse with the default styles accepts thousands separators, so the textbox
 // handlers can read this text back.
 this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
-var__main_freqsetfl=(int)(1);
+var__main_freqsetfl=1;
 // Converts the frequency to a position on the fine bar, counted from the band's base in MHz. For
 // example, with band "7", a bar Maximum of 100 and a step of 7000, 7,035,000 Hz gives (7,035,000 -
 // 7,000,000) / 7000 = 5.
@@ -44,7 +44,7 @@ this.__main_sendf(var__main_freqcat.ToString(cul));}
 // The new position must be stored even when the flag skipped tuning, so the next drag measures
 // from here.
 this.var__main_oldbar2=this.__main_bar2.Value;
-this.var__main_barsetfl=(int)(0);return "";
+this.var__main_barsetfl=0;return "";
 }catch (System.Exception ex){ShowError(ex,"_main_bar2_valuechanged");return "";}}
 
 private string  __main_combobox161_gotfocus(){
@@ -81,8 +81,8 @@ this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToSt
 var__main_freqstep=(int)(((var__main_value=="") ? 0 : double.Parse(var__main_value,cul))*100000/(double)this.__main_bar.Maximum);
 // Setting 1 and then 0 makes the bar land on 0 with a change even if it was already 0, because
 // TrackBar raises ValueChanged only on a real change.
-this.__main_bar.Value=(int)(1);
-this.__main_bar.Value=(int)(0);
+this.__main_bar.Value=1;
+this.__main_bar.Value=0;
 this.__main_sendf(var__main_freqcat.ToString(cul));
 // Keeps the other band list on the same index. Both lists must have items in the same order.
 this.__main_combobox3.SelectedIndex=this.__main_combobox161.SelectedIndex;return "";
@@ -100,9 +100,9 @@ var__main_freqcat=(int)(var__main_freqcat-100);
 string lowered="N0".ToLower(cul);
 format=lowered;
 this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
-var__main_freqsetfl=(int)(1);
+var__main_freqsetfl=1;
 // Set before bar2 is reset below, so its handler does not apply the reset as a slider move.
-var__main_barsetfl=(int)(1);
+var__main_barsetfl=1;
 // A band must be selected. SelectedIndex -1 makes the item lookup throw, and the error reaches
 // ShowError before any command is sent.
 barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
@@ -112,7 +112,7 @@ this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
 // Recentres the coarse slider. Its handler then clears the flag and stores 1000 as the reference.
 // If the slider is already at 1000, no event fires and sendf below clears the flag.
-this.__main_bar2.Value=(int)(1000);
+this.__main_bar2.Value=1000;
 this.__main_sendf(var__main_freqcat.ToString(cul));return "";
 }catch (System.Exception ex){ShowError(ex,"_main_button161_click");return "";}}
 
@@ -124,14 +124,14 @@ var__main_freqcat=(int)(var__main_freqcat-10);
 string lowered="N0".ToLower(cul);
 format=lowered;
 this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
-var__main_freqsetfl=(int)(1);
-var__main_barsetfl=(int)(1);
+var__main_freqsetfl=1;
+var__main_barsetfl=1;
 barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
-this.__main_bar2.Value=(int)(1000);
+this.__main_bar2.Value=1000;
 this.__main_sendf(var__main_freqcat.ToString(cul));return "";
 }catch (System.Exception ex){ShowError(ex,"_main_button162_click");return "";}}
 
@@ -143,14 +143,14 @@ var__main_freqcat=(int)(var__main_freqcat+10);
 string lowered="N0".ToLower(cul);
 format=lowered;
 this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
-var__main_freqsetfl=(int)(1);
-var__main_barsetfl=(int)(1);
+var__main_freqsetfl=1;
+var__main_barsetfl=1;
 barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
-this.__main_bar2.Value=(int)(1000);
+this.__main_bar2.Value=1000;
 this.__main_sendf(var__main_freqcat.ToString(cul));return "";
 }catch (System.Exception ex){ShowError(ex,"_main_button163_click");return "";}}
 
@@ -162,14 +162,14 @@ var__main_freqcat=(int)(var__main_freqcat+100);
 string lowered="N0".ToLower(cul);
 format=lowered;
 this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
-var__main_freqsetfl=(int)(1);
-var__main_barsetfl=(int)(1);
+var__main_freqsetfl=1;
+var__main_barsetfl=1;
 barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
-this.__main_bar2.Value=(int)(1000);
+this.__main_bar2.Value=1000;
 this.__main_sendf(var__main_freqcat.ToString(cul));return "";
 }catch (System.Exception ex){ShowError(ex,"_main_button164_click");return "";}}
 
@@ -180,8 +180,8 @@ this.__main_sendf(var__main_freqcat.ToString(cul));return "";
 private string  __main_textbox161_lostfocus(){
  string barValue = "";
 try {
-var__main_freqsetfl=(int)(1);
-var__main_barsetfl=(int)(1);
+var__main_freqsetfl=1;
+var__main_barsetfl=1;
 // The cast truncates any fractional Hz that was typed.
 var__main_freqcat=(int)(double.Parse(this.__main_textbox161.Text,cul));
 barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
@@ -189,7 +189,7 @@ if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Mi
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
-this.__main_bar2.Value=(int)(1000);
+this.__main_bar2.Value=1000;
 this.__main_sendf(var__main_freqcat.ToString(cul));return "";
 }catch (System.Exception ex){ShowError(ex,"_main_textbox161_lostfocus");return "";}}
 
@@ -200,15 +200,15 @@ private string  __main_textbox161_keypress(string var__main_key){
  string barValue = "";
 try {
 if(LCompareEqual(var__main_key,'\r'.ToString(cul))){
-var__main_freqsetfl=(int)(1);
-var__main_barsetfl=(int)(1);
+var__main_freqsetfl=1;
+var__main_barsetfl=1;
 var__main_freqcat=(int)(double.Parse(this.__main_textbox161.Text,cul));
 barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))>=(double)this.__main_bar.Minimum){
 if(((barValue=="") ? 0 : double.Parse(barValue,cul))<=(double)this.__main_bar.Maximum){
 this.__main_bar.Value=(int)((barValue=="") ? 0 : double.Parse(barValue,cul));}
 }
-this.__main_bar2.Value=(int)(1000);
+this.__main_bar2.Value=1000;
 this.__main_sendf(var__main_freqcat.ToString(cul));}return "";
 }catch (System.Exception ex){ShowError(ex,"_main_textbox161_keypress");return "";}}
 
@@ -226,8 +226,8 @@ double frequency=(var__main_fc=="") ? 0 : double.Parse(var__main_fc,cul);
 // "d11" starts with 'd', so the int branch runs, because the D format is valid only for integer
 // types. Values of 1e11 Hz or more give more than eleven digits.
 command="FA"+((lowered[0]!='d') ? frequency.ToString(format,cul) : ((int)frequency).ToString(format,cul))+";";
-var__main_barsetfl=(int)(0);
-var__main_freqsetfl=(int)(0);
+var__main_barsetfl=0;
+var__main_freqsetfl=0;
 this.__main_sendss(command);return "";
 }catch (System.Exception ex){ShowError(ex,"_main_sendf");return "";}}
 
@@ -241,7 +241,7 @@ try {
 // and 12 the numeric values, 13 and 14 list indexes.
 this.var__main_f16_1[0]=((var__main_freqcat)).ToString(cul);
 // The tint marks that the slot holds a stored setting.
-this.__main_button1611.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
+this.__main_button1611.BackColor=(System.Drawing.Color.FromArgb(250,250,200));
 this.var__main_f16_1[1]=((this.__main_combobox161.SelectedIndex)).ToString(cul);
 this.var__main_f16_1[2]=this.__main_textbox163.Text;
 this.var__main_f16_1[3]=((this.__main_combobox162.SelectedIndex)).ToString(cul);
@@ -265,7 +265,7 @@ this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__m
 private string  __main_button1612_click(){
 try {
 this.var__main_f16_2[0]=((var__main_freqcat)).ToString(cul);
-this.__main_button1612.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
+this.__main_button1612.BackColor=(System.Drawing.Color.FromArgb(250,250,200));
 this.var__main_f16_2[1]=((this.__main_combobox161.SelectedIndex)).ToString(cul);
 this.var__main_f16_2[2]=this.__main_textbox163.Text;
 this.var__main_f16_2[3]=((this.__main_combobox162.SelectedIndex)).ToString(cul);
@@ -286,7 +286,7 @@ this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__m
 private string  __main_button1613_click(){
 try {
 this.var__main_f16_3[0]=((var__main_freqcat)).ToString(cul);
-this.__main_button1613.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
+this.__main_button1613.BackColor=(System.Drawing.Color.FromArgb(250,250,200));
 this.var__main_f16_3[1]=((this.__main_combobox161.SelectedIndex)).ToString(cul);
 this.var__main_f16_3[2]=this.__main_textbox163.Text;
 this.var__main_f16_3[3]=((this.__main_combobox162.SelectedIndex)).ToString(cul);
@@ -307,7 +307,7 @@ this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__m
 private string  __main_button1614_click(){
 try {
 this.var__main_f16_4[0]=((var__main_freqcat)).ToString(cul);
-this.__main_button1614.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
+this.__main_button1614.BackColor=(System.Drawing.Color.FromArgb(250,250,200));
 this.var__main_f16_4[1]=((this.__main_combobox161.SelectedIndex)).ToString(cul);
 this.var__main_f16_4[2]=this.__main_textbox163.Text;
 this.var__main_f16_4[3]=((this.__main_combobox162.SelectedIndex)).ToString(cul);
@@ -328,7 +328,7 @@ this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__m
 private string  __main_button1615_click(){
 try {
 this.var__main_f16_5[0]=((var__main_freqcat)).ToString(cul);
-this.__main_button1615.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
+this.__main_button1615.BackColor=(System.Drawing.Color.FromArgb(250,250,200));
 this.var__main_f16_5[1]=((this.__main_combobox161.SelectedIndex)).ToString(cul);
 this.var__main_f16_5[2]=this.__main_textbox163.Text;
 this.var__main_f16_5[3]=((this.__main_combobox162.SelectedIndex)).ToString(cul);
@@ -349,7 +349,7 @@ this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__m
 private string  __main_button1616_click(){
 try {
 this.var__main_f16_6[0]=((var__main_freqcat)).ToString(cul);
-this.__main_button1616.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
+this.__main_button1616.BackColor=(System.Drawing.Color.FromArgb(250,250,200));
 this.var__main_f16_6[1]=((this.__main_combobox161.SelectedIndex)).ToString(cul);
 this.var__main_f16_6[2]=this.__main_textbox163.Text;
 this.var__main_f16_6[3]=((this.__main_combobox162.SelectedIndex)).ToString(cul);
@@ -370,7 +370,7 @@ this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__m
 private string  __main_button1617_click(){
 try {
 this.var__main_f16_7[0]=((var__main_freqcat)).ToString(cul);
-this.__main_button1617.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
+this.__main_button1617.BackColor=(System.Drawing.Color.FromArgb(250,250,200));
 this.var__main_f16_7[1]=((this.__main_combobox161.SelectedIndex)).ToString(cul);
 this.var__main_f16_7[2]=this.__main_textbox163.Text;
 this.var__main_f16_7[3]=((this.__main_combobox162.SelectedIndex)).ToString(cul);
@@ -391,7 +391,7 @@ this.__main_combobox165.Items.Add((var__main_freqcat.ToString(cul)+", "+this.__m
 private string  __main_button1618_click(){
 try {
 this.var__main_f16_8[0]=((var__main_freqcat)).ToString(cul);
-this.__main_button1618.BackColor=(System.Drawing.Color.FromArgb((int)(250),(int)(250),(int)(200)));
+this.__main_button1618.BackColor=(System.Drawing.Color.FromArgb(250,250,200));
 this.var__main_f16_8[1]=((this.__main_combobox161.SelectedIndex)).ToString(cul);
 this.var__main_f16_8[2]=this.__main_textbox163.Text;
 this.var__main_f16_8[3]=((this.__main_combobox162.SelectedIndex)).ToString(cul);

@@ -891,11 +891,11 @@ htControls[ "__main_bar" ] = __main_bar;;
 CEnhancedObject.htShemotAzamim[ __main_bar ] = "__main_bar";;
 __main_bar.ValueChanged += new System.EventHandler(CEnhancedObject.MetapelEruim);
 ;
-__main_bar.LargeChange = (int)(10);
+__main_bar.LargeChange = 10;
 ;
-__main_bar.SmallChange = (int)(1);
+__main_bar.SmallChange = 1;
 ;
-__main_bar.Maximum = (int)(2000);
+__main_bar.Maximum = 2000;
 ;
 if(htControls[ "__main_bar2" ] != null){CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_bar2" ]);};
 __main_bar2 = new ScrollBar.ScrollBar((Control)CEnhancedObject.GetControlStringOrRef("main", "Form16"), 5, 70, 230, 13, bool.Parse(("false").ToLower(cul)));;
@@ -903,18 +903,18 @@ htControls[ "__main_bar2" ] = __main_bar2;;
 CEnhancedObject.htShemotAzamim[ __main_bar2 ] = "__main_bar2";;
 __main_bar2.ValueChanged += new System.EventHandler(CEnhancedObject.MetapelEruim);
 ;
-__main_bar2.LargeChange = (int)(10);
+__main_bar2.LargeChange = 10;
 ;
-__main_bar2.SmallChange = (int)(1);
+__main_bar2.SmallChange = 1;
 ;
-__main_bar2.Maximum = (int)(2000);
+__main_bar2.Maximum = 2000;
 ;
 // The band list on this form mirrors the main selection. Its items must parse as numbers in MHz.
 __main_combobox161.SelectedIndex = (int)(__main_combobox3.SelectedIndex);;
 // Setting Value may raise ValueChanged, which reads the band selection made just above, so that
 // selection has to come first.
-__main_bar.Value = (int)(0);;
-__main_bar2.Value = (int)(1000);;
+__main_bar.Value = 0;;
+__main_bar2.Value = 1000;;
 __main_bar.BringToFront();;
 __main_bar2.BringToFront();;
 __main_button165.Text = var__main_mf15_6;;
@@ -943,7 +943,7 @@ __main_textbox161.Text = var__main_freqcat.ToString(var__main_strg.ToLower(cul),
 // barsetfl marks that bar2 is being reset by code, so its handler can ignore the move back to
 // 1000.
 var__main_barsetfl = 1;;
-__main_bar2.Value = (int)(1000);;
+__main_bar2.Value = 1000;;
 __main_sendf(var__main_freqcat.ToString(cul));;
 ;
 }
