@@ -427,7 +427,7 @@ __main_button130.BackColor = Color.FromArgb(200, 255, 250);;
 else {
 __main_form14.close();;
 var__main_f14flag = 1;;
-__main_button130.BackColor = Color.FromArgb(255, 255, 255);;
+__main_button130.BackColor = Color.White;;
 };
 return "";
 }
