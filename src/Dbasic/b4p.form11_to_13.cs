@@ -213,19 +213,19 @@ namespace Dbasic {
 	/// <summary>
 	/// Polls the open cluster link: reads up to 500 bytes into var__main_buff, turns them into
 	/// lines on CR, and shows the newest line on top of the older text. On a failure it stores
-	/// _errs and _i, sets err_main_nettimer_tick to 1 and calls itself once, and that second pass
+	/// _count and _i, sets err_main_nettimer_tick to 1 and calls itself once, and that second pass
 	/// closes the client and the link and returns.
 	/// </summary>
 	private string __main_nettimer_tick(){
 		double _ierr= 0;
-		string _errs= "", _i= "";
+		string _count= "", _i= "";
 		double _last= 0, _pos= 0;
 		try{
 		// Re-entry after a caught exception. localVars holds the values from the failed pass, and
 		// code 1 means close everything instead of reading again.
 		if(err_main_nettimer_tick>0){
 			_i= (string)(localVars[1]);
-			_errs= (string)(localVars[0]);
+			_count= (string)(localVars[0]);
 			if(err_main_nettimer_tick==1){
 				err_main_nettimer_tick= 0;
 				__main_netclient.Close();
@@ -237,11 +237,11 @@ namespace Dbasic {
 		_ierr= 1;
 		if(((var__main_netlinkconnected.ToLower(cul)).ToString(cul).ToLower(cul))==("true")){
 			if(((__main_netclient.DataAvailable().ToString(cul).ToLower(cul)).ToString(cul).ToLower(cul))==("true")){
-				_errs= __main_netstream.ReadBytes(var__main_buff, 500).ToString(cul);
+				_count= __main_netstream.ReadBytes(var__main_buff, 500).ToString(cul);
 				_i= ("0");
-				// _errs holds the byte count that ReadBytes returned, so _last is the index of the
+				// _count holds the byte count that ReadBytes returned, so _last is the index of the
 				// last byte read. With 12 bytes read, _last is 11 and indices 0 to 11 are scanned.
-				_last= ((_errs == "" ? 0 : double.Parse(_errs, cul))-(1));
+				_last= ((_count == "" ? 0 : double.Parse(_count, cul))-(1));
 				_pos= (_i == "" ? 0 : double.Parse(_i, cul));
 				while((_pos)<=(_last)){
 					// Byte 13 (CR) ends a line. The finished line goes in front of
@@ -307,7 +307,7 @@ namespace Dbasic {
 				lastError= __ex;
 				err_main_nettimer_tick = (int)(_ierr);
 				localVars = new object[2];
-				localVars[0]=_errs;
+				localVars[0]=_count;
 				localVars[1]=_i;
 				return __main_nettimer_tick();
 			}else{
