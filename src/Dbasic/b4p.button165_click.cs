@@ -23,7 +23,7 @@ namespace Dbasic
 			try
 			{
 				bool _resume = false;
-				//βββErr(1) section βββ
+				//--- Err(1) section ---
 				if (err_main_button165_click > 0)
 				{
 					_command = (string)(localVars[0]);

@@ -22,7 +22,7 @@ namespace Dbasic
 			int _on_error = 0;
 			try
 			{
-				//βββErr(1) section βββ
+				//--- Err(1) section ---
 				if (err_main_closeport1 > 0 && err_main_closeport1 == 1)
 				{
 					// On the retry after a failed close, the close step is skipped but the UI is

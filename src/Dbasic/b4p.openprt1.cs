@@ -35,7 +35,7 @@ namespace Dbasic
 			try
 			{
 				bool _resume = false;
-				//βββErr(1) section βββ
+				//--- Err(1) section ---
 				if (err_main_openprt1 > 0)
 				{
 					// On re-entry after an error, the parsed fields are restored from localVars in

@@ -21,7 +21,7 @@ namespace Dbasic
 			int _on_error = 0;
 			try
 			{
-				//βββErr(1) section βββ
+				//--- Err(1) section ---
 				if (err_main_sendss > 0 && err_main_sendss == 1)
 				{
 					// Clears the flag so the next call sends again.
