@@ -17,7 +17,6 @@ namespace Dbasic
 		/// </summary>
 		string __main_setbutf13(string var__main_i, string var__main_bw, string var__main_bc, string var__main_hei, string var__main_sts)
 {
-	string __rt=""; //set default return value for all event methods;
 	//drawing;
 try{string var__main_asi = "";
 // The caption is lowercased before measuring and display, so the uppercase-only adjustments for
@@ -43,16 +42,13 @@ else {};
 ((IText)htControls[ "_" + Dbasic.Other.FixRuntimeControlName("Button" + var__main_i, "main").ToLower(cul) ]).Text = var__main_sts;
 // Advances the cursor past this button, so the next call starts at its right edge with no gap.
 var__main_butbou[0] = (int)(var__main_butbou[0] + (var__main_asi == "" ? 0 : double.Parse(var__main_asi, cul)));;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_setbutf13");__rt = "";
-return __rt;
+catch (Exception e){ShowError(e,"_main_setbutf13");return "";
 ;};
 }
 string __main_compstrlen(string var__main_ins)
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_ans = "";
 string var__main_i = "";
 string var__main_ch = "";
@@ -124,11 +120,9 @@ return null;;
 }
 // The result is a decimal string in the cul culture, such as "1.1". Callers parse it back with the
 // same culture.
-__rt = "" + var__main_ans + "";
-return __rt;;
+return "" + var__main_ans + "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_compstrlen");__rt = "";
-return __rt;
+catch (Exception e){ShowError(e,"_main_compstrlen");return "";
 ;};
 }
 string __main_bclose_click()
@@ -141,7 +135,7 @@ __main_wlog("" + var__main_eventname + "","");;
 __main_form13.close();
 var__main_f13flag = 1;;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_bclose_click");return __rt;
+catch (Exception e){ShowError(e,"_main_bclose_click");return __rt;
 ;};
 }
 string __main_f13closeev()
@@ -151,7 +145,7 @@ string __main_f13closeev()
 __main_wlog("" + var__main_eventname + "","");;
 var__main_f13flag = 1;;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f13closeev");return __rt;
+catch (Exception e){ShowError(e,"_main_f13closeev");return __rt;
 ;};
 }
 /// <summary>
@@ -161,7 +155,6 @@ catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f13closeev");
 /// </summary>
 string __main_newf(string var__main_form, string var__main_left, string var__main_top, string var__main_width, string var__main_height, string var__main_eve)
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_eventname = "NewF";
 __main_wlog("" + var__main_eventname + "","" + var__main_left + ";" + var__main_top + ";" + var__main_width + ";" + var__main_height + "");;
 // The old frmobj is removed from the name table before it is replaced, so that stale objects are
@@ -194,11 +187,9 @@ __main_frmobj.SetProperty("Height",var__main_height);;
 // Wires the form's close event to the handler named in eve, so closing the window resets that
 // window's flag.
 AddRuntimeEvent("_" + Dbasic.Other.FixRuntimeControlName(var__main_form, "main"), "close", "_" + Dbasic.Other.FixRuntimeControlName(var__main_eve, "main"));;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_newf");__rt = "";
-return __rt;
+catch (Exception e){ShowError(e,"_main_newf");return "";
 ;};
 }
 /// <summary>
@@ -207,7 +198,6 @@ return __rt;
 /// </summary>
 string __main_border(string var__main_width, string var__main_color)
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_i = "";
 var__main_lastbordercolor = var__main_color;
 ;
@@ -223,11 +213,9 @@ for(;
 ((Dbasic.EnhancedControls.CEnhancedForm)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_lastform, "main").ToLower(cul) ]).line(((Dbasic.EnhancedControls.CEnhancedForm)htControls[ "_" + Dbasic.Other.FixRuntimeControlName(var__main_lastform, "main").ToLower(cul) ]).graphics, (int)((var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_lastwidth == "" ? 0 : double.Parse(var__main_lastwidth, cul)) / scaleX - (var__main_width == "" ? 0 : double.Parse(var__main_width, cul)) - (var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), (int)((var__main_lastheight == "" ? 0 : double.Parse(var__main_lastheight, cul)) / scaleY - 20D - (var__main_i == "" ? 0 : double.Parse(var__main_i, cul))), Color.FromArgb((int)(var__main_color == "" ? 0 : double.Parse(var__main_color, cul))), true, false);;
 };
 }
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_border");__rt = "";
-return __rt;
+catch (Exception e){ShowError(e,"_main_border");return "";
 ;};
 }
 /// <summary>
@@ -236,7 +224,6 @@ return __rt;
 /// </summary>
 string __main_testcwpars()
 {
-	string __rt=""; //set default return value for all event methods;
 	//check values of config parameters;
 try{if(var__main_cwfreq<100){
 var__main_cwfreq = 100;
@@ -286,11 +273,9 @@ var__main_cwpausecorr = 300;
 }
 else {};
 ;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_testcwpars");__rt = "";
-return __rt;
+catch (Exception e){ShowError(e,"_main_testcwpars");return "";
 ;};
 }
 string __main_button131_click()
@@ -299,7 +284,7 @@ string __main_button131_click()
 	//enter one or one pair of chars;
 try{__main_cwplayer("" + " " + "" + __main_button131.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button131_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button131_click");return __rt;
 ;};
 }
 string __main_button132_click()
@@ -308,7 +293,7 @@ string __main_button132_click()
 try{__main_wlog("Button132_click","" + __main_button132.Text + "");;
 __main_cwplayer("" + " " + "" + __main_button132.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button132_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button132_click");return __rt;
 ;};
 }
 string __main_button133_click()
@@ -316,7 +301,7 @@ string __main_button133_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button133.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button133_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button133_click");return __rt;
 ;};
 }
 string __main_button134_click()
@@ -324,7 +309,7 @@ string __main_button134_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button134.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button134_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button134_click");return __rt;
 ;};
 }
 string __main_button135_click()
@@ -332,7 +317,7 @@ string __main_button135_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button135.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button135_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button135_click");return __rt;
 ;};
 }
 string __main_button136_click()
@@ -340,7 +325,7 @@ string __main_button136_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button136.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button136_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button136_click");return __rt;
 ;};
 }
 string __main_button137_click()
@@ -348,7 +333,7 @@ string __main_button137_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button137.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button137_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button137_click");return __rt;
 ;};
 }
 string __main_button138_click()
@@ -356,7 +341,7 @@ string __main_button138_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button138.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button138_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button138_click");return __rt;
 ;};
 }
 string __main_button139_click()
@@ -364,7 +349,7 @@ string __main_button139_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button139.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button139_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button139_click");return __rt;
 ;};
 }
 string __main_button140_click()
@@ -372,7 +357,7 @@ string __main_button140_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button140.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button140_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button140_click");return __rt;
 ;};
 }
 string __main_button141_click()
@@ -380,7 +365,7 @@ string __main_button141_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button141.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button141_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button141_click");return __rt;
 ;};
 }
 string __main_button142_click()
@@ -388,7 +373,7 @@ string __main_button142_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button142.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button142_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button142_click");return __rt;
 ;};
 }
 string __main_button143_click()
@@ -396,7 +381,7 @@ string __main_button143_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button143.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button143_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button143_click");return __rt;
 ;};
 }
 string __main_button144_click()
@@ -404,7 +389,7 @@ string __main_button144_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button144.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button144_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button144_click");return __rt;
 ;};
 }
 string __main_button145_click()
@@ -412,7 +397,7 @@ string __main_button145_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button145.Text + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button145_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button145_click");return __rt;
 ;};
 }
 /// <summary>
@@ -420,7 +405,6 @@ catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button145_cli
 /// </summary>
 string __main_textbox131_keypress(string var__main_key)
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_eventname = "TextBox131_KeyPress";
 // Logs the key as its character code. An empty key string would throw here and be passed to
 // ShowError.
@@ -428,15 +412,12 @@ __main_wlog("" + var__main_eventname + "","" + ((int)(var__main_key[0])).ToStrin
 __main_textbox131.Text = "";
 ;
 __main_cwplayer("" + var__main_key + "");;
-__rt = "";
-return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_textbox131_keypress");__rt = "";
-return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_textbox131_keypress");return "";
 ;};
 }
 string __main_button130_click()
 {
-	string __rt=""; //set default return value for all event methods;
 // A flag below 2 means the window is not currently shown, so this opens it. Otherwise the button
 // toggles it closed. The back color marks the state.
 try{if(var__main_f14flag<2){
@@ -446,13 +427,11 @@ __main_button130.BackColor = Color.FromArgb(200, 255, 250);;
 else {
 __main_form14.close();;
 var__main_f14flag = 1;;
-__main_button130.BackColor = Color.FromArgb(255, 255, 255);;
+__main_button130.BackColor = Color.White;;
 };
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button130_click");__rt = "";
-return __rt;
+catch (Exception e){ShowError(e,"_main_button130_click");return "";
 ;};
 }
 /// <summary>
@@ -461,7 +440,6 @@ return __rt;
 /// </summary>
 string __main_f14show()
 {
-	string __rt=""; //set default return value for all event methods;
 	//witdh of border;
 try{string var__main_brw = "";
 var__main_brw = "2";
@@ -485,23 +463,18 @@ __main_form14.Text = __main_form2.Text;;
 __main_form14.show();;
 // The flag is set to 2 only after a successful show, so a failed show can be retried.
 var__main_f14flag = 2;;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f14show");__rt = "";
-return __rt;
+catch (Exception e){ShowError(e,"_main_f14show");return "";
 ;};
 }
 string __main_f14closeev()
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_eventname = "F14CloseEv";	;
 __main_wlog("" + var__main_eventname + "","");;
 var__main_f14flag = 1;;
-__rt = "";
-return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_f14closeev");__rt = "";
-return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_f14closeev");return "";
 ;};
 }
 string __main_button1401_click()
@@ -510,7 +483,7 @@ string __main_button1401_click()
 // Keypad buttons send a single character with no leading space, unlike the phrase buttons.
 try{__main_cwplayer("" + "" + "1" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1401_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1401_click");return __rt;
 ;};
 }
 string __main_button1402_click()
@@ -518,7 +491,7 @@ string __main_button1402_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "2" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1402_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1402_click");return __rt;
 ;};
 }
 string __main_button1403_click()
@@ -526,7 +499,7 @@ string __main_button1403_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "3" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1403_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1403_click");return __rt;
 ;};
 }
 string __main_button1404_click()
@@ -534,7 +507,7 @@ string __main_button1404_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "4" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1404_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1404_click");return __rt;
 ;};
 }
 string __main_button1405_click()
@@ -542,7 +515,7 @@ string __main_button1405_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "5" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1405_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1405_click");return __rt;
 ;};
 }
 string __main_button1406_click()
@@ -550,7 +523,7 @@ string __main_button1406_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "6" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1406_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1406_click");return __rt;
 ;};
 }
 string __main_button1407_click()
@@ -558,7 +531,7 @@ string __main_button1407_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "7" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1407_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1407_click");return __rt;
 ;};
 }
 string __main_button1408_click()
@@ -566,7 +539,7 @@ string __main_button1408_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "8" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1408_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1408_click");return __rt;
 ;};
 }
 string __main_button1409_click()
@@ -574,7 +547,7 @@ string __main_button1409_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "9" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1409_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1409_click");return __rt;
 ;};
 }
 string __main_button1410_click()
@@ -582,7 +555,7 @@ string __main_button1410_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "0" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1410_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1410_click");return __rt;
 ;};
 }
 string __main_button1411_click()
@@ -590,7 +563,7 @@ string __main_button1411_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "Q" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1411_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1411_click");return __rt;
 ;};
 }
 string __main_button1412_click()
@@ -598,7 +571,7 @@ string __main_button1412_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "W" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1412_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1412_click");return __rt;
 ;};
 }
 string __main_button1413_click()
@@ -606,7 +579,7 @@ string __main_button1413_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "E" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1413_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1413_click");return __rt;
 ;};
 }
 string __main_button1414_click()
@@ -614,7 +587,7 @@ string __main_button1414_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "R" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1414_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1414_click");return __rt;
 ;};
 }
 string __main_button1415_click()
@@ -622,7 +595,7 @@ string __main_button1415_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "T" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1415_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1415_click");return __rt;
 ;};
 }
 string __main_button1416_click()
@@ -630,7 +603,7 @@ string __main_button1416_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "Y" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1416_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1416_click");return __rt;
 ;};
 }
 string __main_button1417_click()
@@ -638,7 +611,7 @@ string __main_button1417_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "U" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1417_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1417_click");return __rt;
 ;};
 }
 string __main_button1418_click()
@@ -646,7 +619,7 @@ string __main_button1418_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "I" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1418_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1418_click");return __rt;
 ;};
 }
 string __main_button1419_click()
@@ -654,7 +627,7 @@ string __main_button1419_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "O" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1419_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1419_click");return __rt;
 ;};
 }
 string __main_button1420_click()
@@ -662,7 +635,7 @@ string __main_button1420_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "P" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1420_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1420_click");return __rt;
 ;};
 }
 string __main_button1421_click()
@@ -670,7 +643,7 @@ string __main_button1421_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "A" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1421_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1421_click");return __rt;
 ;};
 }
 string __main_button1422_click()
@@ -678,7 +651,7 @@ string __main_button1422_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "S" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1422_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1422_click");return __rt;
 ;};
 }
 string __main_button1423_click()
@@ -686,7 +659,7 @@ string __main_button1423_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "D" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1423_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1423_click");return __rt;
 ;};
 }
 string __main_button1424_click()
@@ -694,7 +667,7 @@ string __main_button1424_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "F" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1424_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1424_click");return __rt;
 ;};
 }
 string __main_button1425_click()
@@ -702,7 +675,7 @@ string __main_button1425_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "G" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1425_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1425_click");return __rt;
 ;};
 }
 string __main_button1426_click()
@@ -710,7 +683,7 @@ string __main_button1426_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "H" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1426_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1426_click");return __rt;
 ;};
 }
 string __main_button1427_click()
@@ -718,7 +691,7 @@ string __main_button1427_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "J" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1427_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1427_click");return __rt;
 ;};
 }
 string __main_button1428_click()
@@ -726,7 +699,7 @@ string __main_button1428_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "K" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1428_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1428_click");return __rt;
 ;};
 }
 string __main_button1429_click()
@@ -734,7 +707,7 @@ string __main_button1429_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "L" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1429_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1429_click");return __rt;
 ;};
 }
 string __main_button1430_click()
@@ -742,7 +715,7 @@ string __main_button1430_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "Z" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1430_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1430_click");return __rt;
 ;};
 }
 string __main_button1431_click()
@@ -750,7 +723,7 @@ string __main_button1431_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "X" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1431_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1431_click");return __rt;
 ;};
 }
 string __main_button1432_click()
@@ -758,7 +731,7 @@ string __main_button1432_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "C" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1432_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1432_click");return __rt;
 ;};
 }
 string __main_button1433_click()
@@ -766,7 +739,7 @@ string __main_button1433_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "V" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1433_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1433_click");return __rt;
 ;};
 }
 string __main_button1434_click()
@@ -774,7 +747,7 @@ string __main_button1434_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "B" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1434_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1434_click");return __rt;
 ;};
 }
 string __main_button1435_click()
@@ -782,7 +755,7 @@ string __main_button1435_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "N" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1435_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1435_click");return __rt;
 ;};
 }
 string __main_button1436_click()
@@ -790,7 +763,7 @@ string __main_button1436_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "M" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1436_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1436_click");return __rt;
 ;};
 }
 string __main_button1440_click()
@@ -799,7 +772,7 @@ string __main_button1440_click()
 // Sends two spaces as an explicit word gap.
 try{__main_cwplayer("" + " " + "" + " " + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1440_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1440_click");return __rt;
 ;};
 }
 string __main_button1441_click()
@@ -807,7 +780,7 @@ string __main_button1441_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "=" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1441_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1441_click");return __rt;
 ;};
 }
 string __main_button1442_click()
@@ -815,7 +788,7 @@ string __main_button1442_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "," + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1442_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1442_click");return __rt;
 ;};
 }
 string __main_button1443_click()
@@ -823,7 +796,7 @@ string __main_button1443_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "?" + "");;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1443_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1443_click");return __rt;
 ;};
 }
 string __main_button1450_click()
@@ -831,7 +804,7 @@ string __main_button1450_click()
 	string __rt=""; //set default return value for all event methods;
 try{__main_form14.close();;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button1450_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button1450_click");return __rt;
 ;};
 }
 string __main_form15_show()
@@ -846,7 +819,7 @@ __main_textbox150.BringToFront();;
 __main_label151.BringToFront();;
 __main_textbox150.Text = var__main_sqlrqst;;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_form15_show");return __rt;
+catch (Exception e){ShowError(e,"_main_form15_show");return __rt;
 ;};
 }
 string __main_textbox150_gotfocus()
@@ -856,7 +829,7 @@ try{__main_label151.Visible = bool.Parse(("false").ToLower(cul));;
 __main_textbox150.BringToFront();;
 __main_label151.BringToFront();;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_textbox150_gotfocus");return __rt;
+catch (Exception e){ShowError(e,"_main_textbox150_gotfocus");return __rt;
 ;};
 }
 /// <summary>
@@ -869,12 +842,11 @@ string __main_button151_click()
 try{__main_runsql();;
 __main_connection.EndTransaction();;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button151_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button151_click");return __rt;
 ;};
 }
 string __main_runsql()
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_eventname = "Button151_Click";
 __main_wlog("" + var__main_eventname + "","" + __main_textbox150.Text + "");;
 __main_table15.BringToFront();;
@@ -892,11 +864,9 @@ __main_command.ExecuteTable((DataGrid)CEnhancedObject.GetControlStringOrRef("mai
 return null;;
 }
 runQuery();;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_runsql");__rt = "";
-return __rt;
+catch (Exception e){ShowError(e,"_main_runsql");return "";
 ;};
 }
 string __main_button152_click()
@@ -905,7 +875,7 @@ string __main_button152_click()
 try{__main_wlog("F15Close","");;
 __main_form15.close();;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_button152_click");return __rt;
+catch (Exception e){ShowError(e,"_main_button152_click");return __rt;
 ;};
 }
 string __main_form16_show()
@@ -921,11 +891,11 @@ htControls[ "__main_bar" ] = __main_bar;;
 CEnhancedObject.htShemotAzamim[ __main_bar ] = "__main_bar";;
 __main_bar.ValueChanged += new System.EventHandler(CEnhancedObject.MetapelEruim);
 ;
-__main_bar.LargeChange = (int)(10);
+__main_bar.LargeChange = 10;
 ;
-__main_bar.SmallChange = (int)(1);
+__main_bar.SmallChange = 1;
 ;
-__main_bar.Maximum = (int)(2000);
+__main_bar.Maximum = 2000;
 ;
 if(htControls[ "__main_bar2" ] != null){CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_bar2" ]);};
 __main_bar2 = new ScrollBar.ScrollBar((Control)CEnhancedObject.GetControlStringOrRef("main", "Form16"), 5, 70, 230, 13, bool.Parse(("false").ToLower(cul)));;
@@ -933,24 +903,24 @@ htControls[ "__main_bar2" ] = __main_bar2;;
 CEnhancedObject.htShemotAzamim[ __main_bar2 ] = "__main_bar2";;
 __main_bar2.ValueChanged += new System.EventHandler(CEnhancedObject.MetapelEruim);
 ;
-__main_bar2.LargeChange = (int)(10);
+__main_bar2.LargeChange = 10;
 ;
-__main_bar2.SmallChange = (int)(1);
+__main_bar2.SmallChange = 1;
 ;
-__main_bar2.Maximum = (int)(2000);
+__main_bar2.Maximum = 2000;
 ;
 // The band list on this form mirrors the main selection. Its items must parse as numbers in MHz.
 __main_combobox161.SelectedIndex = (int)(__main_combobox3.SelectedIndex);;
 // Setting Value may raise ValueChanged, which reads the band selection made just above, so that
 // selection has to come first.
-__main_bar.Value = (int)(0);;
-__main_bar2.Value = (int)(1000);;
+__main_bar.Value = 0;;
+__main_bar2.Value = 1000;;
 __main_bar.BringToFront();;
 __main_bar2.BringToFront();;
 __main_button165.Text = var__main_mf15_6;;
 __main_button166.Text = __main_buexit.Text;;
 return __rt;}
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_form16_show");return __rt;
+catch (Exception e){ShowError(e,"_main_form16_show");return __rt;
 ;};
 }
 /// <summary>
@@ -960,7 +930,6 @@ catch (Exception __saveLastError){ShowError(__saveLastError,"_main_form16_show")
 /// </summary>
 string __main_bar_valuechanged()
 {
-	string __rt=""; //set default return value for all event methods;
 try{string var__main_strg = "";
 // freqsetfl suppresses the change when the value was set by code. It is cleared here and in sendf,
 // which every setter calls after setting the value, so no change by the user is skipped.
@@ -974,17 +943,15 @@ __main_textbox161.Text = var__main_freqcat.ToString(var__main_strg.ToLower(cul),
 // barsetfl marks that bar2 is being reset by code, so its handler can ignore the move back to
 // 1000.
 var__main_barsetfl = 1;;
-__main_bar2.Value = (int)(1000);;
+__main_bar2.Value = 1000;;
 __main_sendf(var__main_freqcat.ToString(cul));;
 ;
 }
 else {};
 var__main_freqsetfl = 0;;
-__rt = "";
-return __rt;;
+return "";
 }
-catch (Exception __saveLastError){ShowError(__saveLastError,"_main_bar_valuechanged");__rt = "";
-return __rt;
+catch (Exception e){ShowError(e,"_main_bar_valuechanged");return "";
 ;};
 }
 		#endregion
