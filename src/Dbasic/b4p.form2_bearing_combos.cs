@@ -43,7 +43,6 @@ namespace Dbasic
 			double var__main_M20;
 			double var__main_M21;
 			double var__main_M22;
-			String function_ret = null;
 			try
 			{
 				__main_wlog("TextBox22_GotFocus", "");
@@ -213,13 +212,12 @@ namespace Dbasic
 				// Shows the pointer over the form. It is hidden again in TextBox22_LostFocus.
 				__main_imagebutton1.Visible = Convert.ToBoolean("true".ToLower(cul));
 				__main_imagebutton1.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_textbox22_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_textbox22_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -228,17 +226,15 @@ namespace Dbasic
         String __main_imagebutton1_click()
         {
 			// Clicking the pointer image closes it the same way leaving the distance field does.
-			String function_ret = null;
 			try
 			{
 				__main_textbox22_lostfocus();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_imagebutton1_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_imagebutton1_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -259,7 +255,6 @@ namespace Dbasic
 			double var__main__lv; // for-loop STEP value
 			double var__main_mmmmm;
 			double var__main_M2;
-			String function_ret = null;
 			try
 			{
 				__main_wlog("TextBox22_LostFocus", "");
@@ -319,13 +314,12 @@ namespace Dbasic
 					}
 					var__main_mmm = ((var__main__hv = var__main__hv + var__main__lv)).ToString(cul);
 					}
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_textbox22_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_textbox22_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -335,7 +329,6 @@ namespace Dbasic
         {
 			// Toggles table4. The state is kept as the string "true" or "false" in var__main_rbut2
 			// rather than read from the control.
-			String function_ret = null;
 			try
 			{
 				__main_wlog("RadioBtn2_Click", "");
@@ -353,13 +346,12 @@ namespace Dbasic
 				// The radio button is set from the stored state, so its check always matches
 				// whether table4 is visible.
 				__main_radiobtn2.Checked =  Convert.ToBoolean ( var__main_rbut2.ToLower(cul) );
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_radiobtn2_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_radiobtn2_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -373,7 +365,6 @@ namespace Dbasic
 			String var__main_i = "";
 			String var__main_t = "";
 			String var__main_par = "";
-			String function_ret = null;
 			try
 			{
 				__main_wlog("TestRSTS", var__main_rsts);
@@ -412,13 +403,12 @@ namespace Dbasic
 						var__main_rsts = var__main_t;
 					}
 				}
-				function_ret = var__main_rsts;
-				return function_ret;
+				return var__main_rsts;
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_testrsts");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_testrsts");
+				return "";
 			}
         }
 		/// <summary>
@@ -426,17 +416,15 @@ namespace Dbasic
 		/// </summary>
         String __main_button125_click()
         {
-			String function_ret = null;
 			try
 			{
 				__main_form5.show();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_button125_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_button125_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -444,7 +432,6 @@ namespace Dbasic
 		/// </summary>
         String __main_button124_click()
         {
-			String function_ret = null;
 			try
 			{
 				// With checkbox101 set, the button toggles textbox23 using the string flag
@@ -468,13 +455,12 @@ namespace Dbasic
 					__main_textbox23.Visible = Convert.ToBoolean("false".ToLower(cul));
 					__main_form9.show();
 				}
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_button124_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_button124_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -493,22 +479,19 @@ namespace Dbasic
 			String var__main_call = "";
 			String var__main_rded = "";
 			String var__main_diap = "";
-			String function_ret = null;
 			try
 			{
 				// No helper is configured, so the button does nothing.
 				if (LCompareEqual(var__main_pocketdigirun,""))
 				{
-					function_ret = "";
-					return function_ret;
+					return "";
 				}
 				// If there is no exchange file yet, the helper is started and nothing is read. A
 				// later press reads the file the helper wrote.
 				if (File.Exists(Path.Combine(b4pdir,var__main_pocketdigifile)).ToString().ToLower(cul) == "false")
 				{
 					Other.Shell((var__main_pocketdigirun),"");
-					function_ret = "";
-					return function_ret;
+					return "";
 				}
 				htStreams.Add("_main_c1",new CStreamReader(Path.Combine(b4pdir,var__main_pocketdigifile),Encoding.UTF8));
 			string __tmp0 = ((System.IO.StreamReader)htStreams["_main_c1"]).ReadLine();
@@ -576,13 +559,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 				// The file is deleted after reading, so the next press starts the helper again
 				// instead of reloading the same contact.
 				File.Delete(Path.Combine(b4pdir,var__main_pocketdigifile));
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_button22_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_button22_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -593,20 +575,18 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 			// Enlarges the drop-down while it has focus. The scale is multiplied in on focus and
 			// divided out in LostFocus, so the two must stay paired. Rounding to int can shift the
 			// size by a pixel per cycle.
-			String function_ret = null;
 			try
 			{
 				__main_combobox3.BringToFront();
 				__main_combobox3.Font =  new Font(__main_combobox3.Font.Name, (float)(__main_combobox3.Font.Size * var__main_dropboxscale), __main_combobox3.Font.Style) ;
 				__main_combobox3.Width = (int)((__main_combobox3.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox3.Height = (int)((__main_combobox3.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox3_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox3_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -614,19 +594,17 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox3_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox3.Font =  new Font(__main_combobox3.Font.Name, (float)(__main_combobox3.Font.Size / var__main_dropboxscale), __main_combobox3.Font.Style) ;
 				__main_combobox3.Width = (int)((__main_combobox3.Width/1)/(var__main_dropboxscale) * 1);
 				__main_combobox3.Height = (int)((__main_combobox3.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox3_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox3_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -634,17 +612,15 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox3_selectionchanged(String var__main_index,String var__main_value)
         {
-			String function_ret = null;
 			try
 			{
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox3_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox3_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -655,7 +631,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 			// Same enlargement, but Left moves left by the added width so the right edge stays
 			// put. With width 100 and scale 1.5, Left moves 50 to the left and the width becomes
 			// 150.
-			String function_ret = null;
 			try
 			{
 				__main_combobox4.BringToFront();
@@ -663,13 +638,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 				__main_combobox4.Left = (int)( (((__main_combobox4.Left/1) - (__main_combobox4.Width/1) * (var__main_dropboxscale - 1))) * 1);
 				__main_combobox4.Width = (int)((__main_combobox4.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox4.Height = (int)((__main_combobox4.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox4_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox4_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -677,7 +651,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox4_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox4.Font =  new Font(__main_combobox4.Font.Name, (float)(__main_combobox4.Font.Size / var__main_dropboxscale), __main_combobox4.Font.Style) ;
@@ -686,13 +659,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 				// 100 * 0.5 = 50, which undoes the move made in GotFocus.
 				__main_combobox4.Left = (int)( (((__main_combobox4.Left/1) + (__main_combobox4.Width/1) * (var__main_dropboxscale - 1))) * 1);
 				__main_combobox4.Height = (int)((__main_combobox4.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox4_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox4_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -700,7 +672,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox4_selectionchanged(String var__main_index,String var__main_value)
         {
-			String function_ret = null;
 			try
 			{
 				__main_wlog("ComboBox4_SelectionChanged", var__main_index + ";" + var__main_value);
@@ -715,13 +686,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 					__main_textbox2.Text = __main_testrsts(__main_textbox2.Text);
 				}
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox4_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox4_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -729,20 +699,18 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox5_gotfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox5.BringToFront();
 				__main_combobox5.Font =  new Font(__main_combobox5.Font.Name, (float)(__main_combobox5.Font.Size * var__main_dropboxscale), __main_combobox5.Font.Style) ;
 				__main_combobox5.Width = (int)((__main_combobox5.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox5.Height = (int)((__main_combobox5.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox5_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox5_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -750,19 +718,17 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox5_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox5.Font =  new Font(__main_combobox5.Font.Name, (float)(__main_combobox5.Font.Size / var__main_dropboxscale), __main_combobox5.Font.Style) ;
 				__main_combobox5.Width = (int)((__main_combobox5.Width/1)/(var__main_dropboxscale) * 1);
 				__main_combobox5.Height = (int)((__main_combobox5.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox5_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox5_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -772,7 +738,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
         {
 			String var__main_QSO = "";
 			String var__main_st = "";
-			String function_ret = null;
 			try
 			{
 				__main_wlog("ComboBox5_SelectionChanged", "");
@@ -816,13 +781,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 					__main_textbox21.Text = var__main_QSO ?? "";
 				}
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox5_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox5_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -830,20 +794,18 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox6_gotfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox6.BringToFront();
 				__main_combobox6.Font =  new Font(__main_combobox6.Font.Name, (float)(__main_combobox6.Font.Size * var__main_dropboxscale), __main_combobox6.Font.Style) ;
 				__main_combobox6.Width = (int)((__main_combobox6.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox6.Height = (int)((__main_combobox6.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox6_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox6_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -851,19 +813,17 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox6_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox6.Font =  new Font(__main_combobox6.Font.Name, (float)(__main_combobox6.Font.Size / var__main_dropboxscale), __main_combobox6.Font.Style) ;
 				__main_combobox6.Width = (int)((__main_combobox6.Width/1)/(var__main_dropboxscale) * 1);
 				__main_combobox6.Height = (int)((__main_combobox6.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox6_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox6_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -871,18 +831,16 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox6_selectionchanged(String var__main_index,String var__main_value)
         {
-			String function_ret = null;
 			try
 			{
 				__main_textbox2.Text = var__main_value;
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox6_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox6_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -890,20 +848,18 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox7_gotfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox7.BringToFront();
 				__main_combobox7.Font =  new Font(__main_combobox7.Font.Name, (float)(__main_combobox7.Font.Size * var__main_dropboxscale), __main_combobox7.Font.Style) ;
 				__main_combobox7.Width = (int)((__main_combobox7.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox7.Height = (int)((__main_combobox7.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox7_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox7_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -911,19 +867,17 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox7_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox7.Font =  new Font(__main_combobox7.Font.Name, (float)(__main_combobox7.Font.Size / var__main_dropboxscale), __main_combobox7.Font.Style) ;
 				__main_combobox7.Width = (int)((__main_combobox7.Width/1)/(var__main_dropboxscale) * 1);
 				__main_combobox7.Height = (int)((__main_combobox7.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox7_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox7_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -931,18 +885,16 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox7_selectionchanged(String var__main_index,String var__main_value)
         {
-			String function_ret = null;
 			try
 			{
 				__main_textbox3.Text = var__main_value;
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox7_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox7_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -950,7 +902,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox8_gotfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox8.BringToFront();
@@ -963,13 +914,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 				}
 				__main_combobox8.Width = (int)((__main_combobox8.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox8.Height = (int)((__main_combobox8.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox8_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox8_gotfocus");
+				return "";
 			}
         }
 	}
