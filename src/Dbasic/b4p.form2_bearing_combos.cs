@@ -93,9 +93,9 @@ namespace Dbasic
 						// centred by the -4 offset.
 						while (var__main_M10<=var__main_M9)
 						{
-							// Colour -65536 is opaque red in ARGB. Coordinates are truncated to
-							// int. The shown ranges stay within 4..88 for the quadrant drawn.
-							__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul))),Color.FromArgb(-65536));
+							// Coordinates are truncated to int. The shown ranges stay within 4..88
+							// for the quadrant drawn.
+							__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul))),Color.Red);
 							var__main_si1 = ((var__main_M10 = var__main_M10 + 1)).ToString(cul);
 						}
 						var__main_k2 = ((var__main_k2==""?0:Double.Parse(var__main_k2,cul)) + (var__main_s==""?0:Double.Parse(var__main_s,cul))).ToString(cul);
@@ -131,7 +131,7 @@ namespace Dbasic
 								// In the horizontal quadrants the width is laid out vertically, so
 								// the -4 offset and si1 are added to the row instead of the
 								// column.
-								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul))),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),Color.FromArgb(-65536));
+								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul))),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),Color.Red);
 								var__main_si1 = ((var__main_M14 = var__main_M14 + 1)).ToString(cul);
 							}
 							var__main_k2 = ((var__main_k2==""?0:Double.Parse(var__main_k2,cul)) - (var__main_s==""?0:Double.Parse(var__main_s,cul))).ToString(cul);
@@ -165,7 +165,7 @@ namespace Dbasic
 							var__main_M18 = (var__main_si1==""?0:Double.Parse(var__main_si1,cul));
 							while (var__main_M18<=var__main_M17)
 							{
-								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul))),Color.FromArgb(-65536));
+								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul))),Color.Red);
 								var__main_si1 = ((var__main_M18 = var__main_M18 + 1)).ToString(cul);
 							}
 							var__main_k2 = ((var__main_k2==""?0:Double.Parse(var__main_k2,cul)) - (var__main_s==""?0:Double.Parse(var__main_s,cul))).ToString(cul);
@@ -198,7 +198,7 @@ namespace Dbasic
 							var__main_M22 = (var__main_si1==""?0:Double.Parse(var__main_si1,cul));
 							while (var__main_M22<=var__main_M21)
 							{
-								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul))),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),Color.FromArgb(-65536));
+								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul))),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),Color.Red);
 								var__main_si1 = ((var__main_M22 = var__main_M22 + 1)).ToString(cul);
 							}
 							var__main_k2 = ((var__main_k2==""?0:Double.Parse(var__main_k2,cul)) + (var__main_s==""?0:Double.Parse(var__main_s,cul))).ToString(cul);
@@ -307,9 +307,8 @@ namespace Dbasic
 					var__main_M2 = (var__main_pg==""?0:Double.Parse(var__main_pg,cul));
 					while (var__main_M2<=var__main_mmmmm)
 					{
-						// Colour -16777216 is opaque black, which is taken here as the pointer's
-						// background.
-						__main_bitmap1.SetPixel((int)((var__main_mmm==""?0:Double.Parse(var__main_mmm,cul))),(int)((var__main_pg==""?0:Double.Parse(var__main_pg,cul))),Color.FromArgb(-16777216));
+						// Black is taken here as the pointer's background.
+						__main_bitmap1.SetPixel((int)((var__main_mmm==""?0:Double.Parse(var__main_mmm,cul))),(int)((var__main_pg==""?0:Double.Parse(var__main_pg,cul))),Color.Black);
 						var__main_pg = ((var__main_M2 = var__main_M2 + 1)).ToString(cul);
 					}
 					var__main_mmm = ((var__main__hv = var__main__hv + var__main__lv)).ToString(cul);
