@@ -7,29 +7,26 @@ namespace Dbasic {
 		/// was added.
 		/// </summary>
 		private string __main_button24_click() {
-			string _key = ""; string _qso0 = ""; string _qso3 = ""; string _qso4 = ""; string _qso5 = ""; string _qso6 = ""; string _qso8 = ""; string _qso9 = ""; string _qso10 = ""; string _qso11 = ""; 
+			string _key = ""; 
 			try  {
 				__main_wlog("Button24_Click",Convert.ToString(""));
 				__main_scr2_to_qso();
-				{
-					string switchVar1 = var__main_qso[0];
-					_key = Convert.ToString(switchVar1);
-				}
+				_key = var__main_qso[0];
 				// A row is added only when the call is not empty and the form is in Insert mode.
 				// Afterwards the mode is forced back to Insert.
 				if (!(LCompareEqual((_key==null?"":_key),""))  &&LCompareEqual(var__main_form2mode,"Insert")) {
 					// The value order must match Table4's columns. The record's indices 1, 2, 7
 					// and 12 and above are not part of this row.
 					__main_table4.AddRow(new object[] {
-					((_qso0=Convert.ToString((string)(Convert.ToString(var__main_qso[0])))) == null ? "" : _qso0),
-					((_qso3=Convert.ToString((string)(Convert.ToString(var__main_qso[3])))) == null ? "" : _qso3),
-					((_qso4=Convert.ToString((string)(Convert.ToString(var__main_qso[4])))) == null ? "" : _qso4),
-					((_qso5=Convert.ToString((string)(Convert.ToString(var__main_qso[5])))) == null ? "" : _qso5),
-					((_qso6=Convert.ToString((string)(Convert.ToString(var__main_qso[6])))) == null ? "" : _qso6),
-					((_qso8=Convert.ToString((string)(Convert.ToString(var__main_qso[8])))) == null ? "" : _qso8),
-					((_qso9=Convert.ToString((string)(Convert.ToString(var__main_qso[9])))) == null ? "" : _qso9),
-					((_qso10=Convert.ToString((string)(Convert.ToString(var__main_qso[10])))) == null ? "" : _qso10),
-					((_qso11=Convert.ToString((string)(Convert.ToString(var__main_qso[11])))) == null ? "" : _qso11)});
+					var__main_qso[0] ?? "",
+					var__main_qso[3] ?? "",
+					var__main_qso[4] ?? "",
+					var__main_qso[5] ?? "",
+					var__main_qso[6] ?? "",
+					var__main_qso[8] ?? "",
+					var__main_qso[9] ?? "",
+					var__main_qso[10] ?? "",
+					var__main_qso[11] ?? ""});
 				}
 				__main_clear_f2();
 				__main_label13.Text = Convert.ToString("");
@@ -52,8 +49,8 @@ namespace Dbasic {
 			try {
 				__main_wlog("scr2_to_qso",Convert.ToString(""));
 				var__main_qso[0] =Convert.ToString( __main_textbox1.Text);
-				var__main_qso[1] = Convert.ToString(__main_combobox3.Items[(int)Convert.ToDouble(__main_combobox3.SelectedIndex)].ToString());
-				var__main_qso[2] = Convert.ToString(__main_combobox4.Items[(int)Convert.ToDouble(__main_combobox4.SelectedIndex)].ToString());
+				var__main_qso[1] = __main_combobox3.Items[__main_combobox3.SelectedIndex].ToString();
+				var__main_qso[2] = __main_combobox4.Items[__main_combobox4.SelectedIndex].ToString();
 				var__main_qso[3] =Convert.ToString( __main_textbox4.Text);
 				var__main_qso[4] =Convert.ToString( __main_textbox5.Text);
 				var__main_qso[5] =Convert.ToString( __main_textbox2.Text);
@@ -77,46 +74,28 @@ namespace Dbasic {
 			string _sel = ""; string _qso12call = ""; string _qso13dops = ""; string _qso14dop = ""; string _qso15inf = ""; string _qso16addd = ""; string _qso17zap = ""; 
 			try  {
 				__main_wlog("TextBox21_LostFocus",Convert.ToString(""));
-				_sel = Convert.ToString(Convert.ToString(Convert.ToString(__main_combobox5.SelectedIndex)));
-				{
-					string switchVar2 = var__main_dops[(int)(Convert.ToDouble(Convert.ToString(_sel)))];
-					_qso12call = Convert.ToString(switchVar2);
-				}
+				_sel = Convert.ToString(__main_combobox5.SelectedIndex);
+				_qso12call = var__main_dops[(int)Convert.ToDouble(_sel)];
 				if (LCompareEqual((_qso12call==null?"":_qso12call),"via")) {
 					var__main_qso[12] =Convert.ToString( __main_textbox21.Text);
 				}
-				{
-					string switchVar3 = var__main_dops[(int)(Convert.ToDouble(Convert.ToString(_sel)))];
-					_qso13dops = Convert.ToString(switchVar3);
-				}
+				_qso13dops = var__main_dops[(int)Convert.ToDouble(_sel)];
 				if (LCompareEqual((_qso13dops==null?"":_qso13dops),"prim")) {
 					var__main_qso[13] =Convert.ToString( __main_textbox21.Text);
 				}
-				{
-					string switchVar4 = var__main_dops[(int)(Convert.ToDouble(Convert.ToString(_sel)))];
-					_qso14dop = Convert.ToString(switchVar4);
-				}
+				_qso14dop = var__main_dops[(int)Convert.ToDouble(_sel)];
 				if (LCompareEqual((_qso14dop==null?"":_qso14dop),"dop")) {
 					var__main_qso[14] =Convert.ToString( __main_textbox21.Text);
 				}
-				{
-					string switchVar5 = var__main_dops[(int)(Convert.ToDouble(Convert.ToString(_sel)))];
-					_qso15inf = Convert.ToString(switchVar5);
-				}
+				_qso15inf = var__main_dops[(int)Convert.ToDouble(_sel)];
 				if (LCompareEqual((_qso15inf==null?"":_qso15inf),"inf")) {
 					var__main_qso[15] =Convert.ToString( __main_textbox21.Text);
 				}
-				{
-					string switchVar6 = var__main_dops[(int)(Convert.ToDouble(Convert.ToString(_sel)))];
-					_qso16addd = Convert.ToString(switchVar6);
-				}
+				_qso16addd = var__main_dops[(int)Convert.ToDouble(_sel)];
 				if (LCompareEqual((_qso16addd==null?"":_qso16addd),"addd")) {
 					var__main_qso[16] =Convert.ToString( __main_textbox21.Text);
 				}
-				{
-					string switchVar7 = var__main_dops[(int)(Convert.ToDouble(Convert.ToString(_sel)))];
-					_qso17zap = Convert.ToString(switchVar7);
-				}
+				_qso17zap = var__main_dops[(int)Convert.ToDouble(_sel)];
 				if (LCompareEqual((_qso17zap==null?"":_qso17zap),"zap")) {
 					var__main_qso[17] =Convert.ToString( __main_textbox21.Text);
 				}
@@ -135,7 +114,7 @@ namespace Dbasic {
 			
 			try {
 				if (Convert.ToString(__main_textbox4.Text)!="") {
-					__main_textbox4.Text = Convert.ToString(Other.SubString(__main_textbox4.Text, 0, 1).ToUpper(cul) + Other.SubString(__main_textbox4.Text, 1, (int)(Convert.ToDouble(__main_textbox4.Text.Length-1))).ToLower(cul));
+					__main_textbox4.Text = Other.SubString(__main_textbox4.Text, 0, 1).ToUpper(cul) + Other.SubString(__main_textbox4.Text, 1, __main_textbox4.Text.Length-1).ToLower(cul);
 				}
 				return "";
 			}
@@ -148,7 +127,7 @@ namespace Dbasic {
 			
 			try {
 				if (Convert.ToString(__main_textbox5.Text) != "") {
-					__main_textbox5.Text = Convert.ToString(Other.SubString(__main_textbox5.Text, 0, 1).ToUpper(cul) + Other.SubString(__main_textbox5.Text, 1, (int)(Convert.ToDouble(__main_textbox5.Text.Length-1))).ToLower(cul));
+					__main_textbox5.Text = Other.SubString(__main_textbox5.Text, 0, 1).ToUpper(cul) + Other.SubString(__main_textbox5.Text, 1, __main_textbox5.Text.Length-1).ToLower(cul);
 				}
 				return "";
 			}
@@ -223,7 +202,7 @@ namespace Dbasic {
 			
 			try {
 				__main_wlog("TextBox1_GotFocus",var__main_buttn27);
-				LCompareEqual(Convert.ToString(Convert.ToString((Convert.ToString(var__main_bigkbdtype)))),"0");
+				LCompareEqual(Convert.ToString(var__main_bigkbdtype),"0");
 				if (LCompareEqual(var__main_buttn27,"true")) {
 					__main_textbox1.Text = Convert.ToString(var__main_callbookfield);
 					var__main_buttn27 = "false";
@@ -408,8 +387,7 @@ namespace Dbasic {
 				}
 				if (LCompareEqual(var__main_buttn21, "true")) {
 					if (Convert.ToString(__main_textbox21.Text) != "") {
-						string switchVal = var__main_dops[(int)(Convert.ToDouble(__main_combobox5.SelectedIndex))];
-						_sel = Convert.ToString(switchVal);
+						_sel = var__main_dops[__main_combobox5.SelectedIndex];
 						__main_testdubl(_sel==null?"":_sel,__main_textbox21.Text);
 					}
 					var__main_buttn21 = "false";
@@ -463,41 +441,41 @@ namespace Dbasic {
 				// The quote scheme is unusual: each clause opens a literal and leaves its closing
 				// quote to the next append, which starts with "'". The final close is added after
 				// the branches, so every new clause must follow the same pattern.
-				_sql = Convert.ToString("SELECT * FROM qso WHERE N>0 and (");
-				_ts = Convert.ToString((Other.SubString(var__main_dubfieldvalue, 0, 1)));
-				_tsf = Convert.ToString((Convert.ToString((int)(_ts[0]))));
-				_tst = Convert.ToString((Convert.ToString((int)("z"[0]))));
+				_sql = "SELECT * FROM qso WHERE N>0 and (";
+				_ts = Other.SubString(var__main_dubfieldvalue, 0, 1);
+				_tsf = Convert.ToString((int)(_ts[0]));
+				_tst = Convert.ToString((int)("z"[0]));
 				// A first character whose code is above 'z' is taken as Cyrillic. Latin text and
 				// digits fall to the else branch.
 				if (Convert.ToDouble(_tsf) > Convert.ToDouble(_tst)) {
 					// Matches the value as typed with the rest in lower case, all lower, and all
 					// upper. For "иВАН" that gives "иван", "иван" and "ИВАН". The first character
 					// keeps its own case.
-					_sql = Convert.ToString((_sql + var__main_dubfieldname + "=" ) + "'" + Convert.ToString(Convert.ToString(Convert.ToString(var__main_dubfieldvalue[0]))) + Convert.ToString(Other.SubString(var__main_dubfieldvalue, 1, (int)(Convert.ToDouble(var__main_dubfieldvalue.Length-1))).ToLower(cul)) + "'" + " OR " + var__main_dubfieldname + "=" + "'" + Convert.ToString(var__main_dubfieldvalue.ToLower(cul)) + "'" + " OR " + var__main_dubfieldname + "=" + "'" + Convert.ToString(var__main_dubfieldvalue.ToUpper(cul)));
+					_sql = (_sql + var__main_dubfieldname + "=" ) + "'" + Convert.ToString(var__main_dubfieldvalue[0]) + Other.SubString(var__main_dubfieldvalue, 1, var__main_dubfieldvalue.Length-1).ToLower(cul) + "'" + " OR " + var__main_dubfieldname + "=" + "'" + var__main_dubfieldvalue.ToLower(cul) + "'" + " OR " + var__main_dubfieldname + "=" + "'" + var__main_dubfieldvalue.ToUpper(cul);
 					// The Latin form is compared with upper(field), so the transliteration table
 					// is expected to produce upper-case text. An empty result adds no clause.
-					_tslat = Convert.ToString((__main_rtolat(var__main_dubfieldvalue)));
+					_tslat = __main_rtolat(var__main_dubfieldvalue);
 					if (!(LCompareEqual(_tslat,""))) {
-						_sql = Convert.ToString((Convert.ToString((_sql + "'" + " OR upper(") + var__main_dubfieldname + ")=") + "'" + _tslat));
+						_sql = ((_sql + "'" + " OR upper(") + var__main_dubfieldname + ")=") + "'" + _tslat;
 					}
 				}
 				else {
 					// Latin input is compared case-insensitively through upper(). Cyrillic values
 					// stored in the table still need the exact-case clauses below.
-					_sql = Convert.ToString((Convert.ToString((_sql + "upper(") + var__main_dubfieldname + ")=") + "'" + Convert.ToString(var__main_dubfieldvalue.ToUpper(cul))));
-					_tsrus = Convert.ToString((__main_ltorus(var__main_dubfieldvalue)));
+					_sql = ((_sql + "upper(") + var__main_dubfieldname + ")=") + "'" + var__main_dubfieldvalue.ToUpper(cul);
+					_tsrus = __main_ltorus(var__main_dubfieldvalue);
 					if (!(LCompareEqual(_tsrus,""))) {
 						// Adds the transliterated Cyrillic exactly as the table gives it, and
 						// again with its tail in lower case. For example "ИВАН" also becomes
 						// "Иван".
-						_sql = Convert.ToString((Convert.ToString((_sql + "'" + " OR ") + var__main_dubfieldname + "=") + "'" + _tsrus));
-						_sql = Convert.ToString(Convert.ToString((_sql + "'" + " OR " + var__main_dubfieldname + "=") + "'" + Convert.ToString(Convert.ToString(Convert.ToString(_tsrus[0]))) + Convert.ToString(Other.SubString(_tsrus, 1, (int)(Convert.ToDouble(_tsrus.Length-1))).ToLower(cul))));
+						_sql = ((_sql + "'" + " OR ") + var__main_dubfieldname + "=") + "'" + _tsrus;
+						_sql = (_sql + "'" + " OR " + var__main_dubfieldname + "=") + "'" + Convert.ToString(_tsrus[0]) + Other.SubString(_tsrus, 1, _tsrus.Length-1).ToLower(cul);
 					}
 				}
 				// Closes the last open literal and the OR group. Newest rows come first because of
 				// ORDER BY N DESC.
 				_sql = _sql + "') ORDER BY N DESC";
-				__main_command.CommandText = Convert.ToString(_sql);
+				__main_command.CommandText = _sql;
 				__main_command.ExecuteTable((System.Windows.Forms.DataGrid)CEnhancedObject.GetControlStringOrRef("main","Table5"),0);
 				__main_table5.Visible = bool.Parse("true".ToLower(cul));
 				__main_table5.BringToFront();
@@ -551,13 +529,13 @@ namespace Dbasic {
 			string _i = ""; string _ch = ""; string _k = ""; string _lat = ""; string _s = ""; string _b = ""; 
 			try {
 				if (LCompareEqual(var__main_multilanguage,"false")) {
-					_i = Convert.ToString("0");
+					_i = "0";
 					
-					for (; Convert.ToDouble(_i) <= Convert.ToDouble(var__main_nam.Length-1); _i = Convert.ToString(Convert.ToDouble(_i) + 1)) {
-						_ch = Convert.ToString(Convert.ToString(var__main_nam[(int)(Convert.ToDouble(_i))]));
+					for (; Convert.ToDouble(_i) <= var__main_nam.Length-1; _i = Convert.ToString(Convert.ToDouble(_i) + 1)) {
+						_ch = Convert.ToString(var__main_nam[(int)(Convert.ToDouble(_i))]);
 						// Upper-case letters give 0..31 and lower-case 32..63. Codes below 'А' or
 						// past that block reject the whole string.
-						_k = Convert.ToString((Convert.ToString((double)_ch[0] - (double)("А"[0]))));
+						_k = Convert.ToString((double)_ch[0] - (double)("А"[0]));
 						if (Convert.ToDouble(_k)<0 || Convert.ToDouble(_k)>63) {
 							ret = "";
 							return ret;
@@ -565,13 +543,10 @@ namespace Dbasic {
 						// Folds lower case onto the upper-case index, so both cases read the same
 						// table slot. For example, k = 35 becomes 3.
 						if (Convert.ToDouble(_k) > 31) {
-							_k = Convert.ToString((Convert.ToString(Convert.ToDouble(_k)-32)));
+							_k = Convert.ToString(Convert.ToDouble(_k)-32);
 						}
-						{
-							string switchVar8 = var__main_rdectab[(int)(Convert.ToDouble(_k))];
-							_s = Convert.ToString(switchVar8);
-						}
-						_b = Convert.ToString(((_s==null?"":_s)));
+						_s = var__main_rdectab[(int)Convert.ToDouble(_k)];
+						_b = _s==null?"":_s;
 						_lat = _lat + _b;
 					}
 					ret = _lat;
@@ -595,11 +570,11 @@ namespace Dbasic {
 			string _i = ""; string _ch = ""; string _k = ""; string _lat = ""; string _s = ""; string _b = ""; 
 			try {
 				if (LCompareEqual(var__main_multilanguage,"false")) {
-					_i = Convert.ToString("0");
+					_i = "0";
 					
-					for (; Convert.ToDouble(_i) <= Convert.ToDouble(var__main_nam.Length-1); _i = Convert.ToString(Convert.ToDouble(_i) + 1)) {
-						_ch = Convert.ToString(Convert.ToString(var__main_nam[(int)(Convert.ToDouble(_i))]));
-						_k = Convert.ToString((Convert.ToString((double)_ch[0] - (double)("A"[0]))));
+					for (; Convert.ToDouble(_i) <= var__main_nam.Length-1; _i = Convert.ToString(Convert.ToDouble(_i) + 1)) {
+						_ch = Convert.ToString(var__main_nam[(int)(Convert.ToDouble(_i))]);
+						_k = Convert.ToString((double)_ch[0] - (double)("A"[0]));
 						if (Convert.ToDouble(_k)<0) {
 							ret = "";
 							return ret;
@@ -607,17 +582,14 @@ namespace Dbasic {
 						// Codes between 'Z' and 'a' go on to the lower-case test and are rejected
 						// there.
 						if (Convert.ToDouble(_k)>25) {
-							_k = Convert.ToString((Convert.ToString((double)_ch[0] - (double)("a"[0]))));
+							_k = Convert.ToString((double)_ch[0] - (double)("a"[0]));
 							if (Convert.ToDouble(_k)<0 || Convert.ToDouble(_k)>25) {
 								ret = "";
 								return ret;
 							}
 						}
-						{
-							string switchVar9 = var__main_ldectab[(int)(Convert.ToDouble(_k))];
-							_s = Convert.ToString(switchVar9);
-						}
-						_b = Convert.ToString(((_s==null?"":_s)));
+						_s = var__main_ldectab[(int)Convert.ToDouble(_k)];
+						_b = _s==null?"":_s;
 						_lat = _lat + _b;
 					}
 					ret = _lat;
