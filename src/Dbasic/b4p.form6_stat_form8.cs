@@ -110,7 +110,7 @@ private string __main_button62_click()
 			double var__main_cw;
 		for (var__main_cw=0d;var__main_cw<=(var__main_ncol == "" ? 0d : double.Parse(var__main_ncol,cul))-1;var__main_cw=var__main_cw+1)
 		{
-		__main_table6.TableStyles[0].GridColumnStyles[__main_table6.TableStyles[0].GridColumnStyles[(int) (var__main_cx == "" ? 0d : double.Parse(var__main_cx,cul))].MappingName].Width = (int) ((var__main_widt6[(int) (var__main_cx == "" ? 0d : double.Parse(var__main_cx,cul))])*1);
+		__main_table6.TableStyles[0].GridColumnStyles[__main_table6.TableStyles[0].GridColumnStyles[(int) (var__main_cx == "" ? 0d : double.Parse(var__main_cx,cul))].MappingName].Width = var__main_widt6[(int) (var__main_cx == "" ? 0d : double.Parse(var__main_cx,cul))];
 			double var__main_cx_1;
 			var__main_cx_1 = var__main_cx == "" ? 0d : double.Parse(var__main_cx,cul)+1;
 			var__main_cx = var__main_cx_1.ToString(cul);
@@ -183,7 +183,7 @@ private string __main_collect_dxcc_call()
 				__main_label62.Text = var__main_i;
 				// The progress bar width is i*(width-5)/(rows+1). For example, with width 245, 99
 				// rows and i 50, the bar is 50*240/100 = 120 pixels.
-				__main_button64.Width = (int) ((var__main_i == "" ? 0d : double.Parse(var__main_i,cul))*((var__main_widt == "" ? 0d : double.Parse(var__main_widt,cul))-5)/(__main_table1.dataTable.DefaultView.Count+1)*1);
+				__main_button64.Width = (int) ((var__main_i == "" ? 0d : double.Parse(var__main_i,cul))*((var__main_widt == "" ? 0d : double.Parse(var__main_widt,cul))-5)/(__main_table1.dataTable.DefaultView.Count+1));
 				__main_form6.Refresh();
 			}
 				var__main_dxcc = var__main_dxccpref;
@@ -467,7 +467,7 @@ private string __main_collectstat(string var__main_field)
 			double var__main_cw;
 		for (var__main_cw=0d;var__main_cw<=(var__main_ncol == "" ? 0d : double.Parse(var__main_ncol,cul))-1;var__main_cw=var__main_cw+1)
 		{
-		__main_table6.TableStyles[0].GridColumnStyles[__main_table6.TableStyles[0].GridColumnStyles[(int) var__main_cw].MappingName].Width = (int) ((var__main_widt6[(int) var__main_cw])*1);
+		__main_table6.TableStyles[0].GridColumnStyles[__main_table6.TableStyles[0].GridColumnStyles[(int) var__main_cw].MappingName].Width = var__main_widt6[(int) var__main_cw];
 		}
 		// The number of grouped rows is shown in label61.
 		var__main_qdxcc = __main_table6.dataTable.DefaultView.Count.ToString(cul);
@@ -505,10 +505,10 @@ private string __main_cretable6(string var__main_field)
 			__main_table6.RemoveCol(__main_table6.TableStyles[0].GridColumnStyles[0].MappingName);
 		var__main_i = ((var__main_i == "" ? 0d : double.Parse(var__main_i,cul)) + 1).ToString(cul);
 		}
-		__main_table6.AddCol(typeof(string),var__main_field,(int) (40d*var__main_xscale*1),false);
-		__main_table6.AddCol(typeof(string),"...",(int) (110d*var__main_xscale*1),false);
-		__main_table6.AddCol(typeof(string),"qso",(int) (30d*var__main_xscale*1),false);
-		__main_table6.AddCol(typeof(string),"qsl",(int) (30d*var__main_xscale*1),false);
+		__main_table6.AddCol(typeof(string),var__main_field,(int) (40d*var__main_xscale),false);
+		__main_table6.AddCol(typeof(string),"...",(int) (110d*var__main_xscale),false);
+		__main_table6.AddCol(typeof(string),"qso",(int) (30d*var__main_xscale),false);
+		__main_table6.AddCol(typeof(string),"qsl",(int) (30d*var__main_xscale),false);
 		return "";
 	}
 	catch (Exception e0)
@@ -525,8 +525,8 @@ private string __main_combobox61_gotfocus()
 		// Enlarges the box while it has focus. lostfocus divides by the same scale, so the two
 		// must stay paired.
 		__main_combobox61.Font = new Font(__main_combobox61.Font.Name,(float) ((__main_combobox61.Font.Size)*var__main_dropboxscale),__main_combobox61.Font.Style);
-		__main_combobox61.Width = (int) ((__main_combobox61.Width/1)*var__main_dropboxscale*1);
-		__main_combobox61.Height = (int) ((__main_combobox61.Height/1)*var__main_dropboxscale*1);
+		__main_combobox61.Width = __main_combobox61.Width*var__main_dropboxscale;
+		__main_combobox61.Height = __main_combobox61.Height*var__main_dropboxscale;
 		return "";
 	}
 	catch (Exception e0)
@@ -540,8 +540,8 @@ private string __main_combobox61_lostfocus()
 	try
 	{
 		__main_combobox61.Font = new Font(__main_combobox61.Font.Name,(float) ((__main_combobox61.Font.Size)/var__main_dropboxscale),__main_combobox61.Font.Style);
-		__main_combobox61.Width = (int) ((__main_combobox61.Width/1)/var__main_dropboxscale*1);
-		__main_combobox61.Height = (int) ((__main_combobox61.Height/1)/var__main_dropboxscale*1);
+		__main_combobox61.Width = __main_combobox61.Width/var__main_dropboxscale;
+		__main_combobox61.Height = __main_combobox61.Height/var__main_dropboxscale;
 		return "";
 	}
 	catch (Exception e0)
