@@ -823,11 +823,11 @@ private string __main_form5_close()
 try
 {
 __main_wlog("Form5_Close", "");
-bool loc__main_invalid6 = false;
-// Despite its name, invalid6 is true for an acceptable locator: 6 characters with digits in
+bool locatorIsValid = false;
+// locatorIsValid is true for an acceptable locator: 6 characters with digits in
 // positions 3 and 4. Anything else keeps the previous operloc, while RDA is always taken.
-loc__main_invalid6 = __main_textbox52.Text.Length.ToString(cul)=="6" && this.Other.IsNumber(this.Other.SubString(__main_textbox52.Text, 2, 2)).ToLower(cul)=="true";
-if(loc__main_invalid6)
+locatorIsValid = __main_textbox52.Text.Length.ToString(cul)=="6" && this.Other.IsNumber(this.Other.SubString(__main_textbox52.Text, 2, 2)).ToLower(cul)=="true";
+if(locatorIsValid)
 {
 var__main_operloc = (__main_textbox52.Text.ToUpper(cul)).ToString(cul);
 }
@@ -984,9 +984,9 @@ loc__main_alo = "0";
 loc__main_nsp = (((loc__main_nsp=="")?0D:double.Parse(loc__main_nsp, cul))+1D).ToString(cul);
 if(((loc__main_i=="")?0D:double.Parse(loc__main_i, cul))<__main_table1.dataTable.DefaultView.Count)
 {
-bool invalid7 = false;
-invalid7 = (string)(__main_table1.GetCell("status", (int)((loc__main_i=="")?0D:double.Parse(loc__main_i, cul)), true))!="";
-if(invalid7)
+bool hasStatus = false;
+hasStatus = (string)(__main_table1.GetCell("status", (int)((loc__main_i=="")?0D:double.Parse(loc__main_i, cul)), true))!="";
+if(hasStatus)
 {
 loc__main_alo = "1";
 }
