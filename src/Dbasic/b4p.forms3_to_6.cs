@@ -137,7 +137,7 @@ loc__main_telpc = "";
 loc__main_telpd = "";
 loc__main_telpe = "";
 __main_wlog("SwapQSL", (var__main_swl2call + ";" + var__main_swl2name + ";" + var__main_swl2qth));
-bool exitif0=false;
+bool callIsPrim=false;
 if(var__main_swl2call == "prim" )
 {
 loc__main_telpa = var__main_qso[13];
@@ -146,42 +146,42 @@ loc__main_s = ((loc__main_telpa!=null) ? (loc__main_telpa) : ("") );
 // already-moved content.
 var__main_qso[13] = ("."+__main_textbox1.Text).ToString(cul);
 __main_textbox1.Text = (loc__main_s).ToString(cul);
-exitif0 = true;
+callIsPrim = true;
 }
-if(exitif0==false )
+if(callIsPrim==false )
 {
-bool exitif1=false;
+bool callIsDop=false;
 if(var__main_swl2call == "dop" )
 {
 loc__main_telpb = var__main_qso[14];
 loc__main_s = ((loc__main_telpb!=null) ? (loc__main_telpb) : ("") );
 var__main_qso[14] = ("."+__main_textbox1.Text).ToString(cul);
 __main_textbox1.Text = (loc__main_s).ToString(cul);
-exitif1 = true;
+callIsDop = true;
 }
-if(exitif1==false )
+if(callIsDop==false )
 {
-bool exitif2=false;
+bool callIsInf=false;
 if(var__main_swl2call == "inf" )
 {
 loc__main_telpc = var__main_qso[15];
 loc__main_s = ((loc__main_telpc!=null) ? (loc__main_telpc) : ("") );
 var__main_qso[15] = ("."+__main_textbox1.Text).ToString(cul);
 __main_textbox1.Text = (loc__main_s).ToString(cul);
-exitif2 = true;
+callIsInf = true;
 }
-if(exitif2==false )
+if(callIsInf==false )
 {
-bool exitif3=false;
+bool callIsAddd=false;
 if(var__main_swl2call == "addd" )
 {
 loc__main_telpd = var__main_qso[16];
 loc__main_s = ((loc__main_telpd!=null) ? (loc__main_telpd) : ("") );
 var__main_qso[16] = ("."+__main_textbox1.Text).ToString(cul);
 __main_textbox1.Text = (loc__main_s).ToString(cul);
-exitif3 = true;
+callIsAddd = true;
 }
-if(exitif3==false )
+if(callIsAddd==false )
 {
 if(var__main_swl2call == "zap" )
 {
@@ -203,49 +203,49 @@ if(LCompareEqual(loc__main_s,"") || char.IsPunctuation(loc__main_s[0].ToString(c
 __main_clear_f2();
 return "";
 }
-bool exitif5=false;
+bool nameIsPrim=false;
 if(var__main_swl2name == "prim" )
 {
 loc__main_s = __main_textbox4.Text;
 loc__main_telha = var__main_qso[13];
 __main_textbox4.Text = ((loc__main_telha!=null) ? (loc__main_telha) : ("") );
 var__main_qso[13] = (loc__main_s).ToString(cul);
-exitif5 = true;
+nameIsPrim = true;
 }
-if(exitif5==false )
+if(nameIsPrim==false )
 {
-bool exitif6=false;
+bool nameIsDop=false;
 if(var__main_swl2name == "dop" )
 {
 loc__main_s = __main_textbox4.Text;
 loc__main_telhb = var__main_qso[14];
 __main_textbox4.Text = ((loc__main_telhb!=null) ? (loc__main_telhb) : ("") );
 var__main_qso[14] = (loc__main_s).ToString(cul);
-exitif6 = true;
+nameIsDop = true;
 }
-if(exitif6==false )
+if(nameIsDop==false )
 {
-bool exitif7=false;
+bool nameIsInf=false;
 if(var__main_swl2name == "inf" )
 {
 loc__main_s = __main_textbox4.Text;
 loc__main_telhc = var__main_qso[15];
 __main_textbox4.Text = ((loc__main_telhc!=null) ? (loc__main_telhc) : ("") );
 var__main_qso[15] = (loc__main_s).ToString(cul);
-exitif7 = true;
+nameIsInf = true;
 }
-if(exitif7==false )
+if(nameIsInf==false )
 {
-bool exitif8=false;
+bool nameIsAddd=false;
 if(var__main_swl2name == "addd" )
 {
 loc__main_s = __main_textbox4.Text;
 loc__main_telhd = var__main_qso[16];
 __main_textbox4.Text = ((loc__main_telhd!=null) ? (loc__main_telhd) : ("") );
 var__main_qso[16] = (loc__main_s).ToString(cul);
-exitif8 = true;
+nameIsAddd = true;
 }
-if(exitif8==false )
+if(nameIsAddd==false )
 {
 if(var__main_swl2name == "zap" )
 {
@@ -258,49 +258,49 @@ var__main_qso[17] = (loc__main_s).ToString(cul);
 }
 }
 }
-bool exitif9=false;
+bool qthIsPrim=false;
 if(var__main_swl2qth == "prim" )
 {
 loc__main_s = __main_textbox5.Text;
 loc__main_telpa = var__main_qso[13];
 __main_textbox5.Text = ((loc__main_telpa!=null) ? (loc__main_telpa) : ("") );
 var__main_qso[13] = (loc__main_s).ToString(cul);
-exitif9 = true;
+qthIsPrim = true;
 }
-if(exitif9==false )
+if(qthIsPrim==false )
 {
-bool exitif10=false;
+bool qthIsDop=false;
 if(var__main_swl2qth == "dop" )
 {
 loc__main_s = __main_textbox5.Text;
 loc__main_telpb = var__main_qso[14];
 __main_textbox5.Text = ((loc__main_telpb!=null) ? (loc__main_telpb) : ("") );
 var__main_qso[14] = (loc__main_s).ToString(cul);
-exitif10 = true;
+qthIsDop = true;
 }
-if(exitif10==false )
+if(qthIsDop==false )
 {
-bool exitif11=false;
+bool qthIsInf=false;
 if(var__main_swl2qth == "inf" )
 {
 loc__main_s = __main_textbox5.Text;
 loc__main_telpc = var__main_qso[15];
 __main_textbox5.Text = ((loc__main_telpc!=null) ? (loc__main_telpc) : ("") );
 var__main_qso[15] = (loc__main_s).ToString(cul);
-exitif11 = true;
+qthIsInf = true;
 }
-if(exitif11==false )
+if(qthIsInf==false )
 {
-bool exitif12=false;
+bool qthIsAddd=false;
 if(var__main_swl2qth == "addd" )
 {
 loc__main_s = __main_textbox5.Text;
 loc__main_telpd = var__main_qso[16];
 __main_textbox5.Text = ((loc__main_telpd!=null) ? (loc__main_telpd) : ("") );
 var__main_qso[16] = (loc__main_s).ToString(cul);
-exitif12 = true;
+qthIsAddd = true;
 }
-if(exitif12==false )
+if(qthIsAddd==false )
 {
 if(var__main_swl2qth == "zap" )
 {
@@ -520,12 +520,12 @@ loc__main_j = (loc__main_i=="")?0D:double.Parse(loc__main_i, cul);
 while((loc__main_j)<=(loc__main_top) )
 {
 loc__main_s = System.IO.Path.GetFileName(((Dbasic.EnhancedControls.CEnhancedArrayList)htControls["__main_arraylist4"])[(int)((loc__main_i=="")?0D:double.Parse(loc__main_i, cul))].ToString());
-bool exitif13=false;
+bool isRicdb=false;
 if(LCompareEqual(loc__main_s,"ricdb") )
 {
-exitif13 = true;
+isRicdb = true;
 }
-if(exitif13==false )
+if(isRicdb==false )
 {
 if(loc__main_s.IndexOf(".", 0).ToString(cul)==(-1D).ToString(cul))
 {
@@ -953,14 +953,14 @@ var__main_dxccpref = (string)(__main_table1.GetCell("dxcc", (int)((loc__main_i==
 }
 if(!CompareEqual(loc__main_dxcc,var__main_dxccpref))
 {
-bool exitif15=false;
+bool noGroupYet=false;
 // "_" is the starting sentinel, so the first change of value has no previous group to write and is
 // skipped.
 if(LCompareEqual(loc__main_dxcc,"_") )
 {
-exitif15 = true;
+noGroupYet = true;
 }
-if(exitif15==false )
+if(noGroupYet==false )
 {
 // Only a "true" result from __main_add_upd_stat bumps the group counter and the progress bar.
 // Groups it rejects are still reset below but are not counted.
