@@ -142,7 +142,6 @@ namespace Dbasic {
 		/// that value.
 		/// </summary>
 		private string __main_button27_click() {
-			string ret = "";
 			try {
 				__main_wlog("Button27_Click",var__main_buttn27);
 				// Pressing again while armed cancels the pick and restores the normal colour.
@@ -186,8 +185,7 @@ namespace Dbasic {
 						}
 					}
 				}
-				ret = ("");
-				return ret;
+				return "";
 			}
 			 catch  (Exception e1) {
 				ShowError(e1, "_main_button27_click");
@@ -427,7 +425,6 @@ namespace Dbasic {
 		/// reports it.
 		/// </summary>
 		private string __main_testdubl(string var__main_dubfieldname, string var__main_dubfieldvalue) {
-			string ret = "";
 			string _sql = ""; string _ts = ""; string _tsf = ""; string _tst = ""; string _tslat = ""; string _tsrus = ""; 
 			try {
 				__main_wlog("Button127_Click",var__main_dubfieldname + ":" + var__main_dubfieldvalue);
@@ -511,8 +508,7 @@ namespace Dbasic {
 				// This must come after the zeroing above, because the searched field is one of
 				// those columns; it is shown again at a width of 50.
 				__main_table5.TableStyles[0].GridColumnStyles[var__main_dubfieldname].Width = (int)(50*var__main_xscale*1);
-				ret = "";
-				return ret;
+				return "";
 			}
 			 catch  (Exception e1) {
 				ShowError(e1, "_main_testdubl");
@@ -525,7 +521,6 @@ namespace Dbasic {
 		/// 'А'. A partial result is never returned.
 		/// </summary>
 		private string __main_rtolat(string var__main_nam) {
-			string ret = "";
 			string _i = ""; string _ch = ""; string _k = ""; string _lat = ""; string _s = ""; string _b = ""; 
 			try {
 				if (LCompareEqual(var__main_multilanguage,"false")) {
@@ -537,8 +532,7 @@ namespace Dbasic {
 						// past that block reject the whole string.
 						_k = Convert.ToString((double)_ch[0] - (double)("А"[0]));
 						if (Convert.ToDouble(_k)<0 || Convert.ToDouble(_k)>63) {
-							ret = "";
-							return ret;
+							return "";
 						}
 						// Folds lower case onto the upper-case index, so both cases read the same
 						// table slot. For example, k = 35 becomes 3.
@@ -549,11 +543,9 @@ namespace Dbasic {
 						_b = _s==null?"":_s;
 						_lat = _lat + _b;
 					}
-					ret = _lat;
-					return ret;
+					return _lat;
 				}
-				ret = "";
-				return ret;
+				return "";
 			}
 			 catch  (Exception e1) {
 				ShowError(e1, "_main_rtolat");
@@ -566,7 +558,6 @@ namespace Dbasic {
 		/// give "".
 		/// </summary>
 		private string __main_ltorus(string var__main_nam) {
-			string ret = "";
 			string _i = ""; string _ch = ""; string _k = ""; string _lat = ""; string _s = ""; string _b = ""; 
 			try {
 				if (LCompareEqual(var__main_multilanguage,"false")) {
@@ -576,27 +567,23 @@ namespace Dbasic {
 						_ch = Convert.ToString(var__main_nam[(int)(Convert.ToDouble(_i))]);
 						_k = Convert.ToString((double)_ch[0] - (double)("A"[0]));
 						if (Convert.ToDouble(_k)<0) {
-							ret = "";
-							return ret;
+							return "";
 						}
 						// Codes between 'Z' and 'a' go on to the lower-case test and are rejected
 						// there.
 						if (Convert.ToDouble(_k)>25) {
 							_k = Convert.ToString((double)_ch[0] - (double)("a"[0]));
 							if (Convert.ToDouble(_k)<0 || Convert.ToDouble(_k)>25) {
-								ret = "";
-								return ret;
+								return "";
 							}
 						}
 						_s = var__main_ldectab[(int)Convert.ToDouble(_k)];
 						_b = _s==null?"":_s;
 						_lat = _lat + _b;
 					}
-					ret = _lat;
-					return ret;
+					return _lat;
 				}
-				ret = "";
-				return ret;
+				return "";
 			}
 			 catch  (Exception e1) {
 				ShowError(e1, "_main_ltorus");
