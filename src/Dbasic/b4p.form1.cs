@@ -473,7 +473,7 @@ namespace Dbasic
                     
                     for (; idx <= last; idx += 1)
                     {
-                        __main_table1.TableStyles[0].GridColumnStyles[var__main_namarr[(int)(var__main_j == "" ? 0d : double.Parse( var__main_j,cul))] ?? ""].Width = (int)((var__main_lenarr[(int)(var__main_j == "" ? 0d : double.Parse( var__main_j,cul))])*(1d));
+                        __main_table1.TableStyles[0].GridColumnStyles[var__main_namarr[(int)(var__main_j == "" ? 0d : double.Parse( var__main_j,cul))] ?? ""].Width = var__main_lenarr[(int)(var__main_j == "" ? 0d : double.Parse( var__main_j,cul))];
                         var__main_j = (idx + 1).ToString(cul);
                     }
                 }
@@ -499,8 +499,8 @@ namespace Dbasic
                     // focus cycles.
                     __main_combobox1.BringToFront();
                     __main_combobox1.Font = new Font(__main_combobox1.Font.Name,(float)(__main_combobox1.Font.Size*(var__main_dropboxscale)),__main_combobox1.Font.Style);
-                    __main_combobox1.Width = (int)((__main_combobox1.Width/1)*(var__main_dropboxscale)*(1d));
-                    __main_combobox1.Height = (int)((__main_combobox1.Height/1)*(var__main_dropboxscale)*(1d));
+                    __main_combobox1.Width = __main_combobox1.Width*var__main_dropboxscale;
+                    __main_combobox1.Height = __main_combobox1.Height*var__main_dropboxscale;
                     
                     return "";
                 }
@@ -517,8 +517,8 @@ namespace Dbasic
                 {
                     
                     __main_combobox1.Font = new Font(__main_combobox1.Font.Name,(float)(__main_combobox1.Font.Size/(var__main_dropboxscale)),__main_combobox1.Font.Style);
-                    __main_combobox1.Width = (int)((__main_combobox1.Width/1)/(var__main_dropboxscale)*(1d));
-                    __main_combobox1.Height = (int)((__main_combobox1.Height/1)/(var__main_dropboxscale)*(1d));
+                    __main_combobox1.Width = __main_combobox1.Width/var__main_dropboxscale;
+                    __main_combobox1.Height = __main_combobox1.Height/var__main_dropboxscale;
                     
                     return "";
                 }
@@ -564,8 +564,8 @@ namespace Dbasic
                     
                     __main_combobox2.BringToFront();
                     __main_combobox2.Font = new Font(__main_combobox2.Font.Name,(float)(__main_combobox2.Font.Size*(var__main_dropboxscale)),__main_combobox2.Font.Style);
-                    __main_combobox2.Width = (int)((__main_combobox2.Width/1)*(var__main_dropboxscale)*(1d));
-                    __main_combobox2.Height = (int)((__main_combobox2.Height/1)*(var__main_dropboxscale)*(1d));
+                    __main_combobox2.Width = __main_combobox2.Width*var__main_dropboxscale;
+                    __main_combobox2.Height = __main_combobox2.Height*var__main_dropboxscale;
                     
                     return "";
                 }
