@@ -9,7 +9,6 @@ namespace Dbasic
   {
     private string __main_button6_click()
     {
-      string str1 = "";
       string str2;
       try
       {
@@ -369,30 +368,26 @@ namespace Dbasic
           double num2 = str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul);
           while (num2 <= num1)
           {
-            double num3;
             if (this.__main_textbox2.Text == this.__main_combobox6.Items[(int) (str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul))].ToString())
             {
               this.__main_combobox6.SelectedIndex = (int) (str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul));
               break;
             }
-            double num4 = num3 = num2 + 1.0;
-            str1 = num4.ToString((IFormatProvider) b4p.cul);
-            num2 = num3;
+            num2 = num2 + 1.0;
+            str1 = num2.ToString((IFormatProvider) b4p.cul);
           }
           str1 = "0";
           double num5 = (double) this.__main_combobox7.Items.Count - 1.0;
           double num6 = str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul);
           while (num6 <= num5)
           {
-            double num3;
             if (this.__main_textbox3.Text == this.__main_combobox7.Items[(int) (str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul))].ToString())
             {
               this.__main_combobox7.SelectedIndex = (int) (str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul));
               break;
             }
-            double num4 = num3 = num6 + 1.0;
-            str1 = num4.ToString((IFormatProvider) b4p.cul);
-            num6 = num3;
+            num6 = num6 + 1.0;
+            str1 = num6.ToString((IFormatProvider) b4p.cul);
           }
         }
         str2 = "";
