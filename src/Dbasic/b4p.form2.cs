@@ -15,12 +15,12 @@ namespace Dbasic
         this.__main_wlog("Button6_Click", "");
         // Button caption is "type=value" lowercased, e.g. type "KBD" and value 2 give "kbd=2"; the
         // width below is sized from this text's length.
-        string str3 = (this.var__main_buttontype + "=" + this.var__main_buttonvalue.ToString((IFormatProvider) b4p.cul)).ToLower(b4p.cul);
-        this.__main_button6.Text = str3;
+        string caption = (this.var__main_buttontype + "=" + this.var__main_buttonvalue.ToString((IFormatProvider) b4p.cul)).ToLower(b4p.cul);
+        this.__main_button6.Text = caption;
         string oldWidth = (this.__main_button6.Width / 1).ToString((IFormatProvider) b4p.cul);
         // Width grows about 7 pixels per character, scaled by the horizontal scale factor, plus 15
         // pixels of padding; a 5-character caption at scale 1.0 gives 50.
-        this.__main_button6.Width = (int) (((double) str3.Length * 7.0 * this.var__main_xscale + 15.0) * 1.0);
+        this.__main_button6.Width = (int) (((double) caption.Length * 7.0 * this.var__main_xscale + 15.0) * 1.0);
         // Moves Left by the width change so the right edge stays put while the button grows or
         // shrinks to the left.
         this.__main_button6.Left = (int) ((double) (this.__main_button6.Left / 1 + (oldWidth == "" ? 0.0 : double.Parse(oldWidth, (IFormatProvider) b4p.cul)) - (double) (this.__main_button6.Width / 1)) * 1.0);
@@ -354,40 +354,40 @@ namespace Dbasic
     /// </summary>
     private string __main_showrstrs()
     {
-      string str1 = "";
+      string indexText = "";
       string str2;
       try
       {
         this.__main_wlog("ShowRSTrs", this.var__main_rstsend);
         if (this.LCompareEqual(this.var__main_rstsend, ""))
         {
-          str1 = "0";
+          indexText = "0";
           // Loops from index 0 up to Count-1 inclusive, and an empty list skips the loop; the
           // index is carried as text and is parsed again on every use.
-          double num1 = (double) this.__main_combobox6.Items.Count - 1.0;
-          double num2 = str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul);
-          while (num2 <= num1)
+          double lastIndex6 = (double) this.__main_combobox6.Items.Count - 1.0;
+          double index6 = indexText == "" ? 0.0 : double.Parse(indexText, (IFormatProvider) b4p.cul);
+          while (index6 <= lastIndex6)
           {
-            if (this.__main_textbox2.Text == this.__main_combobox6.Items[(int) (str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul))].ToString())
+            if (this.__main_textbox2.Text == this.__main_combobox6.Items[(int) (indexText == "" ? 0.0 : double.Parse(indexText, (IFormatProvider) b4p.cul))].ToString())
             {
-              this.__main_combobox6.SelectedIndex = (int) (str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul));
+              this.__main_combobox6.SelectedIndex = (int) (indexText == "" ? 0.0 : double.Parse(indexText, (IFormatProvider) b4p.cul));
               break;
             }
-            num2 = num2 + 1.0;
-            str1 = num2.ToString((IFormatProvider) b4p.cul);
+            index6 = index6 + 1.0;
+            indexText = index6.ToString((IFormatProvider) b4p.cul);
           }
-          str1 = "0";
-          double num5 = (double) this.__main_combobox7.Items.Count - 1.0;
-          double num6 = str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul);
-          while (num6 <= num5)
+          indexText = "0";
+          double lastIndex7 = (double) this.__main_combobox7.Items.Count - 1.0;
+          double index7 = indexText == "" ? 0.0 : double.Parse(indexText, (IFormatProvider) b4p.cul);
+          while (index7 <= lastIndex7)
           {
-            if (this.__main_textbox3.Text == this.__main_combobox7.Items[(int) (str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul))].ToString())
+            if (this.__main_textbox3.Text == this.__main_combobox7.Items[(int) (indexText == "" ? 0.0 : double.Parse(indexText, (IFormatProvider) b4p.cul))].ToString())
             {
-              this.__main_combobox7.SelectedIndex = (int) (str1 == "" ? 0.0 : double.Parse(str1, (IFormatProvider) b4p.cul));
+              this.__main_combobox7.SelectedIndex = (int) (indexText == "" ? 0.0 : double.Parse(indexText, (IFormatProvider) b4p.cul));
               break;
             }
-            num6 = num6 + 1.0;
-            str1 = num6.ToString((IFormatProvider) b4p.cul);
+            index7 = index7 + 1.0;
+            indexText = index7.ToString((IFormatProvider) b4p.cul);
           }
         }
         str2 = "";

@@ -71,16 +71,16 @@ namespace Dbasic {
 		/// TextBox21. The same entry is compared each time, so at most one slot is written.
 		/// </summary>
 		private string __main_textbox21_lostfocus() {
-			string _sel = ""; string _qso12call = ""; string _qso13dops = ""; string _qso14dop = ""; string _qso15inf = ""; string _qso16addd = ""; string _qso17zap = ""; 
+			string _sel = ""; string _qso12via = ""; string _qso13prim = ""; string _qso14dop = ""; string _qso15inf = ""; string _qso16addd = ""; string _qso17zap = ""; 
 			try  {
 				__main_wlog("TextBox21_LostFocus",Convert.ToString(""));
 				_sel = Convert.ToString(__main_combobox5.SelectedIndex);
-				_qso12call = var__main_dops[(int)Convert.ToDouble(_sel)];
-				if (LCompareEqual((_qso12call==null?"":_qso12call),"via")) {
+				_qso12via = var__main_dops[(int)Convert.ToDouble(_sel)];
+				if (LCompareEqual((_qso12via==null?"":_qso12via),"via")) {
 					var__main_qso[12] =Convert.ToString( __main_textbox21.Text);
 				}
-				_qso13dops = var__main_dops[(int)Convert.ToDouble(_sel)];
-				if (LCompareEqual((_qso13dops==null?"":_qso13dops),"prim")) {
+				_qso13prim = var__main_dops[(int)Convert.ToDouble(_sel)];
+				if (LCompareEqual((_qso13prim==null?"":_qso13prim),"prim")) {
 					var__main_qso[13] =Convert.ToString( __main_textbox21.Text);
 				}
 				_qso14dop = var__main_dops[(int)Convert.ToDouble(_sel)];
