@@ -602,7 +602,7 @@ if (__main_textbox1.Text == "") {
 				// A saved contact with that colour therefore counts as a new DXCC entity. The
 				// order matters: add_upd_stat runs first, but the colour was set earlier, so the
 				// check still reflects the state before this save.
-				var__main_qdxcc = ((var__main_qdxcc == "" ? 0 : double.Parse(var__main_qdxcc, (System.IFormatProvider) cul)) + ((1) + 0)*(1)).ToString(cul);
+				var__main_qdxcc = ((var__main_qdxcc == "" ? 0 : double.Parse(var__main_qdxcc, (System.IFormatProvider) cul)) + 1).ToString(cul);
 			}
 			//Label13.text=" OK :)"
 			__main_label13.Text = " OK :)";
