@@ -43,7 +43,6 @@ namespace Dbasic
 			double var__main_M20;
 			double var__main_M21;
 			double var__main_M22;
-			String function_ret = null;
 			try
 			{
 				__main_wlog("TextBox22_GotFocus", "");
@@ -94,9 +93,9 @@ namespace Dbasic
 						// centred by the -4 offset.
 						while (var__main_M10<=var__main_M9)
 						{
-							// Colour -65536 is opaque red in ARGB. Coordinates are truncated to
-							// int. The shown ranges stay within 4..88 for the quadrant drawn.
-							__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul))),Color.FromArgb(-65536));
+							// Coordinates are truncated to int. The shown ranges stay within 4..88
+							// for the quadrant drawn.
+							__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul))),Color.Red);
 							var__main_si1 = ((var__main_M10 = var__main_M10 + 1)).ToString(cul);
 						}
 						var__main_k2 = ((var__main_k2==""?0:Double.Parse(var__main_k2,cul)) + (var__main_s==""?0:Double.Parse(var__main_s,cul))).ToString(cul);
@@ -132,7 +131,7 @@ namespace Dbasic
 								// In the horizontal quadrants the width is laid out vertically, so
 								// the -4 offset and si1 are added to the row instead of the
 								// column.
-								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul))),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),Color.FromArgb(-65536));
+								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul))),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),Color.Red);
 								var__main_si1 = ((var__main_M14 = var__main_M14 + 1)).ToString(cul);
 							}
 							var__main_k2 = ((var__main_k2==""?0:Double.Parse(var__main_k2,cul)) - (var__main_s==""?0:Double.Parse(var__main_s,cul))).ToString(cul);
@@ -166,7 +165,7 @@ namespace Dbasic
 							var__main_M18 = (var__main_si1==""?0:Double.Parse(var__main_si1,cul));
 							while (var__main_M18<=var__main_M17)
 							{
-								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul))),Color.FromArgb(-65536));
+								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul))),Color.Red);
 								var__main_si1 = ((var__main_M18 = var__main_M18 + 1)).ToString(cul);
 							}
 							var__main_k2 = ((var__main_k2==""?0:Double.Parse(var__main_k2,cul)) - (var__main_s==""?0:Double.Parse(var__main_s,cul))).ToString(cul);
@@ -199,7 +198,7 @@ namespace Dbasic
 							var__main_M22 = (var__main_si1==""?0:Double.Parse(var__main_si1,cul));
 							while (var__main_M22<=var__main_M21)
 							{
-								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul))),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),Color.FromArgb(-65536));
+								__main_bitmap1.SetPixel((int)((var__main_atan==""?0:Double.Parse(var__main_atan,cul))),(int)((var__main_ab==""?0:Double.Parse(var__main_ab,cul)) + (var__main_si1==""?0:Double.Parse(var__main_si1,cul)) -4),Color.Red);
 								var__main_si1 = ((var__main_M22 = var__main_M22 + 1)).ToString(cul);
 							}
 							var__main_k2 = ((var__main_k2==""?0:Double.Parse(var__main_k2,cul)) + (var__main_s==""?0:Double.Parse(var__main_s,cul))).ToString(cul);
@@ -213,13 +212,12 @@ namespace Dbasic
 				// Shows the pointer over the form. It is hidden again in TextBox22_LostFocus.
 				__main_imagebutton1.Visible = Convert.ToBoolean("true".ToLower(cul));
 				__main_imagebutton1.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_textbox22_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_textbox22_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -228,17 +226,15 @@ namespace Dbasic
         String __main_imagebutton1_click()
         {
 			// Clicking the pointer image closes it the same way leaving the distance field does.
-			String function_ret = null;
 			try
 			{
 				__main_textbox22_lostfocus();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_imagebutton1_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_imagebutton1_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -259,7 +255,6 @@ namespace Dbasic
 			double var__main__lv; // for-loop STEP value
 			double var__main_mmmmm;
 			double var__main_M2;
-			String function_ret = null;
 			try
 			{
 				__main_wlog("TextBox22_LostFocus", "");
@@ -312,20 +307,18 @@ namespace Dbasic
 					var__main_M2 = (var__main_pg==""?0:Double.Parse(var__main_pg,cul));
 					while (var__main_M2<=var__main_mmmmm)
 					{
-						// Colour -16777216 is opaque black, which is taken here as the pointer's
-						// background.
-						__main_bitmap1.SetPixel((int)((var__main_mmm==""?0:Double.Parse(var__main_mmm,cul))),(int)((var__main_pg==""?0:Double.Parse(var__main_pg,cul))),Color.FromArgb(-16777216));
+						// Black is taken here as the pointer's background.
+						__main_bitmap1.SetPixel((int)((var__main_mmm==""?0:Double.Parse(var__main_mmm,cul))),(int)((var__main_pg==""?0:Double.Parse(var__main_pg,cul))),Color.Black);
 						var__main_pg = ((var__main_M2 = var__main_M2 + 1)).ToString(cul);
 					}
 					var__main_mmm = ((var__main__hv = var__main__hv + var__main__lv)).ToString(cul);
 					}
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_textbox22_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_textbox22_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -335,7 +328,6 @@ namespace Dbasic
         {
 			// Toggles table4. The state is kept as the string "true" or "false" in var__main_rbut2
 			// rather than read from the control.
-			String function_ret = null;
 			try
 			{
 				__main_wlog("RadioBtn2_Click", "");
@@ -353,13 +345,12 @@ namespace Dbasic
 				// The radio button is set from the stored state, so its check always matches
 				// whether table4 is visible.
 				__main_radiobtn2.Checked =  Convert.ToBoolean ( var__main_rbut2.ToLower(cul) );
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_radiobtn2_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_radiobtn2_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -373,7 +364,6 @@ namespace Dbasic
 			String var__main_i = "";
 			String var__main_t = "";
 			String var__main_par = "";
-			String function_ret = null;
 			try
 			{
 				__main_wlog("TestRSTS", var__main_rsts);
@@ -412,13 +402,12 @@ namespace Dbasic
 						var__main_rsts = var__main_t;
 					}
 				}
-				function_ret = var__main_rsts;
-				return function_ret;
+				return var__main_rsts;
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_testrsts");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_testrsts");
+				return "";
 			}
         }
 		/// <summary>
@@ -426,17 +415,15 @@ namespace Dbasic
 		/// </summary>
         String __main_button125_click()
         {
-			String function_ret = null;
 			try
 			{
 				__main_form5.show();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_button125_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_button125_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -444,7 +431,6 @@ namespace Dbasic
 		/// </summary>
         String __main_button124_click()
         {
-			String function_ret = null;
 			try
 			{
 				// With checkbox101 set, the button toggles textbox23 using the string flag
@@ -468,13 +454,12 @@ namespace Dbasic
 					__main_textbox23.Visible = Convert.ToBoolean("false".ToLower(cul));
 					__main_form9.show();
 				}
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_button124_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_button124_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -493,22 +478,19 @@ namespace Dbasic
 			String var__main_call = "";
 			String var__main_rded = "";
 			String var__main_diap = "";
-			String function_ret = null;
 			try
 			{
 				// No helper is configured, so the button does nothing.
 				if (LCompareEqual(var__main_pocketdigirun,""))
 				{
-					function_ret = "";
-					return function_ret;
+					return "";
 				}
 				// If there is no exchange file yet, the helper is started and nothing is read. A
 				// later press reads the file the helper wrote.
 				if (File.Exists(Path.Combine(b4pdir,var__main_pocketdigifile)).ToString().ToLower(cul) == "false")
 				{
 					Other.Shell((var__main_pocketdigirun),"");
-					function_ret = "";
-					return function_ret;
+					return "";
 				}
 				htStreams.Add("_main_c1",new CStreamReader(Path.Combine(b4pdir,var__main_pocketdigifile),Encoding.UTF8));
 			string __tmp0 = ((System.IO.StreamReader)htStreams["_main_c1"]).ReadLine();
@@ -576,13 +558,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 				// The file is deleted after reading, so the next press starts the helper again
 				// instead of reloading the same contact.
 				File.Delete(Path.Combine(b4pdir,var__main_pocketdigifile));
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_button22_click");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_button22_click");
+				return "";
 			}
         }
 		/// <summary>
@@ -593,20 +574,18 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 			// Enlarges the drop-down while it has focus. The scale is multiplied in on focus and
 			// divided out in LostFocus, so the two must stay paired. Rounding to int can shift the
 			// size by a pixel per cycle.
-			String function_ret = null;
 			try
 			{
 				__main_combobox3.BringToFront();
 				__main_combobox3.Font =  new Font(__main_combobox3.Font.Name, (float)(__main_combobox3.Font.Size * var__main_dropboxscale), __main_combobox3.Font.Style) ;
 				__main_combobox3.Width = (int)((__main_combobox3.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox3.Height = (int)((__main_combobox3.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox3_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox3_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -614,19 +593,17 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox3_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox3.Font =  new Font(__main_combobox3.Font.Name, (float)(__main_combobox3.Font.Size / var__main_dropboxscale), __main_combobox3.Font.Style) ;
 				__main_combobox3.Width = (int)((__main_combobox3.Width/1)/(var__main_dropboxscale) * 1);
 				__main_combobox3.Height = (int)((__main_combobox3.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox3_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox3_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -634,17 +611,15 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox3_selectionchanged(String var__main_index,String var__main_value)
         {
-			String function_ret = null;
 			try
 			{
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox3_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox3_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -655,7 +630,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 			// Same enlargement, but Left moves left by the added width so the right edge stays
 			// put. With width 100 and scale 1.5, Left moves 50 to the left and the width becomes
 			// 150.
-			String function_ret = null;
 			try
 			{
 				__main_combobox4.BringToFront();
@@ -663,13 +637,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 				__main_combobox4.Left = (int)( (((__main_combobox4.Left/1) - (__main_combobox4.Width/1) * (var__main_dropboxscale - 1))) * 1);
 				__main_combobox4.Width = (int)((__main_combobox4.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox4.Height = (int)((__main_combobox4.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox4_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox4_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -677,7 +650,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox4_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox4.Font =  new Font(__main_combobox4.Font.Name, (float)(__main_combobox4.Font.Size / var__main_dropboxscale), __main_combobox4.Font.Style) ;
@@ -686,13 +658,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 				// 100 * 0.5 = 50, which undoes the move made in GotFocus.
 				__main_combobox4.Left = (int)( (((__main_combobox4.Left/1) + (__main_combobox4.Width/1) * (var__main_dropboxscale - 1))) * 1);
 				__main_combobox4.Height = (int)((__main_combobox4.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox4_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox4_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -700,7 +671,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox4_selectionchanged(String var__main_index,String var__main_value)
         {
-			String function_ret = null;
 			try
 			{
 				__main_wlog("ComboBox4_SelectionChanged", var__main_index + ";" + var__main_value);
@@ -715,13 +685,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 					__main_textbox2.Text = __main_testrsts(__main_textbox2.Text);
 				}
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox4_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox4_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -729,20 +698,18 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox5_gotfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox5.BringToFront();
 				__main_combobox5.Font =  new Font(__main_combobox5.Font.Name, (float)(__main_combobox5.Font.Size * var__main_dropboxscale), __main_combobox5.Font.Style) ;
 				__main_combobox5.Width = (int)((__main_combobox5.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox5.Height = (int)((__main_combobox5.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox5_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox5_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -750,19 +717,17 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox5_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox5.Font =  new Font(__main_combobox5.Font.Name, (float)(__main_combobox5.Font.Size / var__main_dropboxscale), __main_combobox5.Font.Style) ;
 				__main_combobox5.Width = (int)((__main_combobox5.Width/1)/(var__main_dropboxscale) * 1);
 				__main_combobox5.Height = (int)((__main_combobox5.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox5_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox5_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -772,7 +737,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
         {
 			String var__main_QSO = "";
 			String var__main_st = "";
-			String function_ret = null;
 			try
 			{
 				__main_wlog("ComboBox5_SelectionChanged", "");
@@ -816,13 +780,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 					__main_textbox21.Text = var__main_QSO ?? "";
 				}
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox5_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox5_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -830,20 +793,18 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox6_gotfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox6.BringToFront();
 				__main_combobox6.Font =  new Font(__main_combobox6.Font.Name, (float)(__main_combobox6.Font.Size * var__main_dropboxscale), __main_combobox6.Font.Style) ;
 				__main_combobox6.Width = (int)((__main_combobox6.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox6.Height = (int)((__main_combobox6.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox6_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox6_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -851,19 +812,17 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox6_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox6.Font =  new Font(__main_combobox6.Font.Name, (float)(__main_combobox6.Font.Size / var__main_dropboxscale), __main_combobox6.Font.Style) ;
 				__main_combobox6.Width = (int)((__main_combobox6.Width/1)/(var__main_dropboxscale) * 1);
 				__main_combobox6.Height = (int)((__main_combobox6.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox6_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox6_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -871,18 +830,16 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox6_selectionchanged(String var__main_index,String var__main_value)
         {
-			String function_ret = null;
 			try
 			{
 				__main_textbox2.Text = var__main_value;
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox6_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox6_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -890,20 +847,18 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox7_gotfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox7.BringToFront();
 				__main_combobox7.Font =  new Font(__main_combobox7.Font.Name, (float)(__main_combobox7.Font.Size * var__main_dropboxscale), __main_combobox7.Font.Style) ;
 				__main_combobox7.Width = (int)((__main_combobox7.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox7.Height = (int)((__main_combobox7.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox7_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox7_gotfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -911,19 +866,17 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox7_lostfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox7.Font =  new Font(__main_combobox7.Font.Name, (float)(__main_combobox7.Font.Size / var__main_dropboxscale), __main_combobox7.Font.Style) ;
 				__main_combobox7.Width = (int)((__main_combobox7.Width/1)/(var__main_dropboxscale) * 1);
 				__main_combobox7.Height = (int)((__main_combobox7.Height/1)/(var__main_dropboxscale) * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox7_lostfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox7_lostfocus");
+				return "";
 			}
         }
 		/// <summary>
@@ -931,18 +884,16 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox7_selectionchanged(String var__main_index,String var__main_value)
         {
-			String function_ret = null;
 			try
 			{
 				__main_textbox3.Text = var__main_value;
 				__main_button23.BringToFront();
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox7_selectionchanged");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox7_selectionchanged");
+				return "";
 			}
         }
 		/// <summary>
@@ -950,7 +901,6 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 		/// </summary>
         String __main_combobox8_gotfocus()
         {
-			String function_ret = null;
 			try
 			{
 				__main_combobox8.BringToFront();
@@ -963,13 +913,12 @@ var__main_st = __tmp6==null?"@eof@":var__main_diap;
 				}
 				__main_combobox8.Width = (int)((__main_combobox8.Width/1)* var__main_dropboxscale * 1);
 				__main_combobox8.Height = (int)((__main_combobox8.Height/1)* var__main_dropboxscale * 1);
-				function_ret = "";
-				return function_ret;
+				return "";
 			}
 			catch (Exception e)
 			{
-				ShowError(e,"_main_combobox8_gotfocus");function_ret = "";
-				return function_ret;
+				ShowError(e,"_main_combobox8_gotfocus");
+				return "";
 			}
         }
 	}
