@@ -54,43 +54,43 @@ namespace Dbasic
 
                     __main_wlog("\r\n", "dzhwo");
                     // __cre
-                    if (htControls[ "__main_dzhwo" ] != null)  CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_dzhwo" ]);
+                    if (htControls[ "__main_dzhwo" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_dzhwo" ]);
                     __main_dzhwo=new dzHWdesktop.dzHW();
                     htControls["__main_dzhwo"]=__main_dzhwo;
-                    CEnhancedObject.htShemotAzamim[__main_dzhwo]="__main_dzhwo";
+                    CEnhancedObject.htObjectNames[__main_dzhwo]="__main_dzhwo";
 
                     __main_wlog("__cre", "systim");
                     // __cre
-                    if (htControls[ "__main_systim" ] != null)  CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_systim" ]);
+                    if (htControls[ "__main_systim" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_systim" ]);
                     __main_systim=new SysTime.SysTime();
                     htControls["__main_systim"]=__main_systim;
-                    CEnhancedObject.htShemotAzamim[__main_systim]="__main_systim";
+                    CEnhancedObject.htObjectNames[__main_systim]="__main_systim";
 
                     __main_wlog("__cre", "Gps");
                     // __cre
-                    if (htControls[ "__main_gps" ] != null)  CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_gps" ]);
+                    if (htControls[ "__main_gps" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_gps" ]);
                     __main_gps=new GPS.GPSDriver();
                     htControls["__main_gps"]=__main_gps;
-                    CEnhancedObject.htShemotAzamim[__main_gps]="__main_gps";
+                    CEnhancedObject.htObjectNames[__main_gps]="__main_gps";
 
                     var__main_currentform = 4;
 
                     __main_wlog("__cre", "flb");
                     // __cre
-                    if (htControls[ "__main_flb" ] != null)  CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_flb" ]);
+                    if (htControls[ "__main_flb" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_flb" ]);
                     // The form library wraps Form4, chosen through currentform. Change both
                     // together.
                     __main_flb=new FormLib.FormLib( (Form) CEnhancedObject.GetControlStringOrRef("main","Form" + var__main_currentform.ToString(cul)), this);
                     htControls["__main_flb"]=__main_flb;
-                    CEnhancedObject.htShemotAzamim[__main_flb]="__main_flb";
-                    __main_flb.Resize += new EventHandler(CEnhancedObject.MetapelEruim);
+                    CEnhancedObject.htObjectNames[__main_flb]="__main_flb";
+                    __main_flb.Resize += new EventHandler(CEnhancedObject.HandleLibraryEvent);
 
                     __main_wlog("__cre", "Ob");
                     // __cre
-                    if (htControls[ "__main_ob" ] != null)  CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_ob" ]);
+                    if (htControls[ "__main_ob" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_ob" ]);
                     __main_ob=new Door.Object(bool.Parse("false".ToLower(cul)));
                     htControls["__main_ob"]=__main_ob;
-                    CEnhancedObject.htShemotAzamim[__main_ob]="__main_ob";
+                    CEnhancedObject.htObjectNames[__main_ob]="__main_ob";
 
                     __main_prepresizer("4");
                     // The saved size is scaled by the screen factors that prepresizer has just
@@ -126,17 +126,17 @@ namespace Dbasic
 
                     __main_wlog("__cre", "mcorien");
                     // __cre
-                    if (htControls[ "__main_mcorien" ] != null)  CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_mcorien" ]);
+                    if (htControls[ "__main_mcorien" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_mcorien" ]);
                     __main_mcorien=new Mrgn.ManaClass();
                     htControls["__main_mcorien"]=__main_mcorien;
-                    CEnhancedObject.htShemotAzamim[__main_mcorien]="__main_mcorien";
+                    CEnhancedObject.htObjectNames[__main_mcorien]="__main_mcorien";
 
                     __main_wlog("__cre", "mg");
                     // __cre
-                    if (htControls[ "__main_mg" ] != null)  CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_mg" ]);
+                    if (htControls[ "__main_mg" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_mg" ]);
                     __main_mg=new Mrgn.MorgenClass();
                     htControls["__main_mg"]=__main_mg;
-                    CEnhancedObject.htShemotAzamim[__main_mg]="__main_mg";
+                    CEnhancedObject.htObjectNames[__main_mg]="__main_mg";
 
 
                     var__main_cwmess = "";
@@ -395,10 +395,10 @@ namespace Dbasic
 
                     __main_wlog("__cre", "reg");
                     // __cre
-                    if (htControls[ "__main_reg" ] != null)  CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_reg" ]);
+                    if (htControls[ "__main_reg" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_reg" ]);
                     __main_reg=new Registry.Registry();
                     htControls["__main_reg"]=__main_reg;
-                    CEnhancedObject.htShemotAzamim[__main_reg]="__main_reg";
+                    CEnhancedObject.htObjectNames[__main_reg]="__main_reg";
                     __main_reg.RootKey(Registry.Registry.rtLocalMachine);
                     // i is set before each registry read so that the catch block knows which read
                     // failed. Keep these assignments directly in front of the calls they mark.
@@ -430,10 +430,10 @@ namespace Dbasic
 
                 __main_wlog("__cre", "bitmap1");
                 // __cre
-                if (htControls[ "__main_bitmap1" ] != null)  CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_bitmap1" ]);
+                if (htControls[ "__main_bitmap1" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_bitmap1" ]);
                 __main_bitmap1=new ImageLib.Bitmap( b4pdir + "\\clo.jpg");
                 htControls["__main_bitmap1"]=__main_bitmap1;
-                CEnhancedObject.htShemotAzamim[__main_bitmap1]="__main_bitmap1";
+                CEnhancedObject.htObjectNames[__main_bitmap1]="__main_bitmap1";
 
                 // The database path set at the start of the method is replaced here with one built
                 // from the operator setting, which readsets has loaded by this point.

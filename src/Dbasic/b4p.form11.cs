@@ -24,24 +24,24 @@ namespace Dbasic
 		}
 		/// <summary>
 		/// Sets up the objects behind the in-place editor for the named grid. The old name entry is
-		/// removed from htShemotAzamim before each object is replaced, so the map does not keep
+		/// removed from htObjectNames before each object is replaced, so the map does not keep
 		/// objects that are no longer used.
 		/// </summary>
 		private string __main_setedit(string var__main_table)
 		{			try
 			{
 				if (htControls["__main_obj"] != null) {
-					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_obj"]);
+					CEnhancedObject.htObjectNames.Remove(htControls["__main_obj"]);
 				}
 				__main_obj = new Door.Object(true);
 				htControls["__main_obj"] = __main_obj;
-				CEnhancedObject.htShemotAzamim[__main_obj] = "__main_obj";
+				CEnhancedObject.htObjectNames[__main_obj] = "__main_obj";
 				if (htControls["__main_o"] != null) {
-					CEnhancedObject.htShemotAzamim.Remove(htControls["__main_o"]);
+					CEnhancedObject.htObjectNames.Remove(htControls["__main_o"]);
 				}
 				__main_o = new Door.Object(false);
 				htControls["__main_o"] = __main_o;
-				CEnhancedObject.htShemotAzamim[__main_o] = "__main_o";
+				CEnhancedObject.htObjectNames[__main_o] = "__main_o";
 				var__main_tablename = var__main_table;
 				__main_obj.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", var__main_tablename));
 				// f111 makes sure the MouseDown handler is attached only once. setedit runs again
@@ -49,12 +49,12 @@ namespace Dbasic
 				if (LCompareEqual(var__main_f111, "false"))
 				{
 					if (htControls["__main_eventmousedown"] != null) {
-						CEnhancedObject.htShemotAzamim.Remove(htControls["__main_eventmousedown"]);
+						CEnhancedObject.htObjectNames.Remove(htControls["__main_eventmousedown"]);
 					}
 					__main_eventmousedown = new Door.Event(__main_obj.Value, "MouseDown");
 					htControls["__main_eventmousedown"] = __main_eventmousedown;
-					CEnhancedObject.htShemotAzamim[__main_eventmousedown] = "__main_eventmousedown";
-					__main_eventmousedown.NewEvent += this.CEnhancedObject.MetapelEruim;
+					CEnhancedObject.htObjectNames[__main_eventmousedown] = "__main_eventmousedown";
+					__main_eventmousedown.NewEvent += this.CEnhancedObject.HandleLibraryEvent;
 				}
 				__main_timer11.Interval = 10;
 				if (cPPC.ToLower(cul) == "true")
@@ -77,18 +77,18 @@ namespace Dbasic
 				string _eventscrollh_1 = "__main_eventscrollh";
 				if (htControls[_eventscrollh_1] != null)
 				{
-					CEnhancedObject.htShemotAzamim.Remove(htControls[_eventscrollh_1]);
+					CEnhancedObject.htObjectNames.Remove(htControls[_eventscrollh_1]);
 				}
 				htControls[_eventscrollh_1] = new Door.Event(__main_o.GetProperty("Item", 0), "ValueChanged");
-				CEnhancedObject.htShemotAzamim[(Door.Event)htControls[_eventscrollh_1]] = _eventscrollh_1;
+				CEnhancedObject.htObjectNames[(Door.Event)htControls[_eventscrollh_1]] = _eventscrollh_1;
 				CEnhancedObject.AddEventsForUnknownControls((Door.Event)htControls[_eventscrollh_1], _eventscrollh_1);
 				string _eventscrollv_1 = "__main_eventscrollv";
 				if (htControls[_eventscrollv_1] != null)
 				{
-					CEnhancedObject.htShemotAzamim.Remove(htControls[_eventscrollv_1]);
+					CEnhancedObject.htObjectNames.Remove(htControls[_eventscrollv_1]);
 				}
 				htControls[_eventscrollv_1] = new Door.Event(__main_o.GetProperty("Item", 1), "ValueChanged");
-				CEnhancedObject.htShemotAzamim[(Door.Event)htControls[_eventscrollv_1]] = _eventscrollv_1;
+				CEnhancedObject.htObjectNames[(Door.Event)htControls[_eventscrollv_1]] = _eventscrollv_1;
 				CEnhancedObject.AddEventsForUnknownControls((Door.Event)htControls[_eventscrollv_1], _eventscrollv_1);
 
 				return "";

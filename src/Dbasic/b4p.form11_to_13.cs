@@ -350,23 +350,23 @@ namespace Dbasic {
 			__main_netlinkopening();
 			// Lets the buttons disabled by netlinkopening redraw before the blocking Connect call.
 			Application.DoEvents();
-			// Any previous client is first removed from htShemotAzamim, so the registry never
+			// Any previous client is first removed from htObjectNames, so the registry never
 			// keeps a reference to a replaced object. The same applies to the stream below.
 			if(htControls["__main_netclient"] != null)
-				CEnhancedObject.htShemotAzamim.Remove(htControls["__main_netclient"]);
+				CEnhancedObject.htObjectNames.Remove(htControls["__main_netclient"]);
 			htControls["__main_netclient"] = __main_netclient = new Network.Client();
-			CEnhancedObject.htShemotAzamim[__main_netclient] = "__main_netclient";
+			CEnhancedObject.htObjectNames[__main_netclient] = "__main_netclient";
 			if(((_main_ip.ToLower(cul)).ToString(cul).ToLower(cul))==("true")){
 				__main_netclient.Connect(_main_iporname,(int)((_main_port == "" ? 0 : double.Parse(_main_port, cul))));
 			}else{
 				__main_netclient.Connect(__main_netclient.GetIP2(_main_iporname), (int)(_main_port == "" ? 0 : double.Parse(_main_port, cul)));
 			};
 			if(htControls["__main_netstream"] != null)
-				CEnhancedObject.htShemotAzamim.Remove(htControls["__main_netstream"]);
+				CEnhancedObject.htObjectNames.Remove(htControls["__main_netstream"]);
 			// The stream wraps the client's network stream and is built only after Connect
 			// succeeds.
 			htControls["__main_netstream"] = __main_netstream = new BinaryFile.BinaryFile(__main_netclient.GetStream(),false.ToString().ToLower(cul)==("true").ToLower(cul));
-			CEnhancedObject.htShemotAzamim[__main_netstream] = "__main_netstream";
+			CEnhancedObject.htObjectNames[__main_netstream] = "__main_netstream";
 			// Both flags are set only once client and stream exist, and the timer tick reads only
 			// while connected is "true".
 			var__main_netlinkopen= "true";
@@ -587,9 +587,9 @@ namespace Dbasic {
 		if(LCompareEqual(var__main_f13flag.ToString(cul), "0")){
 			__main_wlog("Form13","flib.New1");
 			if(htControls["__main_flib"] != null)
-				CEnhancedObject.htShemotAzamim.Remove(htControls["__main_flib"]);
+				CEnhancedObject.htObjectNames.Remove(htControls["__main_flib"]);
 			htControls["__main_flib"] = __main_flib = new FormLib.FormLib((Form)(CEnhancedObject.GetControlStringOrRef("main", "Form13")), this);
-			CEnhancedObject.htShemotAzamim[__main_flib] = "__main_flib";
+			CEnhancedObject.htObjectNames[__main_flib] = "__main_flib";
 			__main_form13.show();
 			__main_wlog("Form13",var__main_f13wid.ToString(cul)+"x"+var__main_f13hei.ToString(cul)+"|"+var__main_f13left.ToString(cul)+","+((double)((var__main_hform-var__main_f13hei-20))).ToString(cul));
 			// Height adds 20 for the title bar. The top offset is half of the free height: hform

@@ -97,25 +97,25 @@ namespace Dbasic
           // lookups do not reach a disposed object.
           if (this.__main_gps != null && (object) this.__main_gps is IDisposable)
           {
-            this.CEnhancedObject.htShemotAzamim.Remove((object) this.__main_gps);
+            this.CEnhancedObject.htObjectNames.Remove((object) this.__main_gps);
             ((IDisposable) (object) this.__main_gps).Dispose();
             this.htControls.Remove((object) "__main_gps");
           }
           if (this.__main_gpsold != null && (object) this.__main_gpsold is IDisposable)
           {
-            this.CEnhancedObject.htShemotAzamim.Remove((object) this.__main_gpsold);
+            this.CEnhancedObject.htObjectNames.Remove((object) this.__main_gpsold);
             ((IDisposable) (object) this.__main_gpsold).Dispose();
             this.htControls.Remove((object) "__main_gpsold");
           }
           if (this.__main_serial != null && (object) this.__main_serial is IDisposable)
           {
-            this.CEnhancedObject.htShemotAzamim.Remove((object) this.__main_serial);
+            this.CEnhancedObject.htObjectNames.Remove((object) this.__main_serial);
             ((IDisposable) (object) this.__main_serial).Dispose();
             this.htControls.Remove((object) "__main_serial");
           }
           if (this.__main_serial1 != null && (object) this.__main_serial1 is IDisposable)
           {
-            this.CEnhancedObject.htShemotAzamim.Remove((object) this.__main_serial1);
+            this.CEnhancedObject.htObjectNames.Remove((object) this.__main_serial1);
             ((IDisposable) (object) this.__main_serial1).Dispose();
             this.htControls.Remove((object) "__main_serial1");
           }

@@ -324,14 +324,14 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 		//if htControls.Contains("flib") then
 		if (htControls["__main_flib"] != null) {
 			//shemotAzamim.Remove(htControls("flib"))
-			CEnhancedObject.htShemotAzamim.Remove(htControls["__main_flib"]);
+			CEnhancedObject.htObjectNames.Remove(htControls["__main_flib"]);
 		}
 		//CREATE flib as FormLib.FormLib
 		__main_flib = new FormLib.FormLib((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef("main", "Form2"), this);
 		//htControls("flib") = flib
 		htControls["__main_flib"] = __main_flib;
 		//shemotAzamim.put(flib, "flib")
-		CEnhancedObject.htShemotAzamim[__main_flib] = "__main_flib";
+		CEnhancedObject.htObjectNames[__main_flib] = "__main_flib";
 		//flib.TextAlignment(TextBox22, flb.alLeft)
 		__main_flib.TextAlignment((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "TextBox22"), (int)(double)__main_flb.alLeft);
 		//TextBox22.text = find_dxcc(d)

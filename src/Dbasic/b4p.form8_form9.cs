@@ -880,18 +880,18 @@ namespace Dbasic
 					// Any old browser is removed from the name table first, so the name maps to
 					// only one control.
 					if (htControls["__main_web"]!=null) {
-						CEnhancedObject.htShemotAzamim.Remove(htControls["__main_web"]);
+						CEnhancedObject.htObjectNames.Remove(htControls["__main_web"]);
 					}
 					// The size is scaled in the same way as the keys: 230 by 145 units times
 					// scaleX or scaleY times xscale, with yexpand applied to the height as well.
 					__main_web = new WebBrowser.WebBrowser((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main","Form9"),4,4,(int)(230 * scaleX*var__main_xscale),(int)(145 * scaleY*var__main_xscale*var__main_yexpand));
 					htControls["__main_web"] = __main_web;
-					CEnhancedObject.htShemotAzamim[__main_web] = "__main_web";
+					CEnhancedObject.htObjectNames[__main_web] = "__main_web";
 					// All three browser events go to the shared event handler, which finds the
 					// control by the name registered above.
-					__main_web.DocumentCompleted += new EventHandler(CEnhancedObject.MetapelEruim);
-					__main_web.Navigating += new EventHandler(CEnhancedObject.MetapelEruim);
-					__main_web.Navigated += new EventHandler(CEnhancedObject.MetapelEruim);
+					__main_web.DocumentCompleted += new EventHandler(CEnhancedObject.HandleLibraryEvent);
+					__main_web.Navigating += new EventHandler(CEnhancedObject.HandleLibraryEvent);
+					__main_web.Navigated += new EventHandler(CEnhancedObject.HandleLibraryEvent);
 				}
 				__main_web.URL = CStr2("http://203.0.113.10/html/shdx/",var__main_diapazon);
                 return "";

@@ -159,10 +159,10 @@ try{string var__main_eventname = "NewF";
 __main_wlog("" + var__main_eventname + "","" + var__main_left + ";" + var__main_top + ";" + var__main_width + ";" + var__main_height + "");;
 // The old frmobj is removed from the name table before it is replaced, so that stale objects are
 // not kept under the same name.
-if(htControls[ "__main_frmobj" ] != null){CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_frmobj" ]);};
+if(htControls[ "__main_frmobj" ] != null){CEnhancedObject.htObjectNames.Remove(htControls[ "__main_frmobj" ]);};
 __main_frmobj = new Door.Object(bool.Parse(("false").ToLower(cul)));;
 htControls[ "__main_frmobj" ] = __main_frmobj;;
-CEnhancedObject.htShemotAzamim[ __main_frmobj ] = "__main_frmobj";;
+CEnhancedObject.htObjectNames[ __main_frmobj ] = "__main_frmobj";;
 var__main_lastform = var__main_form;
 ;
 var__main_lasttop = var__main_top;
@@ -446,10 +446,10 @@ var__main_brw = "2";
 __main_wlog("Form14","F14Flag=" + var__main_f14flag.ToString(cul) + "");;
 if("" + var__main_f14flag.ToString(cul) + ""=="0"){
 __main_wlog("Form14","flib.New" + "1" + "");;
-if(htControls[ "__main_flib" ] != null){CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_flib" ]);};
+if(htControls[ "__main_flib" ] != null){CEnhancedObject.htObjectNames.Remove(htControls[ "__main_flib" ]);};
 __main_flib = new FormLib.FormLib((Form)CEnhancedObject.GetControlStringOrRef("main", "Form14"), this);;
 htControls[ "__main_flib" ] = __main_flib;;
-CEnhancedObject.htShemotAzamim[ __main_flib ] = "__main_flib";;
+CEnhancedObject.htObjectNames[ __main_flib ] = "__main_flib";;
 __main_form14.show();;
 // Centres the window vertically: (hform - f13hei - 30) / 2. Example: hform 600 and f13hei 200 give
 // a top of 185. The left edge and size copy those used for Form13.
@@ -883,13 +883,13 @@ string __main_form16_show()
 	string __rt=""; //set default return value for all event methods;
 	//freq scrollbar;
 try{__main_prepresizer("16");;
-if(htControls[ "__main_bar" ] != null){CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_bar" ]);};
+if(htControls[ "__main_bar" ] != null){CEnhancedObject.htObjectNames.Remove(htControls[ "__main_bar" ]);};
 // Two bars of 0–2000 are built on Form16. Any earlier ones are first removed from the name table.
 // The first bar tunes from the base band, and the second starts at its midpoint of 1000.
 __main_bar = new ScrollBar.ScrollBar((Control)CEnhancedObject.GetControlStringOrRef("main", "Form16"), 5, 53, 230, 13, bool.Parse(("false").ToLower(cul)));;
 htControls[ "__main_bar" ] = __main_bar;;
-CEnhancedObject.htShemotAzamim[ __main_bar ] = "__main_bar";;
-__main_bar.ValueChanged += new System.EventHandler(CEnhancedObject.MetapelEruim);
+CEnhancedObject.htObjectNames[ __main_bar ] = "__main_bar";;
+__main_bar.ValueChanged += new System.EventHandler(CEnhancedObject.HandleLibraryEvent);
 ;
 __main_bar.LargeChange = 10;
 ;
@@ -897,11 +897,11 @@ __main_bar.SmallChange = 1;
 ;
 __main_bar.Maximum = 2000;
 ;
-if(htControls[ "__main_bar2" ] != null){CEnhancedObject.htShemotAzamim.Remove(htControls[ "__main_bar2" ]);};
+if(htControls[ "__main_bar2" ] != null){CEnhancedObject.htObjectNames.Remove(htControls[ "__main_bar2" ]);};
 __main_bar2 = new ScrollBar.ScrollBar((Control)CEnhancedObject.GetControlStringOrRef("main", "Form16"), 5, 70, 230, 13, bool.Parse(("false").ToLower(cul)));;
 htControls[ "__main_bar2" ] = __main_bar2;;
-CEnhancedObject.htShemotAzamim[ __main_bar2 ] = "__main_bar2";;
-__main_bar2.ValueChanged += new System.EventHandler(CEnhancedObject.MetapelEruim);
+CEnhancedObject.htObjectNames[ __main_bar2 ] = "__main_bar2";;
+__main_bar2.ValueChanged += new System.EventHandler(CEnhancedObject.HandleLibraryEvent);
 ;
 __main_bar2.LargeChange = 10;
 ;

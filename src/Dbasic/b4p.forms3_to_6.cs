@@ -718,11 +718,11 @@ if(LCompareEqual(var__main_gpstype.ToString(cul),"1") )
 {
 if(__main_gpsold != null && __main_gpsold is System.IDisposable)
 {
-CEnhancedObject.htShemotAzamim.Remove(__main_gpsold); ((System.IDisposable)(__main_gpsold)).Dispose(); htControls.Remove("__main_gpsold");
+CEnhancedObject.htObjectNames.Remove(__main_gpsold); ((System.IDisposable)(__main_gpsold)).Dispose(); htControls.Remove("__main_gpsold");
 }
 if(__main_serial != null && __main_serial is System.IDisposable)
 {
-CEnhancedObject.htShemotAzamim.Remove(__main_serial); ((System.IDisposable)(__main_serial)).Dispose(); htControls.Remove("__main_serial");
+CEnhancedObject.htObjectNames.Remove(__main_serial); ((System.IDisposable)(__main_serial)).Dispose(); htControls.Remove("__main_serial");
 }
 }
 else

@@ -270,21 +270,21 @@ namespace Dbasic
                 __main_wlog("PrepResizer", var__main_nform);
                 if (htControls["__main_flb"] != null)
                 {
-                    CEnhancedObject.htShemotAzamim.Remove(htControls["__main_flb"]);
+                    CEnhancedObject.htObjectNames.Remove(htControls["__main_flb"]);
                 }
                 __main_flb = new FormLib.FormLib((Form)CEnhancedObject.GetControlStringOrRef("main", "Form" + var__main_nform), this);
                 htControls["__main_flb"] = __main_flb;
-                CEnhancedObject.htShemotAzamim[__main_flb] = "__main_flb";
+                CEnhancedObject.htObjectNames[__main_flb] = "__main_flb";
                 // The new resizer is wired to the shared event handler, which is how resize events
                 // reach __main_flb_resize.
-                __main_flb.Resize += new System.EventHandler(CEnhancedObject.MetapelEruim);
+                __main_flb.Resize += new System.EventHandler(CEnhancedObject.HandleLibraryEvent);
                 if (htControls["__main_ob"] != null)
                 {
-                    CEnhancedObject.htShemotAzamim.Remove(htControls["__main_ob"]);
+                    CEnhancedObject.htObjectNames.Remove(htControls["__main_ob"]);
                 }
                 __main_ob = new Door.Object(bool.Parse("false".ToLower(cul)));
                 htControls["__main_ob"] = __main_ob;
-                CEnhancedObject.htShemotAzamim[__main_ob] = "__main_ob";
+                CEnhancedObject.htObjectNames[__main_ob] = "__main_ob";
                 __main_ob.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", "Form" + var__main_nform));
                 // The form's current size is kept as the base from which the next resize works out
                 // its scale.

@@ -833,7 +833,7 @@ public partial class b4p {
 	// Puts the object in both name tables and wires the subs of its events.
 	private void Register(object control, string name) {
 		htControls[name] = control;
-		CEnhancedObject.htShemotAzamim[control] = name;
+		CEnhancedObject.htObjectNames[control] = name;
 		System.Reflection.MethodInfo addEvents = control.GetType().GetMethod("AddEvents");
 		if (addEvents != null)
 			addEvents.Invoke(control, null);

@@ -73,7 +73,7 @@ namespace Dbasic
 					{
 						// Removes the old object's name entry before it is replaced, so the
 						// registry does not keep a stale key.
-						if (htControls["__main_serial1"]!=null) CEnhancedObject.htShemotAzamim.Remove(htControls["__main_serial1"]);
+						if (htControls["__main_serial1"]!=null) CEnhancedObject.htObjectNames.Remove(htControls["__main_serial1"]);
 						_s1 = var__main_tmps[(0)];
 						_s2 = var__main_tmps[(1)];
 						_s3 = var__main_tmps[(2)];
@@ -88,9 +88,9 @@ namespace Dbasic
 						(int)((_s4) != null && (_s4) != "" ? double.Parse(_s4, cul) : 0),
 						(float)((_s5) != null && (_s5) != "" ? double.Parse(_s5, cul) : 0));
 						// Registers the new object both ways, by name in htControls and by object
-						// in htShemotAzamim.
+						// in htObjectNames.
 						htControls["__main_serial1"] = __main_serial1;
-						CEnhancedObject.htShemotAzamim[__main_serial1] = "__main_serial1";
+						CEnhancedObject.htObjectNames[__main_serial1] = "__main_serial1";
 					}
 					else
 					{

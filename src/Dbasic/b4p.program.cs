@@ -408,8 +408,8 @@ public partial class b4p {
 		// Clearing the shown form stops the constructor from entering a message loop if
 		// CloseProgram runs during start-up.
 		shownForm = null;
-		if (CEnhancedObject.htShemotAzamim != null) {
-			CEnhancedObject.htShemotAzamim.Clear();
+		if (CEnhancedObject.htObjectNames != null) {
+			CEnhancedObject.htObjectNames.Clear();
 		}
 		// Every stream is closed before the table is cleared; each value is cast to IStream, so a
 		// value of any other type throws an InvalidCastException here.

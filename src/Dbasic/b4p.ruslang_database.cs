@@ -255,49 +255,49 @@ __main_wlog("CreateConnection", "RIC");
 // table would keep a key for an object that is no longer in use.
 if (htControls["__main_connection"] != null )
 {
-CEnhancedObject.htShemotAzamim.Remove(htControls["__main_connection"]);
+CEnhancedObject.htObjectNames.Remove(htControls["__main_connection"]);
 }
 __main_connection = new B4PSQL.Connection();
 htControls["__main_connection"] = __main_connection;
-CEnhancedObject.htShemotAzamim[__main_connection] = "__main_connection";
+CEnhancedObject.htObjectNames[__main_connection] = "__main_connection";
 __main_connection.Open("Data Source = " + var__main_databasefile);
 if (htControls["__main_command"] != null )
 {
-CEnhancedObject.htShemotAzamim.Remove(htControls["__main_command"]);
+CEnhancedObject.htObjectNames.Remove(htControls["__main_command"]);
 }
 // The command is tied to the connection that was just opened, so it has to be created after Open.
 __main_command = new B4PSQL.Command("", __main_connection.Value);
 htControls["__main_command"] = __main_command;
-CEnhancedObject.htShemotAzamim[__main_command] = "__main_command";
+CEnhancedObject.htObjectNames[__main_command] = "__main_command";
 if (htControls["__main_reader"] != null )
 {
-CEnhancedObject.htShemotAzamim.Remove(htControls["__main_reader"]);
+CEnhancedObject.htObjectNames.Remove(htControls["__main_reader"]);
 }
 __main_reader = new B4PSQL.DataReader();
 htControls["__main_reader"] = __main_reader;
-CEnhancedObject.htShemotAzamim[__main_reader] = "__main_reader";
+CEnhancedObject.htObjectNames[__main_reader] = "__main_reader";
 if (htControls["__main_connric"] != null )
 {
-CEnhancedObject.htShemotAzamim.Remove(htControls["__main_connric"]);
+CEnhancedObject.htObjectNames.Remove(htControls["__main_connric"]);
 }
 __main_connric = new B4PSQL.Connection();
 htControls["__main_connric"] = __main_connric;
-CEnhancedObject.htShemotAzamim[__main_connric] = "__main_connric";
+CEnhancedObject.htObjectNames[__main_connric] = "__main_connric";
 __main_connric.Open("Data Source = " + b4pdir + "\\ricdb");
 if (htControls["__main_comric"] != null )
 {
-CEnhancedObject.htShemotAzamim.Remove(htControls["__main_comric"]);
+CEnhancedObject.htObjectNames.Remove(htControls["__main_comric"]);
 }
 __main_comric = new B4PSQL.Command("", __main_connric.Value);
 htControls["__main_comric"] = __main_comric;
-CEnhancedObject.htShemotAzamim[__main_comric] = "__main_comric";
+CEnhancedObject.htObjectNames[__main_comric] = "__main_comric";
 if (htControls["__main_readric"] != null )
 {
-CEnhancedObject.htShemotAzamim.Remove(htControls["__main_readric"]);
+CEnhancedObject.htObjectNames.Remove(htControls["__main_readric"]);
 }
 __main_readric = new B4PSQL.DataReader();
 htControls["__main_readric"] = __main_readric;
-CEnhancedObject.htShemotAzamim[__main_readric] = "__main_readric";
+CEnhancedObject.htObjectNames[__main_readric] = "__main_readric";
 return "";
 }
 catch (Exception ex)

@@ -13,7 +13,7 @@ namespace Dbasic.EnhancedControls
         /// <summary>
         /// Object names: each library object and control mapped to the name it is registered under.
         /// </summary>
-        public Hashtable htShemotAzamim = new Hashtable();
+        public Hashtable htObjectNames = new Hashtable();
         private b4p b4p;
 
         public CEnhancedObject(b4p b4p)
@@ -32,10 +32,10 @@ namespace Dbasic.EnhancedControls
         /// <summary>
         /// Event handler: runs the sub of the library object's event.
         /// </summary>
-        public void MetapelEruim(object sender, EventArgs e)
+        public void HandleLibraryEvent(object sender, EventArgs e)
         {
             object[] source = (object[])sender;
-            string name = (string)htShemotAzamim[source[0]];
+            string name = (string)htObjectNames[source[0]];
             if (name == null)
                 return;
             b4p.del0 sub = (b4p.del0)b4p.htSubs[name + "_" + ((string)source[1]).ToLower(b4p.cul)];
@@ -53,7 +53,7 @@ namespace Dbasic.EnhancedControls
             foreach (EventInfo info in obj.GetType().GetEvents())
             {
                 if (info.EventHandlerType == typeof(EventHandler) && b4p.htSubs.Contains(name + "_" + info.Name.ToLower(b4p.cul)))
-                    info.AddEventHandler(obj, new EventHandler(MetapelEruim));
+                    info.AddEventHandler(obj, new EventHandler(HandleLibraryEvent));
             }
         }
 
