@@ -127,25 +127,23 @@ catch (Exception e){ShowError(e,"_main_compstrlen");return "";
 }
 string __main_bclose_click()
 {
-	string __rt=""; //set default return value for all event methods;
 	try{string var__main_eventname = "bClose_Click";	;
 __main_wlog("" + var__main_eventname + "","");;
 // The flag is set to 1 after closing, so the window counts as closed but already created. f14show
 // uses the same 0/1/2 scheme: 0 means never created, 1 means closed and 2 means shown.
 __main_form13.close();
 var__main_f13flag = 1;;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_bclose_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_bclose_click");return "";
 ;};
 }
 string __main_f13closeev()
 {
-	string __rt=""; //set default return value for all event methods;
 	try{string var__main_eventname = "F13CloseEv";	;
 __main_wlog("" + var__main_eventname + "","");;
 var__main_f13flag = 1;;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_f13closeev");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_f13closeev");return "";
 ;};
 }
 /// <summary>
@@ -280,124 +278,109 @@ catch (Exception e){ShowError(e,"_main_testcwpars");return "";
 }
 string __main_button131_click()
 {
-	string __rt=""; //set default return value for all event methods;
 	//enter one or one pair of chars;
 try{__main_cwplayer("" + " " + "" + __main_button131.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button131_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button131_click");return "";
 ;};
 }
 string __main_button132_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_wlog("Button132_click","" + __main_button132.Text + "");;
 __main_cwplayer("" + " " + "" + __main_button132.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button132_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button132_click");return "";
 ;};
 }
 string __main_button133_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button133.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button133_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button133_click");return "";
 ;};
 }
 string __main_button134_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button134.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button134_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button134_click");return "";
 ;};
 }
 string __main_button135_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button135.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button135_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button135_click");return "";
 ;};
 }
 string __main_button136_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button136.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button136_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button136_click");return "";
 ;};
 }
 string __main_button137_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button137.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button137_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button137_click");return "";
 ;};
 }
 string __main_button138_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button138.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button138_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button138_click");return "";
 ;};
 }
 string __main_button139_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button139.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button139_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button139_click");return "";
 ;};
 }
 string __main_button140_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button140.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button140_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button140_click");return "";
 ;};
 }
 string __main_button141_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button141.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button141_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button141_click");return "";
 ;};
 }
 string __main_button142_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button142.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button142_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button142_click");return "";
 ;};
 }
 string __main_button143_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button143.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button143_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button143_click");return "";
 ;};
 }
 string __main_button144_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button144.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button144_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button144_click");return "";
 ;};
 }
 string __main_button145_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + " " + "" + __main_button145.Text + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button145_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button145_click");return "";
 ;};
 }
 /// <summary>
@@ -479,337 +462,295 @@ catch (Exception e){ShowError(e,"_main_f14closeev");return "";
 }
 string __main_button1401_click()
 {
-	string __rt=""; //set default return value for all event methods;
 // Keypad buttons send a single character with no leading space, unlike the phrase buttons.
 try{__main_cwplayer("" + "" + "1" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1401_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1401_click");return "";
 ;};
 }
 string __main_button1402_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "2" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1402_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1402_click");return "";
 ;};
 }
 string __main_button1403_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "3" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1403_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1403_click");return "";
 ;};
 }
 string __main_button1404_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "4" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1404_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1404_click");return "";
 ;};
 }
 string __main_button1405_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "5" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1405_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1405_click");return "";
 ;};
 }
 string __main_button1406_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "6" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1406_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1406_click");return "";
 ;};
 }
 string __main_button1407_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "7" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1407_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1407_click");return "";
 ;};
 }
 string __main_button1408_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "8" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1408_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1408_click");return "";
 ;};
 }
 string __main_button1409_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "9" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1409_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1409_click");return "";
 ;};
 }
 string __main_button1410_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "0" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1410_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1410_click");return "";
 ;};
 }
 string __main_button1411_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "Q" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1411_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1411_click");return "";
 ;};
 }
 string __main_button1412_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "W" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1412_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1412_click");return "";
 ;};
 }
 string __main_button1413_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "E" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1413_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1413_click");return "";
 ;};
 }
 string __main_button1414_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "R" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1414_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1414_click");return "";
 ;};
 }
 string __main_button1415_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "T" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1415_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1415_click");return "";
 ;};
 }
 string __main_button1416_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "Y" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1416_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1416_click");return "";
 ;};
 }
 string __main_button1417_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "U" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1417_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1417_click");return "";
 ;};
 }
 string __main_button1418_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "I" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1418_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1418_click");return "";
 ;};
 }
 string __main_button1419_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "O" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1419_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1419_click");return "";
 ;};
 }
 string __main_button1420_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "P" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1420_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1420_click");return "";
 ;};
 }
 string __main_button1421_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "A" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1421_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1421_click");return "";
 ;};
 }
 string __main_button1422_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "S" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1422_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1422_click");return "";
 ;};
 }
 string __main_button1423_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "D" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1423_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1423_click");return "";
 ;};
 }
 string __main_button1424_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "F" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1424_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1424_click");return "";
 ;};
 }
 string __main_button1425_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "G" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1425_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1425_click");return "";
 ;};
 }
 string __main_button1426_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "H" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1426_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1426_click");return "";
 ;};
 }
 string __main_button1427_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "J" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1427_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1427_click");return "";
 ;};
 }
 string __main_button1428_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "K" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1428_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1428_click");return "";
 ;};
 }
 string __main_button1429_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "L" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1429_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1429_click");return "";
 ;};
 }
 string __main_button1430_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "Z" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1430_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1430_click");return "";
 ;};
 }
 string __main_button1431_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "X" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1431_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1431_click");return "";
 ;};
 }
 string __main_button1432_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "C" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1432_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1432_click");return "";
 ;};
 }
 string __main_button1433_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "V" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1433_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1433_click");return "";
 ;};
 }
 string __main_button1434_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "B" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1434_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1434_click");return "";
 ;};
 }
 string __main_button1435_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "N" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1435_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1435_click");return "";
 ;};
 }
 string __main_button1436_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "M" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1436_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1436_click");return "";
 ;};
 }
 string __main_button1440_click()
 {
-	string __rt=""; //set default return value for all event methods;
 // Sends two spaces as an explicit word gap.
 try{__main_cwplayer("" + " " + "" + " " + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1440_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1440_click");return "";
 ;};
 }
 string __main_button1441_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "=" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1441_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1441_click");return "";
 ;};
 }
 string __main_button1442_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "," + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1442_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1442_click");return "";
 ;};
 }
 string __main_button1443_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_cwplayer("" + "" + "?" + "");;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1443_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1443_click");return "";
 ;};
 }
 string __main_button1450_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_form14.close();;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button1450_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button1450_click");return "";
 ;};
 }
 string __main_form15_show()
 {
-	string __rt=""; //set default return value for all event methods;
 	//sql editor;
 try{__main_prepresizer("15");;
 __main_form15.Text = var__main_sqltitle;;
@@ -818,18 +759,17 @@ __main_button152.Text = var__main_mf15_3;;
 __main_textbox150.BringToFront();;
 __main_label151.BringToFront();;
 __main_textbox150.Text = var__main_sqlrqst;;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_form15_show");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_form15_show");return "";
 ;};
 }
 string __main_textbox150_gotfocus()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_label151.Visible = bool.Parse(("false").ToLower(cul));;
 __main_textbox150.BringToFront();;
 __main_label151.BringToFront();;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_textbox150_gotfocus");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_textbox150_gotfocus");return "";
 ;};
 }
 /// <summary>
@@ -838,11 +778,10 @@ catch (Exception e){ShowError(e,"_main_textbox150_gotfocus");return __rt;
 /// </summary>
 string __main_button151_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_runsql();;
 __main_connection.EndTransaction();;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button151_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button151_click");return "";
 ;};
 }
 string __main_runsql()
@@ -871,16 +810,14 @@ catch (Exception e){ShowError(e,"_main_runsql");return "";
 }
 string __main_button152_click()
 {
-	string __rt=""; //set default return value for all event methods;
 try{__main_wlog("F15Close","");;
 __main_form15.close();;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_button152_click");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_button152_click");return "";
 ;};
 }
 string __main_form16_show()
 {
-	string __rt=""; //set default return value for all event methods;
 	//freq scrollbar;
 try{__main_prepresizer("16");;
 if(htControls[ "__main_bar" ] != null){CEnhancedObject.htObjectNames.Remove(htControls[ "__main_bar" ]);};
@@ -919,8 +856,8 @@ __main_bar.BringToFront();;
 __main_bar2.BringToFront();;
 __main_button165.Text = var__main_mf15_6;;
 __main_button166.Text = __main_buexit.Text;;
-return __rt;}
-catch (Exception e){ShowError(e,"_main_form16_show");return __rt;
+return "";}
+catch (Exception e){ShowError(e,"_main_form16_show");return "";
 ;};
 }
 /// <summary>
