@@ -34,17 +34,17 @@ namespace Dbasic
 					_on_error = 1;
 					if (__main_serial1.PortOpen.ToString(cul).ToLower(cul) == "true")
 					{
-						__main_serial1.PortOpen = bool.Parse("false".ToLower(cul));
+						__main_serial1.PortOpen = false;
 					}
 				}
 				// The pinkish colour and the text var__main_mf15_6 mark the port as closed. The
 				// same text appears in openprt1's failure message.
 				__main_button165.BackColor = Color.FromArgb(240, 200, 200);
 				__main_button165.Text = var__main_mf15_6;
-				__main_button161.Enabled = bool.Parse("false".ToLower(cul));
-				__main_button162.Enabled = bool.Parse("false".ToLower(cul));
-				__main_button163.Enabled = bool.Parse("false".ToLower(cul));
-				__main_button164.Enabled = bool.Parse("false".ToLower(cul));
+				__main_button161.Enabled = false;
+				__main_button162.Enabled = false;
+				__main_button163.Enabled = false;
+				__main_button164.Enabled = false;
 				return "";
 			}
 			catch (Exception e)

@@ -158,7 +158,7 @@ __main_wlog("" + var__main_eventname + "","" + var__main_left + ";" + var__main_
 // The old frmobj is removed from the name table before it is replaced, so that stale objects are
 // not kept under the same name.
 if(htControls[ "__main_frmobj" ] != null){CEnhancedObject.htObjectNames.Remove(htControls[ "__main_frmobj" ]);};
-__main_frmobj = new Door.Object(bool.Parse(("false").ToLower(cul)));;
+__main_frmobj = new Door.Object(false);;
 htControls[ "__main_frmobj" ] = __main_frmobj;;
 CEnhancedObject.htObjectNames[ __main_frmobj ] = "__main_frmobj";;
 var__main_lastform = var__main_form;
@@ -765,7 +765,7 @@ catch (Exception e){ShowError(e,"_main_form15_show");return "";
 }
 string __main_textbox150_gotfocus()
 {
-try{__main_label151.Visible = bool.Parse(("false").ToLower(cul));;
+try{__main_label151.Visible = false;;
 __main_textbox150.BringToFront();;
 __main_label151.BringToFront();;
 return "";}
@@ -823,7 +823,7 @@ try{__main_prepresizer("16");;
 if(htControls[ "__main_bar" ] != null){CEnhancedObject.htObjectNames.Remove(htControls[ "__main_bar" ]);};
 // Two bars of 0–2000 are built on Form16. Any earlier ones are first removed from the name table.
 // The first bar tunes from the base band, and the second starts at its midpoint of 1000.
-__main_bar = new ScrollBar.ScrollBar((Control)CEnhancedObject.GetControlStringOrRef("main", "Form16"), 5, 53, 230, 13, bool.Parse(("false").ToLower(cul)));;
+__main_bar = new ScrollBar.ScrollBar((Control)CEnhancedObject.GetControlStringOrRef("main", "Form16"), 5, 53, 230, 13, false);;
 htControls[ "__main_bar" ] = __main_bar;;
 CEnhancedObject.htObjectNames[ __main_bar ] = "__main_bar";;
 __main_bar.ValueChanged += new System.EventHandler(CEnhancedObject.HandleLibraryEvent);
@@ -835,7 +835,7 @@ __main_bar.SmallChange = 1;
 __main_bar.Maximum = 2000;
 ;
 if(htControls[ "__main_bar2" ] != null){CEnhancedObject.htObjectNames.Remove(htControls[ "__main_bar2" ]);};
-__main_bar2 = new ScrollBar.ScrollBar((Control)CEnhancedObject.GetControlStringOrRef("main", "Form16"), 5, 70, 230, 13, bool.Parse(("false").ToLower(cul)));;
+__main_bar2 = new ScrollBar.ScrollBar((Control)CEnhancedObject.GetControlStringOrRef("main", "Form16"), 5, 70, 230, 13, false);;
 htControls[ "__main_bar2" ] = __main_bar2;;
 CEnhancedObject.htObjectNames[ __main_bar2 ] = "__main_bar2";;
 __main_bar2.ValueChanged += new System.EventHandler(CEnhancedObject.HandleLibraryEvent);

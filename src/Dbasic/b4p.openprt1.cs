@@ -107,13 +107,13 @@ namespace Dbasic
 					}
 					// Opening comes after every setting is applied. If it throws, the buttons stay
 					// disabled and the error path reports the failure.
-					__main_serial1.PortOpen = bool.Parse("true".ToLower(cul));
+					__main_serial1.PortOpen = true;
 					__main_button165.BackColor = Color.FromArgb(200, 240, 200);
 					__main_button165.Text = var__main_mf15_7;
-					__main_button161.Enabled = bool.Parse("true".ToLower(cul));
-					__main_button162.Enabled = bool.Parse("true".ToLower(cul));
-					__main_button163.Enabled = bool.Parse("true".ToLower(cul));
-					__main_button164.Enabled = bool.Parse("true".ToLower(cul));
+					__main_button161.Enabled = true;
+					__main_button162.Enabled = true;
+					__main_button163.Enabled = true;
+					__main_button164.Enabled = true;
 				}
 				else
 				{
