@@ -42,7 +42,7 @@ namespace Dbasic
 					// receives "3" and reconfigures the existing port.
 					_command = "0";
 					_on_error = 1;
-					if (__main_serial1.PortOpen.ToString(cul).ToLower(cul) == "true")
+					if (__main_serial1.PortOpen)
 					{
 						__main_closeport1();
 						return "";

@@ -22,7 +22,7 @@ namespace Dbasic
 				//Control Name: checkbox161
 				//Type: CEnhancedCheckBox
 				//Event: Click
-				if (__main_checkbox161.Checked.ToString(cul).ToLower(cul) == "true")
+				if (__main_checkbox161.Checked)
 				{
 					__main_sendss("PA0;");
 				}

@@ -22,7 +22,7 @@ namespace Dbasic
 				//Control Name: checkbox162
 				//Type: CEnhancedCheckBox
 				//Event: Click
-				if (__main_checkbox162.Checked.ToString(cul).ToLower(cul) == "true")
+				if (__main_checkbox162.Checked)
 				{
 					__main_sendss("RA00;");
 				}

@@ -22,7 +22,7 @@ namespace Dbasic
 				//Control Name: checkbox163
 				//Type: CEnhancedCheckBox
 				//Event: Click
-				if (__main_checkbox163.Checked.ToString(cul).ToLower(cul) == "true")
+				if (__main_checkbox163.Checked)
 				{
 					__main_sendss("PR0;");
 				}

@@ -22,7 +22,7 @@ namespace Dbasic
 				//Control Name: checkbox164
 				//Type: CEnhancedCheckBox
 				//Event: Click
-				if (__main_checkbox164.Checked.ToString(cul).ToLower(cul) == "true")
+				if (__main_checkbox164.Checked)
 				{
 					__main_sendss("VX0;");
 				}

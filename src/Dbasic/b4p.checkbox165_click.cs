@@ -22,7 +22,7 @@ namespace Dbasic
 				//Control Name: checkbox165
 				//Type: CEnhancedCheckBox
 				//Event: Click
-				if (__main_checkbox165.Checked.ToString(cul).ToLower(cul) == "true")
+				if (__main_checkbox165.Checked)
 				{
 					__main_sendss("NB0;");
 				}

@@ -22,7 +22,7 @@ namespace Dbasic
 				//Control Name: checkbox166
 				//Type: CEnhancedCheckBox
 				//Event: Click
-				if (__main_checkbox166.Checked.ToString(cul).ToLower(cul) == "true")
+				if (__main_checkbox166.Checked)
 				{
 					__main_sendss("DL001;");
 				}

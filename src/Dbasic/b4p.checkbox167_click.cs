@@ -22,7 +22,7 @@ namespace Dbasic
 				//Control Name: checkbox167
 				//Type: CEnhancedCheckBox
 				//Event: Click
-				if (__main_checkbox167.Checked.ToString(cul).ToLower(cul) == "true")
+				if (__main_checkbox167.Checked)
 				{
 					__main_sendss("BC0;");
 				}

@@ -236,7 +236,7 @@ namespace Dbasic {
 		// From here on an exception goes to the retry path in the catch block, not to ShowError.
 		_ierr= 1;
 		if(((var__main_netlinkconnected.ToLower(cul)).ToString(cul).ToLower(cul))==("true")){
-			if(((__main_netclient.DataAvailable().ToString(cul).ToLower(cul)).ToString(cul).ToLower(cul))==("true")){
+			if(__main_netclient.DataAvailable()){
 				_count= __main_netstream.ReadBytes(var__main_buff, 500).ToString(cul);
 				_i= ("0");
 				// _count holds the byte count that ReadBytes returned, so _last is the index of the
@@ -263,7 +263,7 @@ namespace Dbasic {
 							};
 						}else{
 						};
-						if((_keep).ToString(cul).ToLower(cul).ToLower(cul)==("true")){
+						if(_keep){
 							// Control bytes below 32, including LF, are never added to the line.
 							// Each kept byte becomes one char as it is, with no text decoding.
 							if(((var__main_buff[(int)(_i == "" ? 0 : double.Parse(_i, cul))])>=(32))){
@@ -291,7 +291,7 @@ namespace Dbasic {
 					var__main_lenoldlin= (int)((var__main_minlenoldlin == "" ? 0 : double.Parse(var__main_minlenoldlin, cul)));
 				};
 				// When the checkbox is ticked, the same text is mirrored into textbox23.
-				if((__main_checkbox101.Checked).ToString(cul).ToLower(cul).ToLower(cul)==("true")){
+				if(__main_checkbox101.Checked){
 					__main_textbox23.Text= __main_lmessage.Text;
 				}else{
 				};
@@ -535,7 +535,7 @@ namespace Dbasic {
 	private string __main_buopen_click(){
 		try{
 		// A result other than "true" means the connect failed, and the error message box is shown.
-		if(((__main_netopenclient("true",__main_tname.Text,__main_tport.Text)).ToLower(cul)!=("true")).ToString(cul).ToLower(cul).ToLower(cul)==("true")){
+		if((__main_netopenclient("true",__main_tname.Text,__main_tport.Text)).ToLower(cul)!=("true")){
 			((int)(MessageBox.Show(var__main_mesclus4,var__main_mesclus3,MessageBoxButtons.OK,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1))).ToString(cul);
 		}else{
 		};

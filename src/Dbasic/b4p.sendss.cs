@@ -30,7 +30,7 @@ namespace Dbasic
 				else
 				{
 					_on_error = 1;
-					if (__main_serial1.PortOpen.ToString(cul).ToLower(cul) == "true")
+					if (__main_serial1.PortOpen)
 					{
 						__main_serial1.Output(_ss);
 					}
