@@ -9,8 +9,8 @@ namespace Dbasic {
 	private string __main_button114_click(){
 		string _butt114txt= "";
 		try{
-		// Wait cursor for the query. The string compare always resolves to a plain true here.
-		Cursor.Current= true.ToString().ToLower(cul)==("true").ToLower(cul)? Cursors.WaitCursor:Cursors.Default;
+		// Wait cursor for the query.
+		Cursor.Current= Cursors.WaitCursor;
 		if((__main_textbox110.Text.Length)>(0)){
 			__main_textbox110.Text= (__main_textbox110.Text).ToUpper(cul);
 			// Prefix search on the chosen column, case-insensitive because both sides are
@@ -25,7 +25,7 @@ namespace Dbasic {
 		// An empty search box reloads the current part of the dictionary instead of filtering it.
 		__main_getdict(var__main_dictname, var__main_dictpart);
 		};
-		Cursor.Current= false.ToString().ToLower(cul)==("true").ToLower(cul)? Cursors.WaitCursor:Cursors.Default;
+		Cursor.Current= Cursors.Default;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_button114_click"); return "";}
 
