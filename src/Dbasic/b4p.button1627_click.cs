@@ -70,7 +70,7 @@ namespace Dbasic
 				_format = "N0".ToLower(cul);
 				// With "N0" the first letter is 'n', so the double branch runs and 145000 shows as
 				// "145,000" with the culture's group separator.
-				__main_textbox161.Text = _format[0] == 'd' ? ((int)(var__main_freqcat)).ToString(_format, cul) : ((double)(var__main_freqcat)).ToString(_format, cul);
+				__main_textbox161.Text = _format[0] == 'd' ? var__main_freqcat.ToString(_format, cul) : ((double)(var__main_freqcat)).ToString(_format, cul);
 				_s3 = var__main_f16_7[(2)];
 				__main_textbox163.Text = _s3 == null ? "" : _s3;
 				_s4 = var__main_f16_7[(3)];

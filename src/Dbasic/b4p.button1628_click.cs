@@ -68,7 +68,7 @@ namespace Dbasic
 				_format = "N0".ToLower(cul);
 				// "N0" takes the double branch, so 7050000 shows as "7,050,000" in the culture
 				// cul.
-				__main_textbox161.Text = _format[0] == 'd' ? ((int)(var__main_freqcat)).ToString(_format, cul) : ((double)(var__main_freqcat)).ToString(_format, cul);
+				__main_textbox161.Text = _format[0] == 'd' ? var__main_freqcat.ToString(_format, cul) : ((double)(var__main_freqcat)).ToString(_format, cul);
 				_s3 = var__main_f16_8[(2)];
 				__main_textbox163.Text = _s3 == null ? "" : _s3;
 				_s4 = var__main_f16_8[(3)];

@@ -31,7 +31,7 @@ namespace Dbasic
 				// "14200000,2" gives freqcat 14200000 and selects index 2 in combobox161.
 				var__main_freqcat = (int)((_frequency) != null && (_frequency) != "" ? double.Parse(_frequency, cul) : 0);
 				_format = "N0".ToLower(cul);
-				__main_textbox161.Text = _format[0] == 'd' ? ((int)(var__main_freqcat)).ToString(_format, cul) : ((double)(var__main_freqcat)).ToString(_format, cul);
+				__main_textbox161.Text = _format[0] == 'd' ? var__main_freqcat.ToString(_format, cul) : ((double)(var__main_freqcat)).ToString(_format, cul);
 				// Sends only the frequency. The other settings are not re-sent, unlike the preset
 				// loaders.
 				__main_sendf(var__main_freqcat.ToString(cul));

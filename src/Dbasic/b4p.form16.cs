@@ -25,7 +25,7 @@ format=lowered;
 // "n0" does not start with 'd', so the double branch runs and prints grouped digits with no
 // decimals. double.Parse with the default styles accepts thousands separators, so the textbox
 // handlers can read this text back.
-this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
+this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : var__main_freqcat.ToString(format,cul);
 var__main_freqsetfl=1;
 // Converts the frequency to a position on the fine bar, counted from the band's base in MHz. For
 // example, with band "7", a bar Maximum of 100 and a step of 7000, 7,035,000 Hz gives (7,035,000 -
@@ -75,7 +75,7 @@ try {
 var__main_freqcat=(int)((((var__main_value=="") ? 0 : double.Parse(var__main_value,cul))*1e+06));
 string lowered="N0".ToLower(cul);
 format=lowered;
-this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
+this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : var__main_freqcat.ToString(format,cul);
 // Step in Hz per fine-bar unit, which spreads one tenth of the band's MHz figure across the bar.
 // For example, "14" with Maximum 100 gives 14 * 100000 / 100 = 14000.
 var__main_freqstep=(int)(((var__main_value=="") ? 0 : double.Parse(var__main_value,cul))*100000/(double)this.__main_bar.Maximum);
@@ -96,10 +96,10 @@ private string  __main_button161_click(){
  string format = "";
  string barValue = "";
 try {
-var__main_freqcat=(int)(var__main_freqcat-100);
+var__main_freqcat=var__main_freqcat-100;
 string lowered="N0".ToLower(cul);
 format=lowered;
-this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
+this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : var__main_freqcat.ToString(format,cul);
 var__main_freqsetfl=1;
 // Set before bar2 is reset below, so its handler does not apply the reset as a slider move.
 var__main_barsetfl=1;
@@ -120,10 +120,10 @@ private string  __main_button162_click(){
  string format = "";
  string barValue = "";
 try {
-var__main_freqcat=(int)(var__main_freqcat-10);
+var__main_freqcat=var__main_freqcat-10;
 string lowered="N0".ToLower(cul);
 format=lowered;
-this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
+this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : var__main_freqcat.ToString(format,cul);
 var__main_freqsetfl=1;
 var__main_barsetfl=1;
 barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
@@ -139,10 +139,10 @@ private string  __main_button163_click(){
  string format = "";
  string barValue = "";
 try {
-var__main_freqcat=(int)(var__main_freqcat+10);
+var__main_freqcat=var__main_freqcat+10;
 string lowered="N0".ToLower(cul);
 format=lowered;
-this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
+this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : var__main_freqcat.ToString(format,cul);
 var__main_freqsetfl=1;
 var__main_barsetfl=1;
 barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);
@@ -158,10 +158,10 @@ private string  __main_button164_click(){
  string format = "";
  string barValue = "";
 try {
-var__main_freqcat=(int)(var__main_freqcat+100);
+var__main_freqcat=var__main_freqcat+100;
 string lowered="N0".ToLower(cul);
 format=lowered;
-this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : ((int)(double)var__main_freqcat).ToString(format,cul);
+this.__main_textbox161.Text=(lowered[0]!='d') ? ((double)var__main_freqcat).ToString(format,cul) : var__main_freqcat.ToString(format,cul);
 var__main_freqsetfl=1;
 var__main_barsetfl=1;
 barValue=(((double)var__main_freqcat-double.Parse(this.__main_combobox161.Items[this.__main_combobox161.SelectedIndex].ToString(),cul)*1e+06)/var__main_freqstep).ToString(cul);

@@ -847,7 +847,7 @@ __main_bar2.SmallChange = 1;
 __main_bar2.Maximum = 2000;
 ;
 // The band list on this form mirrors the main selection. Its items must parse as numbers in MHz.
-__main_combobox161.SelectedIndex = (int)(__main_combobox3.SelectedIndex);;
+__main_combobox161.SelectedIndex = __main_combobox3.SelectedIndex;;
 // Setting Value may raise ValueChanged, which reads the band selection made just above, so that
 // selection has to come first.
 __main_bar.Value = 0;;
@@ -871,7 +871,7 @@ try{string var__main_strg = "";
 // freqsetfl suppresses the change when the value was set by code. It is cleared here and in sendf,
 // which every setter calls after setting the value, so no change by the user is skipped.
 if("" + var__main_freqsetfl.ToString(cul) + ""=="0"){
-var__main_freqcat = (int)(((double.Parse(__main_combobox161.Items[(int)(__main_combobox161.SelectedIndex)].ToString(), cul) * 1E+06) + ((__main_bar.Value) * var__main_freqstep)));;
+var__main_freqcat = (int)(((double.Parse(__main_combobox161.Items[__main_combobox161.SelectedIndex].ToString(), cul) * 1E+06) + ((__main_bar.Value) * var__main_freqstep)));;
 var__main_strg = "N0";;
 // The frequency is shown with group separators in the cul culture, but it is sent as a plain
 // invariant-style number.
