@@ -421,20 +421,20 @@ namespace Dbasic {
 		try{
 		__main_lmessage.Text= "";
 		__main_tmessage.Text= "";
-		__main_buopen.Enabled= (true.ToString().ToLower(cul)==("true").ToLower(cul));
-		__main_buclose.Enabled= (false.ToString().ToLower(cul)==("true").ToLower(cul));
+		__main_buopen.Enabled= true;
+		__main_buclose.Enabled= false;
 		__main_buopen.Text= var__main_butopen121;
 		__main_buclose.Text= var__main_butclos121;
-		__main_lhelp.Enabled= (false.ToString().ToLower(cul)==("true").ToLower(cul));
+		__main_lhelp.Enabled= false;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_netlinkclosing"); return "";}
 
 	}
 	private string __main_netlinkopening(){
 		try{
-		__main_buopen.Enabled= (false.ToString().ToLower(cul)==("true").ToLower(cul));
-		__main_buclose.Enabled= (true.ToString().ToLower(cul)==("true").ToLower(cul));
-		__main_lhelp.Enabled= (true.ToString().ToLower(cul)==("true").ToLower(cul));
+		__main_buopen.Enabled= false;
+		__main_buclose.Enabled= true;
+		__main_lhelp.Enabled= true;
 		return "";
 		}catch(Exception __ex){ ShowError(__ex, "_main_netlinkopening"); return "";}
 
