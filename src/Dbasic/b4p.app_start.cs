@@ -88,7 +88,7 @@ namespace Dbasic
                     __main_wlog("__cre", "Ob");
                     // __cre
                     if (htControls[ "__main_ob" ] != null)  CEnhancedObject.htObjectNames.Remove(htControls[ "__main_ob" ]);
-                    __main_ob=new Door.Object(bool.Parse("false".ToLower(cul)));
+                    __main_ob=new Door.Object(false);
                     htControls["__main_ob"]=__main_ob;
                     CEnhancedObject.htObjectNames[__main_ob]="__main_ob";
 
@@ -300,14 +300,14 @@ namespace Dbasic
                     htControls.Add(timer1.name, timer1);
                     timer1.AddEvents();
                     ((CEnhancedTimer)htControls["__main_timer1"]).Interval = 10000;
-                    ((CEnhancedTimer)htControls["__main_timer1"]).Enabled = bool.Parse("false".ToLower(cul));
+                    ((CEnhancedTimer)htControls["__main_timer1"]).Enabled = false;
                     __main_combobox51.Items.Add("1");
                     __main_combobox51.Items.Add("2");
                     var__main_gpstype = 1;
                     // gpstype counts from 1 and the combo box counts from 0, so type 1 selects the
                     // first entry.
                     __main_combobox51.SelectedIndex = var__main_gpstype - 1;
-                    Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    Cursor.Current = Cursors.WaitCursor;
                     // The settings must be read before the language choice, because they set
                     // multilanguage and langfile. If a language file is missing, multilang turns
                     // multilanguage back to "false", and the second test then falls back to
@@ -439,7 +439,7 @@ namespace Dbasic
                 // from the operator setting, which readsets has loaded by this point.
                 var__main_databasefile = b4pdir + "\\" + var__main_oper;
 
-                Cursor.Current = bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.Default;
                 __main_ob.SetProperty("Height", (var__main_hform * var__main_toscale).ToString(cul));
 
                 __main_form4.show();
@@ -480,7 +480,7 @@ namespace Dbasic
             try
             {
 
-                Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.WaitCursor;
                 __main_wlog("init_db", "");
                 // The conversion writes into the shared longitude and latitude fields, so they are
                 // copied to the operator's own values straight away, before anything else can
@@ -512,8 +512,8 @@ namespace Dbasic
 				// When the total column width is at least the grid width, the check box is set and
 				// the column headers are hidden.
 				if ( var__main_totalwt2 >= __main_table2.Width ) {
-					__main_checkbox1.Checked = bool.Parse("true".ToLower(cul));
-					__main_table2.TableStyles[0].ColumnHeadersVisible = bool.Parse("false".ToLower(cul));
+					__main_checkbox1.Checked = true;
+					__main_table2.TableStyles[0].ColumnHeadersVisible = false;
 				}
 
 				// When the operator has changed and the log has entries, the operator's locator
@@ -529,7 +529,7 @@ namespace Dbasic
 						var__main_operrda = cellValue;
 				}
 
-                Cursor.Current = bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                Cursor.Current = Cursors.Default;
                 return "";
 
             }

@@ -183,10 +183,10 @@ namespace Dbasic
         {
             try
             {
-                __main_button51.Visible = bool.Parse("false".ToLower(cul));
-                __main_button53.Visible = bool.Parse("false".ToLower(cul));
-                __main_textbox54.Visible = bool.Parse("false".ToLower(cul));
-                __main_listbox51.Visible = bool.Parse("false".ToLower(cul));
+                __main_button51.Visible = false;
+                __main_button53.Visible = false;
+                __main_textbox54.Visible = false;
+                __main_listbox51.Visible = false;
                 return "";
             }
             catch (Exception __ex__)
@@ -199,10 +199,10 @@ namespace Dbasic
         {
             try
             {
-                __main_button51.Visible = bool.Parse("true".ToLower(cul));
-                __main_button53.Visible = bool.Parse("true".ToLower(cul));
-                __main_textbox54.Visible = bool.Parse("true".ToLower(cul));
-                __main_listbox51.Visible = bool.Parse("true".ToLower(cul));
+                __main_button51.Visible = true;
+                __main_button53.Visible = true;
+                __main_textbox54.Visible = true;
+                __main_listbox51.Visible = true;
                 return "";
             }
             catch (Exception __ex__)
@@ -282,7 +282,7 @@ namespace Dbasic
                 {
                     CEnhancedObject.htObjectNames.Remove(htControls["__main_ob"]);
                 }
-                __main_ob = new Door.Object(bool.Parse("false".ToLower(cul)));
+                __main_ob = new Door.Object(false);
                 htControls["__main_ob"] = __main_ob;
                 CEnhancedObject.htObjectNames[__main_ob] = "__main_ob";
                 __main_ob.FromControl((Control)CEnhancedObject.GetControlStringOrRef("main", "Form" + var__main_nform));

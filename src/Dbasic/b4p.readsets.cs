@@ -406,10 +406,10 @@ while(!LCompareEqual(_line,"@eof@")) {
 				_value = _line.ToUpper(cul);
 				if (me.Other.SubString(_value,0,6)=="ON=YES") {
 				var__main_conteststate = 1;
-				__main_textbox2.Visible = bool.Parse("true".ToLower(cul));
-				__main_textbox3.Visible = bool.Parse("true".ToLower(cul));
-				__main_combobox6.Visible = bool.Parse("false".ToLower(cul));
-				__main_combobox7.Visible = bool.Parse("false".ToLower(cul));
+				__main_textbox2.Visible = true;
+				__main_textbox3.Visible = true;
+				__main_combobox6.Visible = false;
+				__main_combobox7.Visible = false;
 				// Contest mode shows the text boxes in place of the RST combos. It uses whatever
 				// RSTS value has been read so far. An "RSTS=" line that comes later copies itself
 				// in through the check below.
@@ -511,7 +511,7 @@ while(!LCompareEqual(_line,"@eof@")) {
 				 }
 
 				else if (_switch=="[Button]") {
-				__main_button6.Visible = bool.Parse("true".ToLower(cul));
+				__main_button6.Visible = true;
 				_value = _line.ToUpper(cul);
 				if (me.Other.SubString(_value,0,4)=="KBD=") {
 				var__main_buttontype = "KBD";
