@@ -243,7 +243,7 @@ namespace Dbasic
                         __main_mg.PlayStr(cwmessu);
                         // Busy-waits until PlayEnd reports done, pumping window messages so the
                         // form stays responsive.
-                        while (__main_mg.PlayEnd().ToString(cul).ToLower(cul) == "false")
+                        while (!__main_mg.PlayEnd())
                         {
                             Application.DoEvents();
                         }
@@ -418,7 +418,7 @@ namespace Dbasic
                     __main_connection.BeginTransaction();
                     __main_command.CommandText = query + " FROM qso";
                     __main_reader.Value = __main_command.ExecuteReader();
-                    if (__main_reader.ReadNextRow().ToString(cul).ToLower(cul) == "true")
+                    if (__main_reader.ReadNextRow())
                     {
                         if (var__main_widt1.GetLength(0) + "" == "0")
                         {

@@ -313,9 +313,9 @@ try
 __main_wlog("CreateQSOTableIfNotExists", "");
 __main_command.CommandText = "SELECT name FROM sqlite_master WHERE type = 'table' AND name='qso'";
 __main_reader.Value = __main_command.ExecuteReader();
-// The reader's row result is compared as text. "false" means no row was found, so the table does
+// ReadNextRow gives false when no row was found, so the table does
 // not exist.
-if (__main_reader.ReadNextRow().ToString(cul).ToLower(cul) == "false")
+if (!__main_reader.ReadNextRow())
 {
 // The reader is closed before the same command object runs the CREATE statement.
 __main_reader.Close();
@@ -372,7 +372,7 @@ __main_wlog("CreateStatTableIfNotExists", "");
 var__main_qdxcc = "0";
 __main_command.CommandText = "SELECT name FROM sqlite_master WHERE type = 'table' AND name='stat'";
 __main_reader.Value = __main_command.ExecuteReader();
-if (__main_reader.ReadNextRow().ToString(cul).ToLower(cul) == "false")
+if (!__main_reader.ReadNextRow())
 {
 __main_reader.Close();
 __main_command.CommandText = "CREATE TABLE stat (dxcc varchar(10),country varchar(30),qqso integer,qqsl integer,status integer)";
@@ -383,7 +383,7 @@ else
 __main_reader.Close();
 __main_command.CommandText = "SELECT count(*) FROM stat";
 __main_reader.Value = __main_command.ExecuteReader();
-if (__main_reader.ReadNextRow().ToString(cul).ToLower(cul) == "true")
+if (__main_reader.ReadNextRow())
 {
 // The count is kept as the value the reader returns, not as a number.
 var__main_qdxcc = __main_reader.GetValue(0);

@@ -327,7 +327,7 @@ namespace Dbasic
                 }
                 __main_command.CommandText =  "SELECT * FROM qso WHERE N>0 and " + (var__main_crit + " order by N");
                 __main_reader.Value = __main_command.ExecuteReader();
-                while (((__main_reader.ReadNextRow().ToString(cul)).ToLower(cul) == "true")) 
+                while (__main_reader.ReadNextRow()) 
                 {
                     var__main_qso[0] = __main_reader.GetValue(0);
                     var__main_qso[1] = __main_reader.GetValue(1);
