@@ -15,36 +15,12 @@ namespace Dbasic
 			
 			
 			string index="";
-			string controlName="";
 			string formName="";
-			string compareName="";
-			string heightTarget="";
-			string heightSource="";
-			string widthTarget="";
-			string widthSource="";
-			string fontTarget="";
-			string sizeSource="";
-			string fontControl="";
-			string fontSizeSource="";
-			string editName="";
-			string acceptName="";
-			string refuseName="";
-			string leftTarget="";
-			string leftSource="";
-			string topTarget="";
-			string topSource="";
-			string heightName="";
-			string heightOrigin="";
-			string widthName="";
-			string widthOrigin="";
-			string tableCheck="";
 			string tableName="";
-			string tableSource="";
 			string columnIndex="";
 			string columnName="";
 			double lastIndex=0.0d;
 			double position=0.0d;
-			bool handled=false;
 			double lastColumn=0.0d;
 			double columnPosition=0.0d;
 			
@@ -73,21 +49,19 @@ namespace Dbasic
 				lastIndex=var__main_controls.GetLength(0)-1d;
 				position=index=="" ? 0: double.Parse(index ,cul);
 				while(position<=lastIndex) {
-					handled=false;
 					// Control types that are not listed fall through the switch untouched and keep
 					// their size and font.
-					switch(Other.ControlType("main",Convert.ToString(controlName=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul))){
+					switch(Other.ControlType("main",var__main_controls[index=="" ? 0: int.Parse(index ,cul)])){
 						case "Form":
 							formName=("main.form"+var__main_currentform.ToString(cul));
 							// The current form is skipped when f4 is "0". Any other form, or any
 							// f4 other than "0", gets its height, width and font scaled by kx. The
 							// form is never moved.
-							if(CompareEqual(Convert.ToString(compareName=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),formName)==false || LCompareEqual(var__main_f4,"0")==false) {
-					((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(heightTarget=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Height=(int)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(heightSource=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Height/1)*1);
-					((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(widthTarget=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Width=(int)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(widthSource=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Width/1)*1);
-					((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(fontTarget=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Font=new System.Drawing.Font(((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(fontTarget=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Font.Name,(float)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(sizeSource=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Font.Size),((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(fontTarget=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Font.Style);
+							if(CompareEqual(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],formName)==false || LCompareEqual(var__main_f4,"0")==false) {
+					((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Height=(int)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Height/1)*1);
+					((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Width=(int)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Width/1)*1);
+					((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Font=new System.Drawing.Font(((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Font.Name,(float)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Font.Size),((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Font.Style);
 							}
-							handled=true;
 							break;
 						case "ListBox":
 						case "NumUpDown":
@@ -100,23 +74,23 @@ namespace Dbasic
 						case "ImageButton":
 						case "CheckBox":
 						case "Panel":
-					((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(fontControl=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Font=new System.Drawing.Font(((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(fontControl=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Font.Name,(float)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(fontSizeSource=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Font.Size),((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(fontControl=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Font.Style);
+					((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Font=new System.Drawing.Font(((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Font.Name,(float)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Font.Size),((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Font.Style);
 							// txtedit, btnaccept and btnrefuse get their font scaled but keep
 							// their position and size.
-							if(LCompareEqual(Convert.ToString(editName=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main.txtedit")==false) {
-								if(LCompareEqual(Convert.ToString(acceptName=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main.btnaccept")==false) {
-									if(LCompareEqual(Convert.ToString(refuseName=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main.btnrefuse")==false) {
-					((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(leftTarget=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Left=(int)(((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(leftSource=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Left/1)+(var__main_sx=="" ? 0: double.Parse(var__main_sx ,cul)))*1);
-					((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(topTarget=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Top=(int)((((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(var__main_ky=="" ? 0: double.Parse(var__main_ky ,cul)))*(((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(topSource=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Top/1)+(var__main_sy=="" ? 0: double.Parse(var__main_sy ,cul)))*1);
-					((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(heightName=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Height=(int)(((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(var__main_ky=="" ? 0: double.Parse(var__main_ky ,cul)))*(((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(heightOrigin=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Height/1)*1);
-					((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(widthName=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Width=(int)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(((Control)htControls["_"+Other.FixRuntimeControlName(Convert.ToString(widthOrigin=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main").ToLower(cul)]).Width/1)*1);
+							if(LCompareEqual(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main.txtedit")==false) {
+								if(LCompareEqual(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main.btnaccept")==false) {
+									if(LCompareEqual(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main.btnrefuse")==false) {
+					((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Left=(int)(((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Left/1)+(var__main_sx=="" ? 0: double.Parse(var__main_sx ,cul)))*1);
+					((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Top=(int)((((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(var__main_ky=="" ? 0: double.Parse(var__main_ky ,cul)))*(((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Top/1)+(var__main_sy=="" ? 0: double.Parse(var__main_sy ,cul)))*1);
+					((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Height=(int)(((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(var__main_ky=="" ? 0: double.Parse(var__main_ky ,cul)))*(((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Height/1)*1);
+					((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Width=(int)((var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*(((Control)htControls["_"+Other.FixRuntimeControlName(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main").ToLower(cul)]).Width/1)*1);
 									}
 								}
 							}
 							// Only table4 has its column widths scaled. This runs for it in
 							// addition to the general move and resize above.
-							if(LCompareEqual(Convert.ToString(tableCheck=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul),"main.table4")) {
-								tableName=Convert.ToString(tableSource=var__main_controls[index=="" ? 0: int.Parse(index ,cul)],cul);
+							if(LCompareEqual(var__main_controls[index=="" ? 0: int.Parse(index ,cul)],"main.table4")) {
+								tableName=var__main_controls[index=="" ? 0: int.Parse(index ,cul)];
 								columnIndex="0";
 								// Columns are counted on the dataTable but addressed through
 								// TableStyles[0], so the style must have at least as many column
@@ -127,7 +101,7 @@ namespace Dbasic
 									// A column style is found by position to get its MappingName,
 									// and then addressed by that name when its width is set.
 									columnName=((CEnhancedTable)htControls["_"+Other.FixRuntimeControlName(tableName,"main").ToLower(cul)]).TableStyles[0].GridColumnStyles[columnIndex=="" ? 0: int.Parse(columnIndex ,cul)].MappingName;
-									((CEnhancedTable)htControls["_"+Other.FixRuntimeControlName(tableName,"main").ToLower(cul)]).TableStyles[0].GridColumnStyles[Convert.ToString(columnName,cul)].Width=(int)((((CEnhancedTable)htControls["_"+Other.FixRuntimeControlName(tableName,"main").ToLower(cul)]).TableStyles[0].GridColumnStyles[Convert.ToString(columnName,cul)].Width/1)*(var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*1);
+									((CEnhancedTable)htControls["_"+Other.FixRuntimeControlName(tableName,"main").ToLower(cul)]).TableStyles[0].GridColumnStyles[columnName].Width=(int)((((CEnhancedTable)htControls["_"+Other.FixRuntimeControlName(tableName,"main").ToLower(cul)]).TableStyles[0].GridColumnStyles[columnName].Width/1)*(var__main_kx=="" ? 0: double.Parse(var__main_kx ,cul))*1);
 									// The new width is the old width times kx, truncated. For
 									// example, 75*1.5 gives 112. Repeated calls can drift by a
 									// pixel each time.
@@ -135,7 +109,6 @@ namespace Dbasic
 									columnIndex=(columnPosition).ToString(cul);
 								}
 							}
-							handled=true;
 							break;
 					}
 					position=position+1d;
