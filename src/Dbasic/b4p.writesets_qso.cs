@@ -292,7 +292,7 @@ namespace Dbasic
                 {
                     if ((!LCompareEqual(var__main_who, "\r\n"))) 
                     {
-                        var__main_ntiks = ((Int32)__main_dzhwo.GetTickCount());
+                        var__main_ntiks = __main_dzhwo.GetTickCount();
                         Double numItiks = (((Double)var__main_ntiks)-((Double)var__main_otiks));
                         varItiks = numItiks.ToString(cul);
                         var__main_otiks = var__main_ntiks;
@@ -569,8 +569,8 @@ namespace Dbasic
                 for (; (Double.Parse(( varI ), cul) < (varloc.Length));  varI = ( ( (Double.Parse(( varI ), cul)+1).ToString(cul) )
                 )) 
                 {
-                    var__main_loca[(int)(Double.Parse(( varI ), cul))] = ((Int32)(((Int32)varloc[(int)(Double.Parse(( varI ), cul)
-                    )].ToString(cul)[(int)0])-65))  ;
+                    var__main_loca[(int)(Double.Parse(( varI ), cul))] = ((Int32)varloc[(int)(Double.Parse(( varI ), cul)
+                    )])-65  ;
                 }
                 var__main_loca[2] = var__main_loca[2]+17;
                 var__main_loca[3] = var__main_loca[3]+17;
