@@ -9,7 +9,6 @@ namespace Dbasic
   {
     private string __main_button6_click()
     {
-      string str2;
       try
       {
         this.__main_wlog("Button6_Click", "");
@@ -40,19 +39,17 @@ namespace Dbasic
           if (this.LCompareEqual(this.var__main_bigkbdtype.ToString((IFormatProvider) b4p.cul), "2"))
             this.__main_f8setbuts();
         }
-        str2 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_button6_click");
-        str2 = "";
+        return "";
       }
-      return str2;
     }
 
     private string __main_form1_close()
     {
-      string str2;
       try
       {
         // The DialogResult is compared through its numeric text; "6" is DialogResult.Yes, so any
@@ -124,14 +121,13 @@ namespace Dbasic
         }
         else
           this.__main_form1.cancelClose = true;
-        str2 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_form1_close");
-        str2 = "";
+        return "";
       }
-      return str2;
     }
 
     /// <summary>
@@ -140,7 +136,6 @@ namespace Dbasic
     /// </summary>
     private string __main_form2_show()
     {
-      string str1;
       try
       {
         this.__main_wlog("Form2_Show", "");
@@ -166,14 +161,13 @@ namespace Dbasic
         this.__main_hidelabels();
         this.__main_textbox1.Focus();
         this.LCompareEqual(this.var__main_bigkbdtype.ToString((IFormatProvider) b4p.cul), "0");
-        str1 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_form2_show");
-        str1 = "";
+        return "";
       }
-      return str1;
     }
 
     /// <summary>
@@ -203,7 +197,6 @@ namespace Dbasic
 
     private string __main_clear_fields()
     {
-      string str2;
       try
       {
         this.__main_wlog("clear_fields", "");
@@ -242,14 +235,13 @@ namespace Dbasic
         this.var__main_qso[18] = this.var__main_operloc;
         this.var__main_qso[19] = this.var__main_operrda;
         this.var__main_qso[20] = "";
-        str2 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_clear_fields");
-        str2 = "";
+        return "";
       }
-      return str2;
     }
 
     private string __main_setrstrs()
@@ -355,7 +347,6 @@ namespace Dbasic
     private string __main_showrstrs()
     {
       string indexText = "";
-      string str2;
       try
       {
         this.__main_wlog("ShowRSTrs", this.var__main_rstsend);
@@ -390,14 +381,13 @@ namespace Dbasic
             indexText = index7.ToString((IFormatProvider) b4p.cul);
           }
         }
-        str2 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_showrstrs");
-        str2 = "";
+        return "";
       }
-      return str2;
     }
 
     /// <summary>
@@ -447,7 +437,6 @@ namespace Dbasic
 
     private string __main_textbox1_keypress(string var__main_key)
     {
-      string str;
       try
       {
         // Enter, character 13, moves focus on to the next field; the hint is hidden on any key
@@ -458,82 +447,73 @@ namespace Dbasic
         // the box by other means leaves the hint hidden until HideLabels runs again.
         if (this.__main_label21.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
           this.__main_label21.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox1_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
 
     private string __main_textbox6_keypress(string var__main_key)
     {
-      string str;
       try
       {
         if (this.__main_label26.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
           this.__main_label26.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox6_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
 
     private string __main_textbox7_keypress(string var__main_key)
     {
-      string str;
       try
       {
         if (this.__main_label27.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
           this.__main_label27.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox7_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
 
     private string __main_textbox8_keypress(string var__main_key)
     {
-      string str;
       try
       {
         if (this.__main_label28.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
           this.__main_label28.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox8_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
 
     private string __main_textbox9_keypress(string var__main_key)
     {
-      string str;
       try
       {
         if (this.__main_label29.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
           this.__main_label29.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox9_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
   }
 }
