@@ -18,7 +18,6 @@ private string __main_textbox1_lostfocus(){
 string star, callSign, filter, callWidth, freqWidth, modeWidth, dateWidth, counter, query, columnCount;
 double lastRow, rowIndex, lastColumn, columnIndex;
 int rowNumber;
-string result;
 try{
 __main_wlog("TextBox1_LostFocus",var__main_form2mode);
 star = "false";
@@ -356,12 +355,11 @@ __main_textbox22.Visible = bool.Parse("true".ToLower(cul));
 __main_textbox22.BringToFront();
 // Every exit returns "". Errors are reported through ShowError instead of propagating, so the
 // focus handler never throws into the UI.
-result = "";
+return "";
 }catch (Exception ex){
 ShowError(ex, "_main_textbox1_lostfocus");
-result = "";
+return "";
 }
-return result;
 }
 
 /// <summary>
@@ -371,7 +369,7 @@ return result;
 /// leaves dxccpref empty and returns "-".
 /// </summary>
 private string __main_find_dxcc(string var__main_ss){
-string description, result;
+string description;
 try{
 __main_wlog("find_dxcc",var__main_ss);
 //mainpref = ""
@@ -418,19 +416,17 @@ while (var__main_ss.Length > 0 && LCompareEqual (var__main_mainpref, "")) {
 	var__main_ss = Other.SubString (var__main_ss, 0, var__main_ss.Length - 1);
 }
 // The description comes from the match that ended the loop, because setting mainpref stops it.
-result = description;
+return description;
 }catch (Exception ex){
 ShowError(ex, "_main_find_dxcc");
-result = "";
+return "";
 }
-return result;
 }
 
 private string __main_radiobtn21_click(){
 string query, counter;
 double lastRow, rowIndex;
 int rowNumber;
-string result;
 try{
 __main_wlog("RadioBtn21_Click",var__main_rbut21);
 //if rbut21 = "false" then
@@ -509,16 +505,15 @@ if (LCompareEqual (var__main_rbut21, "false")) {
 __main_radiobtn21.Checked = bool.Parse(var__main_rbut21.ToLower(cul));
 // rbut21 toggles: a first click loads and shows table7, and the next click hides it. The radio
 // button's checked state always follows rbut21.
-result = "";
+return "";
 }catch (Exception ex){
 ShowError(ex, "_main_radiobtn21_click");
-result = "";
+return "";
 }
-return result;
 }
 
 private string __main_button23_click(){
-string checkedDate, utcText, result;
+string checkedDate, utcText;
 try{
 __main_wlog("Button23_Click",var__main_form2mode);
 //if TextBox1.Text = "" then Label13.Text = meswqso1
@@ -638,12 +633,11 @@ if (__main_textbox1.Text == "") {
 }
 //TextBox1.Focus
 __main_textbox1.Focus ();
-result = "";
+return "";
 }catch (Exception ex){
 ShowError(ex, "_main_button23_click");
-result = "";
+return "";
 }
-return result;
 }
 
 /// <summary>
@@ -654,7 +648,6 @@ return result;
 private string __main_testdatetime(string var__main_tst){
 string digits, position;
 double lastPosition, positionIndex;
-string result;
 try{
 //aa=tst.replace(" ","")
 digits = var__main_tst.Replace (" ", "");
@@ -702,25 +695,22 @@ if (double.Parse(Other.SubString (digits, 10, 2), (System.IFormatProvider) cul)>
 //tst = aa.left(8)+" "+aa.right(4)
 var__main_tst = Other.SubString (digits, 0, 8) + " " + Other.SubString (digits, 8, 4);
 //return tst
-result = var__main_tst;
+return var__main_tst;
 }catch (Exception ex){
 ShowError(ex, "_main_testdatetime");
-result = "";
+return "";
 }
-return result;
 }
 
 private string __main_errmes(string var__main_ss){
-string result;
 try{
 //showmessage(mf15_4+" "+ss)
 ((int)(System.Windows.Forms.MessageBox.Show((var__main_mf15_4 + " " + var__main_ss),("!!!"),System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation,System.Windows.Forms.MessageBoxDefaultButton.Button1))).ToString(cul);
 // The returned "" doubles as the rejection signal for testdatetime.
-result = "";
+return "";
 }catch (Exception ex){
 ShowError(ex, "_main_errmes");
-result = "";
+return "";
 }
-return result;
 }
 }}
