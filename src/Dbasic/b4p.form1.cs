@@ -148,10 +148,10 @@ namespace Dbasic
                     __main_textbox8.Text = var__main_qso[10] ?? "";
                     __main_textbox9.Text = var__main_qso[11] ?? "";
                     __main_textbox20.Text = var__main_qso[21] ?? "";
-                    __main_textbox20.Visible = bool.Parse("true".ToLower(cul));
-                    __main_label20.Visible = bool.Parse("true".ToLower(cul));
+                    __main_textbox20.Visible = true;
+                    __main_label20.Visible = true;
                     __main_textbox22.Text = "";
-                    __main_textbox22.Visible = bool.Parse("false".ToLower(cul));
+                    __main_textbox22.Visible = false;
                     // The extra-field combobox chooses which var__main_dops column is shown in
                     // textbox21. A SelectedIndex of -1 would become a negative array index here.
                     var__main_k = __main_combobox5.SelectedIndex.ToString(cul);
@@ -263,7 +263,7 @@ namespace Dbasic
                     
             // var__main_key[0] throws on an empty string. The catch below then reports the error.
             __main_wlog("TextBox02_KeyPress", ((int)var__main_key[0]).ToString(cul));
-            System.Windows.Forms.Cursor.Current=bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+            System.Windows.Forms.Cursor.Current=Cursors.WaitCursor;
             var__main_filt = "";
             if (((int)var__main_key[0]).ToString(cul)=="13") {
                 var__main_j = __main_combobox1.SelectedIndex.ToString(cul);
@@ -346,12 +346,12 @@ namespace Dbasic
                     __main_combobox2.SelectedIndex = 0;
                 }
                 if (LCompareEqual(var__main_j,"5")) {
-                    System.Windows.Forms.Cursor.Current=bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    System.Windows.Forms.Cursor.Current=Cursors.Default;
                     __main_savedialog1.Filter = "ADIF Files|*.adi";
                     // 2 is DialogResult.Cancel. Cancelling leaves both comboboxes on their current
                     // action.
                     if (((int)__main_savedialog1.ShowDialog()).ToString(cul)=="2") {
-                        System.Windows.Forms.Cursor.Current=bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                        System.Windows.Forms.Cursor.Current=Cursors.Default;
                         return "";
                     }
                     var__main_datfr = "";
@@ -396,20 +396,20 @@ namespace Dbasic
                             }
                         }
                     }
-                    System.Windows.Forms.Cursor.Current=bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    System.Windows.Forms.Cursor.Current=Cursors.WaitCursor;
                     var__main_w = __main_savedialog1.FileName;
                     __main_exp_qso(var__main_w);
                     __main_combobox1.SelectedIndex = 0;
                     __main_combobox2.SelectedIndex = 0;
                 }
                 if (LCompareEqual(var__main_j,"6")) {
-                    System.Windows.Forms.Cursor.Current=bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    System.Windows.Forms.Cursor.Current=Cursors.Default;
                     __main_opendialog1.Filter = "ADIF Files|*.adi|All files|*.*";
                     if (((int)__main_opendialog1.ShowDialog()).ToString(cul)=="2") {
-                        System.Windows.Forms.Cursor.Current=bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                        System.Windows.Forms.Cursor.Current=Cursors.Default;
                         return "";
                     }
-                    System.Windows.Forms.Cursor.Current=bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+                    System.Windows.Forms.Cursor.Current=Cursors.WaitCursor;
                     var__main_w = __main_opendialog1.FileName;
                     __main_imp_qso(var__main_w);
                     __main_combobox1.SelectedIndex = 0;
@@ -477,7 +477,7 @@ namespace Dbasic
                         var__main_j = (idx + 1).ToString(cul);
                     }
                 }
-            System.Windows.Forms.Cursor.Current=bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+            System.Windows.Forms.Cursor.Current=Cursors.Default;
                     
                     return "";
                 }

@@ -57,7 +57,7 @@ namespace Dbasic
         if (((int) MessageBox.Show(this.var__main_messure, this.__main_buexit.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString((IFormatProvider) b4p.cul) == "6")
         {
           this.__main_wlog("Form1_Close", "");
-          Cursor.Current = Convert.ToBoolean("true".ToLower(b4p.cul)) ? Cursors.WaitCursor : Cursors.Default;
+          Cursor.Current = Cursors.WaitCursor;
           // Exports only when a previous exit time is recorded and the log holds at least one
           // QSO.
           if (!this.LCompareEqual(this.var__main_lastexit, "") && this.__main_table1.dataTable.Rows.Count > 0.0)
@@ -117,7 +117,7 @@ namespace Dbasic
             this.htControls.Remove((object) "__main_serial1");
           }
           // Restores the default cursor that was set at the start of the confirmed close.
-          Cursor.Current = Convert.ToBoolean("false".ToLower(b4p.cul)) ? Cursors.WaitCursor : Cursors.Default;
+          Cursor.Current = Cursors.Default;
         }
         else
           this.__main_form1.cancelClose = true;
@@ -142,10 +142,10 @@ namespace Dbasic
         this.__main_prepresizer("2");
         this.__main_table3.dataTable.Clear();
         this.__main_table3.dataTable.AcceptChanges();
-        this.__main_table3.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+        this.__main_table3.Visible = false;
         this.__main_table5.dataTable.Clear();
         this.__main_table5.dataTable.AcceptChanges();
-        this.__main_table5.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+        this.__main_table5.Visible = false;
         this.__main_label13.BackColor = Color.FromArgb(this.__main_form2.BackColor.ToArgb());
         this.var__main_buttn21 = "false";
         this.var__main_buttn27 = "false";
@@ -221,8 +221,8 @@ namespace Dbasic
         this.__main_textbox9.Text = "";
         this.__main_textbox21.Text = "";
         this.__main_textbox20.Text = "";
-        this.__main_textbox20.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        this.__main_label20.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+        this.__main_textbox20.Visible = false;
+        this.__main_label20.Visible = false;
         this.__main_textbox22.Text = "";
         // Clears the extra contact fields in slots 12 through 20. Slots 18 and 19 are instead
         // preset from the operator's own values, so each new contact inherits them.
@@ -399,33 +399,33 @@ namespace Dbasic
       {
         this.__main_wlog("HideLabels", "");
         if (this.__main_textbox1.Text == "")
-          this.__main_label21.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label21.Visible = true;
         else
-          this.__main_label21.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label21.Visible = false;
         if (this.__main_textbox4.Text == "")
-          this.__main_label24.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label24.Visible = true;
         else
-          this.__main_label24.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label24.Visible = false;
         if (this.__main_textbox5.Text == "")
-          this.__main_label25.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label25.Visible = true;
         else
-          this.__main_label25.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label25.Visible = false;
         if (this.__main_textbox6.Text == "")
-          this.__main_label26.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label26.Visible = true;
         else
-          this.__main_label26.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label26.Visible = false;
         if (this.__main_textbox7.Text == "")
-          this.__main_label27.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label27.Visible = true;
         else
-          this.__main_label27.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label27.Visible = false;
         if (this.__main_textbox8.Text == "")
-          this.__main_label28.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label28.Visible = true;
         else
-          this.__main_label28.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label28.Visible = false;
         if (this.__main_textbox9.Text == "")
-          this.__main_label29.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label29.Visible = true;
         else
-          this.__main_label29.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label29.Visible = false;
         return "";
       }
       catch (Exception ex)
@@ -446,7 +446,7 @@ namespace Dbasic
         // The label is hidden on the first keystroke rather than on each text change, so clearing
         // the box by other means leaves the hint hidden until HideLabels runs again.
         if (this.__main_label21.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label21.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label21.Visible = false;
         return "";
       }
       catch (Exception ex)
@@ -461,7 +461,7 @@ namespace Dbasic
       try
       {
         if (this.__main_label26.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label26.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label26.Visible = false;
         return "";
       }
       catch (Exception ex)
@@ -476,7 +476,7 @@ namespace Dbasic
       try
       {
         if (this.__main_label27.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label27.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label27.Visible = false;
         return "";
       }
       catch (Exception ex)
@@ -491,7 +491,7 @@ namespace Dbasic
       try
       {
         if (this.__main_label28.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label28.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label28.Visible = false;
         return "";
       }
       catch (Exception ex)
@@ -506,7 +506,7 @@ namespace Dbasic
       try
       {
         if (this.__main_label29.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label29.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label29.Visible = false;
         return "";
       }
       catch (Exception ex)

@@ -210,7 +210,7 @@ namespace Dbasic
 				// bitmap1 afterwards do not appear until the next rebuild.
 				__main_imagebutton1.MyBitmap = Other.GetBitmapFromString(__main_bitmap1.Value);
 				// Shows the pointer over the form. It is hidden again in TextBox22_LostFocus.
-				__main_imagebutton1.Visible = Convert.ToBoolean("true".ToLower(cul));
+				__main_imagebutton1.Visible = true;
 				__main_imagebutton1.BringToFront();
 				return "";
 			}
@@ -261,8 +261,8 @@ namespace Dbasic
 				// var__main_oldtb22 is set only in GotFocus. This relies on GotFocus having run
 				// first.
 				__main_textbox22.Text = var__main_oldtb22;
-				__main_imagebutton1.Visible = Convert.ToBoolean("false".ToLower(cul));
-				__main_textbox22.Visible = Convert.ToBoolean("false".ToLower(cul));
+				__main_imagebutton1.Visible = false;
+				__main_textbox22.Visible = false;
 				// Each quadrant maps to an inclusive rectangle: columns x..y, rows M1..yd.
 				// Quadrant 1 spans columns 8..83 and rows 8..50, which is the upper half where its
 				// wedge lies. Quadrant 2 spans columns 43..83, where its pointer starts, and
@@ -334,13 +334,13 @@ namespace Dbasic
 				if (LCompareEqual(var__main_rbut2,"false"))
 				{
 					var__main_rbut2 = "true";
-					__main_table4.Visible = Convert.ToBoolean("true".ToLower(cul));
+					__main_table4.Visible = true;
 					__main_table4.BringToFront();
 				}
 				else
 				{
 					var__main_rbut2 = "false";
-					__main_table4.Visible = Convert.ToBoolean("false".ToLower(cul));
+					__main_table4.Visible = false;
 				}
 				// The radio button is set from the stored state, so its check always matches
 				// whether table4 is visible.
@@ -440,18 +440,18 @@ namespace Dbasic
 					if (LCompareEqual(var__main_buttn29,"true"))
 					{
 						var__main_buttn29 = "false";
-						__main_textbox23.Visible = Convert.ToBoolean("false".ToLower(cul));
+						__main_textbox23.Visible = false;
 					}
 					else
 					{
 						var__main_buttn29 = "true";
-						__main_textbox23.Visible = Convert.ToBoolean("true".ToLower(cul));
+						__main_textbox23.Visible = true;
 						__main_textbox23.BringToFront();
 					}
 				}
 				else
 				{
-					__main_textbox23.Visible = Convert.ToBoolean("false".ToLower(cul));
+					__main_textbox23.Visible = false;
 					__main_form9.show();
 				}
 				return "";

@@ -26,11 +26,11 @@ __main_textbox1.Text = __main_textbox1.Text.ToUpper (cul);
 // text keeps the filled fields and the tables as they are.
 if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 	//table3.hide
-	__main_table3.Visible = bool.Parse("false".ToLower(cul));
+	__main_table3.Visible = false;
 	//table5.hide
-	__main_table5.Visible = bool.Parse("false".ToLower(cul));
+	__main_table5.Visible = false;
 	//TextBox22.hide
-	__main_textbox22.Visible = bool.Parse("false".ToLower(cul));
+	__main_textbox22.Visible = false;
 	//TextBox22.color:=color.fromargb(255,255,255)
 	__main_textbox22.BackColor = System.Drawing.Color.FromArgb(255,255,255); 
 	//Label13.Color:=form2.color
@@ -83,11 +83,11 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 				//connection.EndTransaction
 				__main_connection.EndTransaction ();
 				//table5.show
-				__main_table5.Visible = bool.Parse("true".ToLower(cul));
+				__main_table5.Visible = true;
 				//table5.bringtofront
 				__main_table5.BringToFront();
 				//table3.hide
-				__main_table3.Visible = bool.Parse("false".ToLower(cul));
+				__main_table3.Visible = false;
 				//table5.propColor:=255*65536+100*256+100
 				__main_table5.propColor = System.Drawing.Color.FromArgb(255, 100, 100); 
 				//table5.TableStyles[0].HeaderBackColor = 255*65536+100*256+100
@@ -236,11 +236,11 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 				//if table3.dataTable.defaultview.count>0 then
 				if (__main_table3.dataTable.DefaultView.Count > 0) {
 					//table3.show
-					__main_table3.Visible = bool.Parse("true".ToLower(cul));
+					__main_table3.Visible = true;
 					//table3.bringtofront
 					__main_table3.BringToFront();
 					//table5.hide
-					__main_table5.Visible = bool.Parse("false".ToLower(cul));
+					__main_table5.Visible = false;
 					//table3.propColor = 100*65536 + 255*256 + 100
 					__main_table3.propColor = System.Drawing.Color.FromArgb(100, 255, 100); 
 					//table3.TableStyles[0].HeaderBackColor = 100*65536 + 255*256 + 100
@@ -350,7 +350,7 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 	}
 }
 //TextBox22.show	// вывод, если скрывают
-__main_textbox22.Visible = bool.Parse("true".ToLower(cul));
+__main_textbox22.Visible = true;
 //TextBox22.bringtofront
 __main_textbox22.BringToFront();
 // Every exit returns "". Errors are reported through ShowError instead of propagating, so the
@@ -451,7 +451,7 @@ if (LCompareEqual (var__main_rbut21, "false")) {
 	//if table7.dataTable.defaultview.count>0 then
 	if (__main_table7.dataTable.DefaultView.Count > 0) {
 		//table7.show
-		__main_table7.Visible = bool.Parse("true".ToLower(cul));
+		__main_table7.Visible = true;
 		//table7.bringtofront
 		__main_table7.BringToFront();
 		//table7.propColor = 200*65536+200*256+255
@@ -497,7 +497,7 @@ if (LCompareEqual (var__main_rbut21, "false")) {
 	}
 } else {
 	//table7.hide
-	__main_table7.Visible = bool.Parse("false".ToLower(cul));
+	__main_table7.Visible = false;
 	//rbut21 = "false"
 	var__main_rbut21 = "false";
 }

@@ -34,7 +34,7 @@ private string __main_add_upd_stat(string var__main_dxcc,string var__main_qqs,st
 			string var__main_temp_qsl1;
 			var__main_temp_qsl1 = "0";
 			bool var__main_newdb;
-			var__main_newdb = bool.Parse("false");
+			var__main_newdb = false;
 		// An existing row decides between the UPDATE and INSERT branches below.
 		__main_command.CommandText = "SELECT qqso,qqsl FROM stat WHERE dxcc='"+__main_sqlesc(var__main_dxcc)+"'";
 		__main_reader.Value = __main_command.ExecuteReader();
@@ -44,11 +44,11 @@ private string __main_add_upd_stat(string var__main_dxcc,string var__main_qqs,st
 			var__main_temp_qsl1 = __main_reader.GetValue(1);
 		}else
 		{
-			var__main_newdb = bool.Parse("true");
+			var__main_newdb = true;
 		}
 		// The reader is closed before the next command reuses the same connection.
 		__main_reader.Close();
-		if (var__main_newdb == bool.Parse("true"))
+		if (var__main_newdb)
 		{
 			var__main_country = "";
 			// The country name comes from the prefix table. With no match it stays "", and
@@ -92,7 +92,7 @@ private string __main_button62_click()
 {
 	try
 	{
-		Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+		Cursor.Current = Cursors.WaitCursor;
 		__main_collect_dxcc_call();
 		__main_wlog("collect_dxcc_call","collected!");
 		__main_command.CommandText = "SELECT * FROM stat";
@@ -115,7 +115,7 @@ private string __main_button62_click()
 			var__main_cx_1 = var__main_cx == "" ? 0d : double.Parse(var__main_cx,cul)+1;
 			var__main_cx = var__main_cx_1.ToString(cul);
 		}
-		Cursor.Current = bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+		Cursor.Current = Cursors.Default;
 		__main_form6_show();
 		return "";
 	}
@@ -145,7 +145,7 @@ private string __main_collect_dxcc_call()
 			string var__main_status;
 			var__main_status = "";
 		__main_label61.Text = "0";
-		__main_button62.Enabled = bool.Parse("false");
+		__main_button62.Enabled = false;
 			string var__main_widt;
 			// The form width at the start is kept for scaling the progress bar below.
 			var__main_widt = var__main_wform.ToString(cul);
@@ -213,7 +213,7 @@ private string __main_collect_dxcc_call()
 		var__main_qdxcc = __main_label61.Text;
 		// Puts back the main log's usual order, newest N first, after the temporary dxcc sort.
 		__main_table1.dataTable.DefaultView.Sort = "N DESC";
-		__main_button62.Enabled = bool.Parse("true");
+		__main_button62.Enabled = true;
 		return "";
 	}
 	catch (Exception e0)
@@ -249,8 +249,8 @@ private string __main_button61_click()
 {
 	try
 	{
-		__main_button62.Visible = bool.Parse("false");
-		Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+		__main_button62.Visible = false;
+		Cursor.Current = Cursors.WaitCursor;
 		__main_cretable6(var__main_fldstat);
 		__main_collectstat(var__main_fldstat);
 		if (LCompareEqual(var__main_fldstat,"dxcc") && __main_table6.dataTable.Columns.Count == 4)
@@ -271,7 +271,7 @@ private string __main_button61_click()
 			}
 			__main_connection.EndTransaction();
 		}
-		Cursor.Current = bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+		Cursor.Current = Cursors.Default;
 		return "";
 	}
 	catch (Exception e0)
@@ -568,11 +568,11 @@ private string __main_combobox61_selectionchanged(string var__main_index,string 
 		}
 		if (LCompareEqual(var__main_fldstat,"dxcc") && LCompareEqual(var__main_fld2stat,""))
 		{
-			__main_button62.Visible = bool.Parse("true");
+			__main_button62.Visible = true;
 		}
 		else
 		{
-			__main_button62.Visible = bool.Parse("false");
+			__main_button62.Visible = false;
 		}
 		__main_button63.BringToFront();
 		return "";
@@ -609,7 +609,7 @@ private string __main_textbox61_keypress(string var__main_key)
 	{
 			if (__main_label65.Visible.ToString(cul).ToLower(cul) == "true")
 			{
-				__main_label65.Visible = bool.Parse("false");
+				__main_label65.Visible = false;
 			}
 		return "";
 	}
@@ -628,11 +628,11 @@ private string __main_textbox61_lostfocus()
 	{
 		if (__main_textbox61.Text == "")
 		{
-			__main_label65.Visible = bool.Parse("true");
+			__main_label65.Visible = true;
 		}
 		else
 		{
-			__main_label65.Visible = bool.Parse("false");
+			__main_label65.Visible = false;
 		}
 		return "";
 	}
@@ -666,8 +666,8 @@ private string __main_form8_show()
 		}
 		__main_clear_f2();
 		__main_form8.Text = "  " + var__main_bigkbdfields[(int) var__main_bigkbdnum] + "     (" + __main_combobox3.Items[(int) __main_combobox3.SelectedIndex] + "  " + __main_combobox4.Items[(int) __main_combobox4.SelectedIndex]+")";
-		__main_combobox81.Visible = bool.Parse("false");
-		__main_combobox82.Visible = bool.Parse("false");
+		__main_combobox81.Visible = false;
+		__main_combobox82.Visible = false;
 		// The hidden combo boxes mirror the selections made on the main form.
 		__main_combobox81.SelectedIndex = (int)__main_combobox3.SelectedIndex;
 		__main_combobox82.SelectedIndex = (int)__main_combobox4.SelectedIndex;

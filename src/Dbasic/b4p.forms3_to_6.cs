@@ -354,7 +354,7 @@ private string __main_form2_close()
 try
 {
 __main_wlog("Form2_Close", (var__main_f13flag.ToString(cul) + "," + var__main_f14flag.ToString(cul) + "," + var__main_f2wrt));
-System.Windows.Forms.Cursor.Current =  bool.Parse("true".ToLower(cul)) == false ? System.Windows.Forms.Cursors.Default : System.Windows.Forms.Cursors.WaitCursor;
+System.Windows.Forms.Cursor.Current =  System.Windows.Forms.Cursors.WaitCursor;
 // Forms 13 and 14 are closed only when their flag is 2.
 if(LCompareEqual(var__main_f13flag.ToString(cul),"2") )
 {
@@ -365,7 +365,7 @@ if(LCompareEqual(var__main_f14flag.ToString(cul),"2") )
 __main_form14.close();
 }
 __main_label13.Text = "";
-__main_textbox22.Visible =  bool.Parse("false".ToLower(cul));
+__main_textbox22.Visible =  false;
 // The contact list is reloaded only when f2wrt is "true", meaning form 2 wrote something.
 if(LCompareEqual(var__main_f2wrt,"true") )
 {
@@ -374,10 +374,10 @@ __main_get_all_qso();
 __main_form1.Refresh();
 }
 var__main_oldcall = "";
-__main_textbox20.Visible =  bool.Parse("false".ToLower(cul));
-__main_label20.Visible =  bool.Parse("false".ToLower(cul));
+__main_textbox20.Visible =  false;
+__main_label20.Visible =  false;
 ((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_table1"]).dataTable.DefaultView.RowFilter = "";
-System.Windows.Forms.Cursor.Current =  bool.Parse("false".ToLower(cul)) == false ? System.Windows.Forms.Cursors.Default : System.Windows.Forms.Cursors.WaitCursor;
+System.Windows.Forms.Cursor.Current =  System.Windows.Forms.Cursors.Default;
 return "";
 }
 catch(Exception ex)
@@ -427,23 +427,23 @@ __main_form4.Text = var__main_mf4_1;
 // timer1 is switched to 199 ms after its old interval is saved in gpsinterval.
 if(LCompareEqual(var__main_voyager,"false") )
 {
-__main_label41.Visible =  bool.Parse("false".ToLower(cul));
-__main_label42.Visible =  bool.Parse("false".ToLower(cul));
-__main_label43.Visible =  bool.Parse("false".ToLower(cul));
-__main_label44.Visible =  bool.Parse("false".ToLower(cul));
-__main_label45.Visible =  bool.Parse("false".ToLower(cul));
-__main_button41.Visible =  bool.Parse("false".ToLower(cul));
-__main_button42.Visible =  bool.Parse("false".ToLower(cul));
-__main_textbox41.Visible =  bool.Parse("false".ToLower(cul));
-__main_textbox42.Visible =  bool.Parse("false".ToLower(cul));
-__main_textbox43.Visible =  bool.Parse("false".ToLower(cul));
-__main_combobox41.Visible =  bool.Parse("false".ToLower(cul));
+__main_label41.Visible =  false;
+__main_label42.Visible =  false;
+__main_label43.Visible =  false;
+__main_label44.Visible =  false;
+__main_label45.Visible =  false;
+__main_button41.Visible =  false;
+__main_button42.Visible =  false;
+__main_textbox41.Visible =  false;
+__main_textbox42.Visible =  false;
+__main_textbox43.Visible =  false;
+__main_combobox41.Visible =  false;
 __main_form4.Text = var__main_mf4_2;
 __main_form4.MyBitmap = this.Other.GetBitmapFromString("az.gif");
 // Saved so the GPS polling interval can be restored after the splash.
 var__main_gpsinterval = ((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_timer1"]).Interval;
 ((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_timer1"]).Interval =  (int)(199D);
-((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_timer1"]).Enabled =  bool.Parse("true".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_timer1"]).Enabled =  true;
 }
 __main_textbox41.Text = var__main_oper;
 __main_textbox42.Text = var__main_operloc;
@@ -564,7 +564,7 @@ try
 {
 __main_textbox41.Text = ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__main_combobox41"]).Items[(int)((double)(__main_combobox41.SelectedIndex))].ToString();
 __main_textbox41.BringToFront();
-__main_label46.Visible =  bool.Parse("true".ToLower(cul));
+__main_label46.Visible =  true;
 return "";
 }
 catch(Exception ex)
@@ -679,13 +679,13 @@ if(LCompareEqual(var__main_gpsonoff.ToString(cul),"1") )
 __main_button51.BackColor = System.Drawing.Color.FromArgb(255, 255, 0, 0);
 __main_button51.ForeColor = System.Drawing.Color.FromArgb(255, 90, 90, 90);
 __main_button51.Text = var__main_mesgpson;
-__main_button53.Enabled =  bool.Parse("true".ToLower(cul));
+__main_button53.Enabled =  true;
 }
 else
 {
 __main_button51.BackColor = System.Drawing.Color.FromArgb(255, 212, 208, 200);
 __main_button51.Text = var__main_mesgpsoff;
-__main_button53.Enabled =  bool.Parse("false".ToLower(cul));
+__main_button53.Enabled =  false;
 }
 return "";
 }
@@ -712,7 +712,7 @@ else
 // Turning GPS off stops the timer first, so no poll runs against a port that is being released.
 // Type 1 frees gpsold and serial and drops their registrations; other types only close gps.
 var__main_gpsonoff = 0;
-((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_timer1"]).Enabled =  bool.Parse("false".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedTimer)htControls["__main_timer1"]).Enabled =  false;
 __main_show_on_off_gps();
 if(LCompareEqual(var__main_gpstype.ToString(cul),"1") )
 {
@@ -868,9 +868,9 @@ private string __main_form6_close()
 try
 {
 __main_wlog("Form6_Close", "");
-__main_button61.Enabled =  bool.Parse("true".ToLower(cul));
-__main_button62.Enabled =  bool.Parse("true".ToLower(cul));
-__main_button62.Visible =  bool.Parse("false".ToLower(cul));
+__main_button61.Enabled =  true;
+__main_button62.Enabled =  true;
+__main_button62.Visible =  false;
 return "";
 }
 catch(Exception ex)
@@ -898,10 +898,10 @@ private string __main_button67_click()
 {
 try
 {
-System.Windows.Forms.Cursor.Current =  bool.Parse("true".ToLower(cul)) == false ? System.Windows.Forms.Cursors.Default : System.Windows.Forms.Cursors.WaitCursor;
+System.Windows.Forms.Cursor.Current =  System.Windows.Forms.Cursors.WaitCursor;
 __main_collect_dxcc_log();
 __main_wlog("collect_dxcc_log", "collected!");
-System.Windows.Forms.Cursor.Current =  bool.Parse("false".ToLower(cul)) == false ? System.Windows.Forms.Cursors.Default : System.Windows.Forms.Cursors.WaitCursor;
+System.Windows.Forms.Cursor.Current =  System.Windows.Forms.Cursors.Default;
 __main_form6_show();
 return "";
 }
@@ -927,7 +927,7 @@ try
 __main_wlog("collect_dxcc_log", "");
 __main_label61.Text = "0";
 __main_label62.Text = "0";
-__main_button61.Enabled =  bool.Parse("false".ToLower(cul));
+__main_button61.Enabled =  false;
 loc__main_wform = var__main_wform.ToString(cul);
 // DELETE and all inserts from __main_add_upd_stat share one transaction, which is closed after the
 // loop, or in the catch when an exception jumps there.
@@ -1003,7 +1003,7 @@ __main_form6.Refresh();
 __main_connection.EndTransaction();
 // Puts the view back to descending N order after the dxcc sort needed for grouping.
 __main_table1.dataTable.DefaultView.Sort = "N DESC";
-__main_button61.Enabled =  bool.Parse("true".ToLower(cul));
+__main_button61.Enabled =  true;
 return "";
 }
 catch(Exception ex)
