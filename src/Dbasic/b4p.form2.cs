@@ -445,7 +445,7 @@ namespace Dbasic
           this.__main_textbox4.Focus();
         // The label is hidden on the first keystroke rather than on each text change, so clearing
         // the box by other means leaves the hint hidden until HideLabels runs again.
-        if (this.__main_label21.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
+        if (this.__main_label21.Visible)
           this.__main_label21.Visible = false;
         return "";
       }
@@ -460,7 +460,7 @@ namespace Dbasic
     {
       try
       {
-        if (this.__main_label26.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
+        if (this.__main_label26.Visible)
           this.__main_label26.Visible = false;
         return "";
       }
@@ -475,7 +475,7 @@ namespace Dbasic
     {
       try
       {
-        if (this.__main_label27.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
+        if (this.__main_label27.Visible)
           this.__main_label27.Visible = false;
         return "";
       }
@@ -490,7 +490,7 @@ namespace Dbasic
     {
       try
       {
-        if (this.__main_label28.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
+        if (this.__main_label28.Visible)
           this.__main_label28.Visible = false;
         return "";
       }
@@ -505,7 +505,7 @@ namespace Dbasic
     {
       try
       {
-        if (this.__main_label29.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
+        if (this.__main_label29.Visible)
           this.__main_label29.Visible = false;
         return "";
       }

@@ -435,7 +435,7 @@ namespace Dbasic
 			{
 				// With checkbox101 set, the button toggles textbox23 using the string flag
 				// var__main_buttn29. Otherwise it hides textbox23 and opens form9.
-				if (Convert.ToBoolean ( ( __main_checkbox101.Checked.ToString(cul).ToLower(cul).ToLower(cul) ) ) == true)
+				if (__main_checkbox101.Checked)
 				{
 					if (LCompareEqual(var__main_buttn29,"true"))
 					{
@@ -487,7 +487,7 @@ namespace Dbasic
 				}
 				// If there is no exchange file yet, the helper is started and nothing is read. A
 				// later press reads the file the helper wrote.
-				if (File.Exists(Path.Combine(b4pdir,var__main_pocketdigifile)).ToString().ToLower(cul) == "false")
+				if (!File.Exists(Path.Combine(b4pdir,var__main_pocketdigifile)))
 				{
 					Other.Shell((var__main_pocketdigirun),"");
 					return "";

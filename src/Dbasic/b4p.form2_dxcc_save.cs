@@ -340,7 +340,7 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 		//reader.value = command.ExecuteReader()
 		__main_reader.Value = __main_command.ExecuteReader();
 		//if reader.ReadNextRow()="false" then TextBox22.color = rgb(255,215,0)
-		if (__main_reader.ReadNextRow ().ToString (cul).ToLower(cul) == "false") {
+		if (!__main_reader.ReadNextRow ()) {
 			// Gold marks a prefix with no row in stat yet. Button23_Click compares against this
 			// exact colour to bump qdxcc, so changing one value requires changing the other.
 			__main_textbox22.BackColor = System.Drawing.Color.FromArgb(255, 215, 0); 
@@ -394,7 +394,7 @@ while (var__main_ss.Length > 0 && LCompareEqual (var__main_mainpref, "")) {
 	//ricread.value = comric.ExecuteReader
 	__main_readric.Value = __main_comric.ExecuteReader ();
 	//if ricRead.ReadNextRow = "true" then
-	if (__main_readric.ReadNextRow ().ToString (cul).ToLower(cul) == "true") {
+	if (__main_readric.ReadNextRow ()) {
 		//mainpref = ricRead.GetValue(0)
 		var__main_mainpref = __main_readric.GetValue (0);
 		//dxccpref = ricRead.GetValue(1)
@@ -663,7 +663,7 @@ lastPosition = 11;
 positionIndex = position == "" ? 0 : double.Parse(position, (System.IFormatProvider) cul);
 while (positionIndex <= lastPosition) {
 	//if aa(s).tostring.tochar.IsDigit.tostring.tolower = "false" then return errmes(tst &" ("&aa(s).tostring&")")
-	if (char.IsDigit (digits [(int)((position == "" ? 0 : double.Parse(position, (System.IFormatProvider) cul)))].ToString (cul)[0]).ToString (cul).ToLower(cul) == "false") {
+	if (!char.IsDigit (digits [(int)((position == "" ? 0 : double.Parse(position, (System.IFormatProvider) cul)))].ToString (cul)[0])) {
 		// The message names the first non-digit character so the user can see which one was
 		// rejected.
 		return __main_errmes (var__main_tst + " (" + digits [(int)((position == "" ? 0 : double.Parse(position, (System.IFormatProvider) cul)))].ToString (cul) + ")");

@@ -38,7 +38,7 @@ private string __main_add_upd_stat(string var__main_dxcc,string var__main_qqs,st
 		// An existing row decides between the UPDATE and INSERT branches below.
 		__main_command.CommandText = "SELECT qqso,qqsl FROM stat WHERE dxcc='"+__main_sqlesc(var__main_dxcc)+"'";
 		__main_reader.Value = __main_command.ExecuteReader();
-		if (__main_reader.ReadNextRow().ToString(cul).ToLower(cul) == "true")
+		if (__main_reader.ReadNextRow())
 		{
 			var__main_temp_qqs1 = __main_reader.GetValue(0);
 			var__main_temp_qsl1 = __main_reader.GetValue(1);
@@ -55,7 +55,7 @@ private string __main_add_upd_stat(string var__main_dxcc,string var__main_qqs,st
 			// latitude, longitude and continent keep whatever values they had before.
 			__main_comric.CommandText = "SELECT Country,Continent,Latitude*100,Longitude*100 FROM Prefix WHERE DXCCPrefix='"+__main_sqlesc(var__main_dxcc)+"'";
 			__main_readric.Value = __main_comric.ExecuteReader();
-			if (__main_readric.ReadNextRow().ToString(cul).ToLower(cul) == "true")
+			if (__main_readric.ReadNextRow())
 			{
 				var__main_country = __main_readric.GetValue(0);
 				var__main_continent = __main_readric.GetValue(1);
@@ -607,7 +607,7 @@ private string __main_textbox61_keypress(string var__main_key)
 {
 	try
 	{
-			if (__main_label65.Visible.ToString(cul).ToLower(cul) == "true")
+			if (__main_label65.Visible)
 			{
 				__main_label65.Visible = false;
 			}

@@ -198,7 +198,7 @@ __main_textbox1.Text = (loc__main_s).ToString(cul);
 // the "." prefix added above. In that case only the call field has been exchanged, and the
 // name/qth fields and the scr2_to_qso write are skipped. This check runs after the call exchange,
 // so textbox1 already holds the slot text.
-if(LCompareEqual(loc__main_s,"") || char.IsPunctuation(loc__main_s[0].ToString(cul)[0]).ToString(cul).ToLower(cul).ToLower(cul) == "true")
+if(LCompareEqual(loc__main_s,"") || char.IsPunctuation(loc__main_s[0].ToString(cul)[0]))
 {
 __main_clear_f2();
 return "";
@@ -637,7 +637,7 @@ private string __main_form4_mousedown(string var__main_x,string var__main_y)
 try
 {
 // A hidden label41 marks splash mode, so a click anywhere on the form closes it.
-if(__main_label41.Visible.ToString(cul).ToLower(cul) == "false")
+if(!__main_label41.Visible)
 {
 __main_form4.close();
 }
