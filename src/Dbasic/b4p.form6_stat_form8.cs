@@ -291,9 +291,9 @@ private string __main_collectstat(string var__main_field)
 	try
 	{
 		__main_wlog("CollectStat",var__main_field);
-			string var__main_trueinterval;
+			string var__main_descriptioncolumn;
 			// Two quotes give an empty description column for fields that have no lookup table.
-			var__main_trueinterval = "''";
+			var__main_descriptioncolumn = "''";
 			string var__main_interval;
 			var__main_interval = "";
 		if (__main_textbox61.Text != "")
@@ -388,21 +388,21 @@ private string __main_collectstat(string var__main_field)
 		// there is no match.
 		if (LCompareEqual(var__main_field,"dxcc"))
 		{
-			var__main_trueinterval = "ifnull((select Country FROM ricd.Prefix where DXCCPrefix=dxcc),'-') i ";
+			var__main_descriptioncolumn = "ifnull((select Country FROM ricd.Prefix where DXCCPrefix=dxcc),'-') i ";
 		}
 		if (LCompareEqual(var__main_field,"iota"))
 		{
-			var__main_trueinterval = "ifnull((select Naim FROM ricd.IOTA where ricd.IOTA.IOTA=q.iota),'-') i ";
+			var__main_descriptioncolumn = "ifnull((select Naim FROM ricd.IOTA where ricd.IOTA.IOTA=q.iota),'-') i ";
 		}
 		// The state field is described from the RDA or DOK table, depending on the text of
 		// label53.
 		if (LCompareEqual(var__main_field,"state") && __main_label53.Text == "RDA")
 		{
-			var__main_trueinterval = "ifnull((select Naim FROM ricd.RDA where state=ricd.RDA.RDA),'-') i ";
+			var__main_descriptioncolumn = "ifnull((select Naim FROM ricd.RDA where state=ricd.RDA.RDA),'-') i ";
 		}
 		if (LCompareEqual(var__main_field,"state") && __main_label53.Text == "DOK")
 		{
-			var__main_trueinterval = "ifnull((select Naim FROM ricd.DOK where state=ricd.DOK.DOK),'-') i ";
+			var__main_descriptioncolumn = "ifnull((select Naim FROM ricd.DOK where state=ricd.DOK.DOK),'-') i ";
 		}
 		// These free fields get WFF names only when the matching entry of dopl, at the same index
 		// as in dops, is WFF.
@@ -421,7 +421,7 @@ private string __main_collectstat(string var__main_field)
 					var__main_selfld1 = var__main_dopl[(int) (var__main_i == "" ? 0d : double.Parse(var__main_i,cul))];
 					if ((var__main_selfld1).ToUpper(cul)=="WFF")
 					{
-						var__main_trueinterval = "ifnull((select Naim FROM ricd.WFF where "+var__main_field+"=ricd.WFF.WFF),'-') i ";
+						var__main_descriptioncolumn = "ifnull((select Naim FROM ricd.WFF where "+var__main_field+"=ricd.WFF.WFF),'-') i ";
 					}
 					break;
 				}
@@ -455,7 +455,7 @@ private string __main_collectstat(string var__main_field)
 		// ricd is attached and detached around the SELECT, so the lookup tables are visible only
 		// to this query. The subqueries repeat the outer N>0 and time conditions, so the counts
 		// match the grouped rows.
-		var__main_qtime = "attach database '" + __main_sqlesc(b4pdir) + "\\ricdb' as ricd; SELECT "+var__main_cleanfield1+" "+var__main_field+"_, "+ var__main_trueinterval + var__main_chasliro + ", ifnull((SELECT count(*) qqsl FROM qso WHERE "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqso, ifnull((Select count(*) qqsl FROM qso WHERE status<>'' AND "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqsl "+" FROM qso q WHERE N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+ var__main_addtogroupby +" ORDER BY "+var__main_fieldname+ var__main_addtogroupby +";detach database ricd";
+		var__main_qtime = "attach database '" + __main_sqlesc(b4pdir) + "\\ricdb' as ricd; SELECT "+var__main_cleanfield1+" "+var__main_field+"_, "+ var__main_descriptioncolumn + var__main_chasliro + ", ifnull((SELECT count(*) qqsl FROM qso WHERE "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqso, ifnull((Select count(*) qqsl FROM qso WHERE status<>'' AND "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqsl "+" FROM qso q WHERE N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+ var__main_addtogroupby +" ORDER BY "+var__main_fieldname+ var__main_addtogroupby +";detach database ricd";
 		__main_command.CommandText = var__main_qtime;
 		__main_command.ExecuteTable((DataGrid)CEnhancedObject.GetControlStringOrRef("main","Table6"),0);
 			string var__main_ncol;
