@@ -19,7 +19,7 @@ namespace Dbasic
         string oldWidth = (this.__main_button6.Width / 1).ToString((IFormatProvider) b4p.cul);
         // Width grows about 7 pixels per character, scaled by the horizontal scale factor, plus 15
         // pixels of padding; a 5-character caption at scale 1.0 gives 50.
-        this.__main_button6.Width = (int) (((double) caption.Length * 7.0 * this.var__main_xscale + 15.0) * 1.0);
+        this.__main_button6.Width = (int) ((double) caption.Length * 7.0 * this.var__main_xscale + 15.0);
         // Moves Left by the width change so the right edge stays put while the button grows or
         // shrinks to the left.
         this.__main_button6.Left = (int) ((double) (this.__main_button6.Left / 1 + (oldWidth == "" ? 0.0 : double.Parse(oldWidth, (IFormatProvider) b4p.cul)) - (double) (this.__main_button6.Width / 1)) * 1.0);

@@ -264,7 +264,7 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 					// style's MappingName, taking widths from widt3 in the same order.
 					while (columnIndex <= lastColumn) {
 						//table3.TableStyles[0].GridColumnStyles(table3.TableStyles[0].GridColumnStyles(s).MappingName).Width = widt3(s)*1
-						__main_table3.TableStyles[0].GridColumnStyles[__main_table3.TableStyles[0].GridColumnStyles[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))].MappingName].Width = (int)((var__main_widt3[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))])*(1));
+						__main_table3.TableStyles[0].GridColumnStyles[__main_table3.TableStyles[0].GridColumnStyles[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))].MappingName].Width = var__main_widt3[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))];
 						//s=(s+1)
 						columnIndex = columnIndex + 1;
 						counter = columnIndex.ToString (cul);

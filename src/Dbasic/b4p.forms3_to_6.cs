@@ -562,7 +562,7 @@ private string __main_combobox41_selectionchanged(string var__main_index,string 
 {
 try
 {
-__main_textbox41.Text = ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__main_combobox41"]).Items[(int)((double)(__main_combobox41.SelectedIndex))].ToString();
+__main_textbox41.Text = ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__main_combobox41"]).Items[__main_combobox41.SelectedIndex].ToString();
 __main_textbox41.BringToFront();
 __main_label46.Visible =  true;
 return "";
@@ -998,7 +998,7 @@ __main_label62.Text = loc__main_upp.ToString(cul);
 // Draws the full bar after the loop. i has run to Count + 1 there, so all Count rows (upp) are taken.
 // For an empty table this divides by zero: a double 0/0 gives NaN, and converting that to int does
 // not throw.
-__main_button64.Width =  (int)((double)((loc__main_upp*((loc__main_wform=="")?0D:double.Parse(loc__main_wform, cul)))/__main_table1.dataTable.DefaultView.Count)*1D);
+__main_button64.Width =  (int)((loc__main_upp*((loc__main_wform=="")?0D:double.Parse(loc__main_wform, cul)))/__main_table1.dataTable.DefaultView.Count);
 __main_form6.Refresh();
 __main_connection.EndTransaction();
 // Puts the view back to descending N order after the dxcc sort needed for grouping.
