@@ -9,7 +9,6 @@ namespace Dbasic
   {
     private string __main_button6_click()
     {
-      string str2;
       try
       {
         this.__main_wlog("Button6_Click", "");
@@ -20,7 +19,7 @@ namespace Dbasic
         string oldWidth = (this.__main_button6.Width / 1).ToString((IFormatProvider) b4p.cul);
         // Width grows about 7 pixels per character, scaled by the horizontal scale factor, plus 15
         // pixels of padding; a 5-character caption at scale 1.0 gives 50.
-        this.__main_button6.Width = (int) (((double) caption.Length * 7.0 * this.var__main_xscale + 15.0) * 1.0);
+        this.__main_button6.Width = (int) ((double) caption.Length * 7.0 * this.var__main_xscale + 15.0);
         // Moves Left by the width change so the right edge stays put while the button grows or
         // shrinks to the left.
         this.__main_button6.Left = (int) ((double) (this.__main_button6.Left / 1 + (oldWidth == "" ? 0.0 : double.Parse(oldWidth, (IFormatProvider) b4p.cul)) - (double) (this.__main_button6.Width / 1)) * 1.0);
@@ -40,19 +39,17 @@ namespace Dbasic
           if (this.LCompareEqual(this.var__main_bigkbdtype.ToString((IFormatProvider) b4p.cul), "2"))
             this.__main_f8setbuts();
         }
-        str2 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_button6_click");
-        str2 = "";
+        return "";
       }
-      return str2;
     }
 
     private string __main_form1_close()
     {
-      string str2;
       try
       {
         // The DialogResult is compared through its numeric text; "6" is DialogResult.Yes, so any
@@ -60,7 +57,7 @@ namespace Dbasic
         if (((int) MessageBox.Show(this.var__main_messure, this.__main_buexit.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString((IFormatProvider) b4p.cul) == "6")
         {
           this.__main_wlog("Form1_Close", "");
-          Cursor.Current = Convert.ToBoolean("true".ToLower(b4p.cul)) ? Cursors.WaitCursor : Cursors.Default;
+          Cursor.Current = Cursors.WaitCursor;
           // Exports only when a previous exit time is recorded and the log holds at least one
           // QSO.
           if (!this.LCompareEqual(this.var__main_lastexit, "") && this.__main_table1.dataTable.Rows.Count > 0.0)
@@ -120,18 +117,17 @@ namespace Dbasic
             this.htControls.Remove((object) "__main_serial1");
           }
           // Restores the default cursor that was set at the start of the confirmed close.
-          Cursor.Current = Convert.ToBoolean("false".ToLower(b4p.cul)) ? Cursors.WaitCursor : Cursors.Default;
+          Cursor.Current = Cursors.Default;
         }
         else
           this.__main_form1.cancelClose = true;
-        str2 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_form1_close");
-        str2 = "";
+        return "";
       }
-      return str2;
     }
 
     /// <summary>
@@ -140,17 +136,16 @@ namespace Dbasic
     /// </summary>
     private string __main_form2_show()
     {
-      string str1;
       try
       {
         this.__main_wlog("Form2_Show", "");
         this.__main_prepresizer("2");
         this.__main_table3.dataTable.Clear();
         this.__main_table3.dataTable.AcceptChanges();
-        this.__main_table3.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+        this.__main_table3.Visible = false;
         this.__main_table5.dataTable.Clear();
         this.__main_table5.dataTable.AcceptChanges();
-        this.__main_table5.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+        this.__main_table5.Visible = false;
         this.__main_label13.BackColor = Color.FromArgb(this.__main_form2.BackColor.ToArgb());
         this.var__main_buttn21 = "false";
         this.var__main_buttn27 = "false";
@@ -166,14 +161,13 @@ namespace Dbasic
         this.__main_hidelabels();
         this.__main_textbox1.Focus();
         this.LCompareEqual(this.var__main_bigkbdtype.ToString((IFormatProvider) b4p.cul), "0");
-        str1 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_form2_show");
-        str1 = "";
+        return "";
       }
-      return str1;
     }
 
     /// <summary>
@@ -203,7 +197,6 @@ namespace Dbasic
 
     private string __main_clear_fields()
     {
-      string str2;
       try
       {
         this.__main_wlog("clear_fields", "");
@@ -228,8 +221,8 @@ namespace Dbasic
         this.__main_textbox9.Text = "";
         this.__main_textbox21.Text = "";
         this.__main_textbox20.Text = "";
-        this.__main_textbox20.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        this.__main_label20.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+        this.__main_textbox20.Visible = false;
+        this.__main_label20.Visible = false;
         this.__main_textbox22.Text = "";
         // Clears the extra contact fields in slots 12 through 20. Slots 18 and 19 are instead
         // preset from the operator's own values, so each new contact inherits them.
@@ -242,14 +235,13 @@ namespace Dbasic
         this.var__main_qso[18] = this.var__main_operloc;
         this.var__main_qso[19] = this.var__main_operrda;
         this.var__main_qso[20] = "";
-        str2 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_clear_fields");
-        str2 = "";
+        return "";
       }
-      return str2;
     }
 
     private string __main_setrstrs()
@@ -355,7 +347,6 @@ namespace Dbasic
     private string __main_showrstrs()
     {
       string indexText = "";
-      string str2;
       try
       {
         this.__main_wlog("ShowRSTrs", this.var__main_rstsend);
@@ -390,14 +381,13 @@ namespace Dbasic
             indexText = index7.ToString((IFormatProvider) b4p.cul);
           }
         }
-        str2 = "";
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_showrstrs");
-        str2 = "";
+        return "";
       }
-      return str2;
     }
 
     /// <summary>
@@ -409,33 +399,33 @@ namespace Dbasic
       {
         this.__main_wlog("HideLabels", "");
         if (this.__main_textbox1.Text == "")
-          this.__main_label21.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label21.Visible = true;
         else
-          this.__main_label21.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label21.Visible = false;
         if (this.__main_textbox4.Text == "")
-          this.__main_label24.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label24.Visible = true;
         else
-          this.__main_label24.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label24.Visible = false;
         if (this.__main_textbox5.Text == "")
-          this.__main_label25.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label25.Visible = true;
         else
-          this.__main_label25.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label25.Visible = false;
         if (this.__main_textbox6.Text == "")
-          this.__main_label26.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label26.Visible = true;
         else
-          this.__main_label26.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label26.Visible = false;
         if (this.__main_textbox7.Text == "")
-          this.__main_label27.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label27.Visible = true;
         else
-          this.__main_label27.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label27.Visible = false;
         if (this.__main_textbox8.Text == "")
-          this.__main_label28.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label28.Visible = true;
         else
-          this.__main_label28.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label28.Visible = false;
         if (this.__main_textbox9.Text == "")
-          this.__main_label29.Visible = Convert.ToBoolean("true".ToLower(b4p.cul));
+          this.__main_label29.Visible = true;
         else
-          this.__main_label29.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
+          this.__main_label29.Visible = false;
         return "";
       }
       catch (Exception ex)
@@ -447,7 +437,6 @@ namespace Dbasic
 
     private string __main_textbox1_keypress(string var__main_key)
     {
-      string str;
       try
       {
         // Enter, character 13, moves focus on to the next field; the hint is hidden on any key
@@ -456,84 +445,75 @@ namespace Dbasic
           this.__main_textbox4.Focus();
         // The label is hidden on the first keystroke rather than on each text change, so clearing
         // the box by other means leaves the hint hidden until HideLabels runs again.
-        if (this.__main_label21.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label21.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        if (this.__main_label21.Visible)
+          this.__main_label21.Visible = false;
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox1_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
 
     private string __main_textbox6_keypress(string var__main_key)
     {
-      string str;
       try
       {
-        if (this.__main_label26.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label26.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        if (this.__main_label26.Visible)
+          this.__main_label26.Visible = false;
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox6_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
 
     private string __main_textbox7_keypress(string var__main_key)
     {
-      string str;
       try
       {
-        if (this.__main_label27.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label27.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        if (this.__main_label27.Visible)
+          this.__main_label27.Visible = false;
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox7_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
 
     private string __main_textbox8_keypress(string var__main_key)
     {
-      string str;
       try
       {
-        if (this.__main_label28.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label28.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        if (this.__main_label28.Visible)
+          this.__main_label28.Visible = false;
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox8_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
 
     private string __main_textbox9_keypress(string var__main_key)
     {
-      string str;
       try
       {
-        if (this.__main_label29.Visible.ToString((IFormatProvider) b4p.cul).ToLower(b4p.cul) == "true")
-          this.__main_label29.Visible = Convert.ToBoolean("false".ToLower(b4p.cul));
-        str = "";
+        if (this.__main_label29.Visible)
+          this.__main_label29.Visible = false;
+        return "";
       }
       catch (Exception ex)
       {
         this.ShowError(ex, "_main_textbox9_keypress");
-        str = "";
+        return "";
       }
-      return str;
     }
   }
 }

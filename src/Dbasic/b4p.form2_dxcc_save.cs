@@ -18,7 +18,6 @@ private string __main_textbox1_lostfocus(){
 string star, callSign, filter, callWidth, freqWidth, modeWidth, dateWidth, counter, query, columnCount;
 double lastRow, rowIndex, lastColumn, columnIndex;
 int rowNumber;
-string result;
 try{
 __main_wlog("TextBox1_LostFocus",var__main_form2mode);
 star = "false";
@@ -27,11 +26,11 @@ __main_textbox1.Text = __main_textbox1.Text.ToUpper (cul);
 // text keeps the filled fields and the tables as they are.
 if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 	//table3.hide
-	__main_table3.Visible = bool.Parse("false".ToLower(cul));
+	__main_table3.Visible = false;
 	//table5.hide
-	__main_table5.Visible = bool.Parse("false".ToLower(cul));
+	__main_table5.Visible = false;
 	//TextBox22.hide
-	__main_textbox22.Visible = bool.Parse("false".ToLower(cul));
+	__main_textbox22.Visible = false;
 	//TextBox22.color:=color.fromargb(255,255,255)
 	__main_textbox22.BackColor = System.Drawing.Color.FromArgb(255,255,255); 
 	//Label13.Color:=form2.color
@@ -84,11 +83,11 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 				//connection.EndTransaction
 				__main_connection.EndTransaction ();
 				//table5.show
-				__main_table5.Visible = bool.Parse("true".ToLower(cul));
+				__main_table5.Visible = true;
 				//table5.bringtofront
 				__main_table5.BringToFront();
 				//table3.hide
-				__main_table3.Visible = bool.Parse("false".ToLower(cul));
+				__main_table3.Visible = false;
 				//table5.propColor:=255*65536+100*256+100
 				__main_table5.propColor = System.Drawing.Color.FromArgb(255, 100, 100); 
 				//table5.TableStyles[0].HeaderBackColor = 255*65536+100*256+100
@@ -237,11 +236,11 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 				//if table3.dataTable.defaultview.count>0 then
 				if (__main_table3.dataTable.DefaultView.Count > 0) {
 					//table3.show
-					__main_table3.Visible = bool.Parse("true".ToLower(cul));
+					__main_table3.Visible = true;
 					//table3.bringtofront
 					__main_table3.BringToFront();
 					//table5.hide
-					__main_table5.Visible = bool.Parse("false".ToLower(cul));
+					__main_table5.Visible = false;
 					//table3.propColor = 100*65536 + 255*256 + 100
 					__main_table3.propColor = System.Drawing.Color.FromArgb(100, 255, 100); 
 					//table3.TableStyles[0].HeaderBackColor = 100*65536 + 255*256 + 100
@@ -265,7 +264,7 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 					// style's MappingName, taking widths from widt3 in the same order.
 					while (columnIndex <= lastColumn) {
 						//table3.TableStyles[0].GridColumnStyles(table3.TableStyles[0].GridColumnStyles(s).MappingName).Width = widt3(s)*1
-						__main_table3.TableStyles[0].GridColumnStyles[__main_table3.TableStyles[0].GridColumnStyles[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))].MappingName].Width = (int)((var__main_widt3[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))])*(1));
+						__main_table3.TableStyles[0].GridColumnStyles[__main_table3.TableStyles[0].GridColumnStyles[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))].MappingName].Width = var__main_widt3[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))];
 						//s=(s+1)
 						columnIndex = columnIndex + 1;
 						counter = columnIndex.ToString (cul);
@@ -341,7 +340,7 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 		//reader.value = command.ExecuteReader()
 		__main_reader.Value = __main_command.ExecuteReader();
 		//if reader.ReadNextRow()="false" then TextBox22.color = rgb(255,215,0)
-		if (__main_reader.ReadNextRow ().ToString (cul).ToLower(cul) == "false") {
+		if (!__main_reader.ReadNextRow ()) {
 			// Gold marks a prefix with no row in stat yet. Button23_Click compares against this
 			// exact colour to bump qdxcc, so changing one value requires changing the other.
 			__main_textbox22.BackColor = System.Drawing.Color.FromArgb(255, 215, 0); 
@@ -351,17 +350,16 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 	}
 }
 //TextBox22.show	// вывод, если скрывают
-__main_textbox22.Visible = bool.Parse("true".ToLower(cul));
+__main_textbox22.Visible = true;
 //TextBox22.bringtofront
 __main_textbox22.BringToFront();
 // Every exit returns "". Errors are reported through ShowError instead of propagating, so the
 // focus handler never throws into the UI.
-result = "";
+return "";
 }catch (Exception ex){
 ShowError(ex, "_main_textbox1_lostfocus");
-result = "";
+return "";
 }
-return result;
 }
 
 /// <summary>
@@ -371,7 +369,7 @@ return result;
 /// leaves dxccpref empty and returns "-".
 /// </summary>
 private string __main_find_dxcc(string var__main_ss){
-string description, result;
+string description;
 try{
 __main_wlog("find_dxcc",var__main_ss);
 //mainpref = ""
@@ -396,7 +394,7 @@ while (var__main_ss.Length > 0 && LCompareEqual (var__main_mainpref, "")) {
 	//ricread.value = comric.ExecuteReader
 	__main_readric.Value = __main_comric.ExecuteReader ();
 	//if ricRead.ReadNextRow = "true" then
-	if (__main_readric.ReadNextRow ().ToString (cul).ToLower(cul) == "true") {
+	if (__main_readric.ReadNextRow ()) {
 		//mainpref = ricRead.GetValue(0)
 		var__main_mainpref = __main_readric.GetValue (0);
 		//dxccpref = ricRead.GetValue(1)
@@ -418,19 +416,17 @@ while (var__main_ss.Length > 0 && LCompareEqual (var__main_mainpref, "")) {
 	var__main_ss = Other.SubString (var__main_ss, 0, var__main_ss.Length - 1);
 }
 // The description comes from the match that ended the loop, because setting mainpref stops it.
-result = description;
+return description;
 }catch (Exception ex){
 ShowError(ex, "_main_find_dxcc");
-result = "";
+return "";
 }
-return result;
 }
 
 private string __main_radiobtn21_click(){
 string query, counter;
 double lastRow, rowIndex;
 int rowNumber;
-string result;
 try{
 __main_wlog("RadioBtn21_Click",var__main_rbut21);
 //if rbut21 = "false" then
@@ -455,7 +451,7 @@ if (LCompareEqual (var__main_rbut21, "false")) {
 	//if table7.dataTable.defaultview.count>0 then
 	if (__main_table7.dataTable.DefaultView.Count > 0) {
 		//table7.show
-		__main_table7.Visible = bool.Parse("true".ToLower(cul));
+		__main_table7.Visible = true;
 		//table7.bringtofront
 		__main_table7.BringToFront();
 		//table7.propColor = 200*65536+200*256+255
@@ -501,7 +497,7 @@ if (LCompareEqual (var__main_rbut21, "false")) {
 	}
 } else {
 	//table7.hide
-	__main_table7.Visible = bool.Parse("false".ToLower(cul));
+	__main_table7.Visible = false;
 	//rbut21 = "false"
 	var__main_rbut21 = "false";
 }
@@ -509,16 +505,15 @@ if (LCompareEqual (var__main_rbut21, "false")) {
 __main_radiobtn21.Checked = bool.Parse(var__main_rbut21.ToLower(cul));
 // rbut21 toggles: a first click loads and shows table7, and the next click hides it. The radio
 // button's checked state always follows rbut21.
-result = "";
+return "";
 }catch (Exception ex){
 ShowError(ex, "_main_radiobtn21_click");
-result = "";
+return "";
 }
-return result;
 }
 
 private string __main_button23_click(){
-string checkedDate, utcText, result;
+string checkedDate, utcText;
 try{
 __main_wlog("Button23_Click",var__main_form2mode);
 //if TextBox1.Text = "" then Label13.Text = meswqso1
@@ -638,12 +633,11 @@ if (__main_textbox1.Text == "") {
 }
 //TextBox1.Focus
 __main_textbox1.Focus ();
-result = "";
+return "";
 }catch (Exception ex){
 ShowError(ex, "_main_button23_click");
-result = "";
+return "";
 }
-return result;
 }
 
 /// <summary>
@@ -654,7 +648,6 @@ return result;
 private string __main_testdatetime(string var__main_tst){
 string digits, position;
 double lastPosition, positionIndex;
-string result;
 try{
 //aa=tst.replace(" ","")
 digits = var__main_tst.Replace (" ", "");
@@ -670,7 +663,7 @@ lastPosition = 11;
 positionIndex = position == "" ? 0 : double.Parse(position, (System.IFormatProvider) cul);
 while (positionIndex <= lastPosition) {
 	//if aa(s).tostring.tochar.IsDigit.tostring.tolower = "false" then return errmes(tst &" ("&aa(s).tostring&")")
-	if (char.IsDigit (digits [(int)((position == "" ? 0 : double.Parse(position, (System.IFormatProvider) cul)))].ToString (cul)[0]).ToString (cul).ToLower(cul) == "false") {
+	if (!char.IsDigit (digits [(int)((position == "" ? 0 : double.Parse(position, (System.IFormatProvider) cul)))].ToString (cul)[0])) {
 		// The message names the first non-digit character so the user can see which one was
 		// rejected.
 		return __main_errmes (var__main_tst + " (" + digits [(int)((position == "" ? 0 : double.Parse(position, (System.IFormatProvider) cul)))].ToString (cul) + ")");
@@ -702,25 +695,22 @@ if (double.Parse(Other.SubString (digits, 10, 2), (System.IFormatProvider) cul)>
 //tst = aa.left(8)+" "+aa.right(4)
 var__main_tst = Other.SubString (digits, 0, 8) + " " + Other.SubString (digits, 8, 4);
 //return tst
-result = var__main_tst;
+return var__main_tst;
 }catch (Exception ex){
 ShowError(ex, "_main_testdatetime");
-result = "";
+return "";
 }
-return result;
 }
 
 private string __main_errmes(string var__main_ss){
-string result;
 try{
 //showmessage(mf15_4+" "+ss)
 ((int)(System.Windows.Forms.MessageBox.Show((var__main_mf15_4 + " " + var__main_ss),("!!!"),System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation,System.Windows.Forms.MessageBoxDefaultButton.Button1))).ToString(cul);
 // The returned "" doubles as the rejection signal for testdatetime.
-result = "";
+return "";
 }catch (Exception ex){
 ShowError(ex, "_main_errmes");
-result = "";
+return "";
 }
-return result;
 }
 }}

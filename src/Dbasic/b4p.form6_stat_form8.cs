@@ -34,28 +34,28 @@ private string __main_add_upd_stat(string var__main_dxcc,string var__main_qqs,st
 			string var__main_temp_qsl1;
 			var__main_temp_qsl1 = "0";
 			bool var__main_newdb;
-			var__main_newdb = bool.Parse("false");
+			var__main_newdb = false;
 		// An existing row decides between the UPDATE and INSERT branches below.
 		__main_command.CommandText = "SELECT qqso,qqsl FROM stat WHERE dxcc='"+__main_sqlesc(var__main_dxcc)+"'";
 		__main_reader.Value = __main_command.ExecuteReader();
-		if (__main_reader.ReadNextRow().ToString(cul).ToLower(cul) == "true")
+		if (__main_reader.ReadNextRow())
 		{
 			var__main_temp_qqs1 = __main_reader.GetValue(0);
 			var__main_temp_qsl1 = __main_reader.GetValue(1);
 		}else
 		{
-			var__main_newdb = bool.Parse("true");
+			var__main_newdb = true;
 		}
 		// The reader is closed before the next command reuses the same connection.
 		__main_reader.Close();
-		if (var__main_newdb == bool.Parse("true"))
+		if (var__main_newdb)
 		{
 			var__main_country = "";
 			// The country name comes from the prefix table. With no match it stays "", and
 			// latitude, longitude and continent keep whatever values they had before.
 			__main_comric.CommandText = "SELECT Country,Continent,Latitude*100,Longitude*100 FROM Prefix WHERE DXCCPrefix='"+__main_sqlesc(var__main_dxcc)+"'";
 			__main_readric.Value = __main_comric.ExecuteReader();
-			if (__main_readric.ReadNextRow().ToString(cul).ToLower(cul) == "true")
+			if (__main_readric.ReadNextRow())
 			{
 				var__main_country = __main_readric.GetValue(0);
 				var__main_continent = __main_readric.GetValue(1);
@@ -92,7 +92,7 @@ private string __main_button62_click()
 {
 	try
 	{
-		Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+		Cursor.Current = Cursors.WaitCursor;
 		__main_collect_dxcc_call();
 		__main_wlog("collect_dxcc_call","collected!");
 		__main_command.CommandText = "SELECT * FROM stat";
@@ -115,7 +115,7 @@ private string __main_button62_click()
 			var__main_cx_1 = var__main_cx == "" ? 0d : double.Parse(var__main_cx,cul)+1;
 			var__main_cx = var__main_cx_1.ToString(cul);
 		}
-		Cursor.Current = bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+		Cursor.Current = Cursors.Default;
 		__main_form6_show();
 		return "";
 	}
@@ -145,7 +145,7 @@ private string __main_collect_dxcc_call()
 			string var__main_status;
 			var__main_status = "";
 		__main_label61.Text = "0";
-		__main_button62.Enabled = bool.Parse("false");
+		__main_button62.Enabled = false;
 			string var__main_widt;
 			// The form width at the start is kept for scaling the progress bar below.
 			var__main_widt = var__main_wform.ToString(cul);
@@ -213,7 +213,7 @@ private string __main_collect_dxcc_call()
 		var__main_qdxcc = __main_label61.Text;
 		// Puts back the main log's usual order, newest N first, after the temporary dxcc sort.
 		__main_table1.dataTable.DefaultView.Sort = "N DESC";
-		__main_button62.Enabled = bool.Parse("true");
+		__main_button62.Enabled = true;
 		return "";
 	}
 	catch (Exception e0)
@@ -249,8 +249,8 @@ private string __main_button61_click()
 {
 	try
 	{
-		__main_button62.Visible = bool.Parse("false");
-		Cursor.Current = bool.Parse("true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+		__main_button62.Visible = false;
+		Cursor.Current = Cursors.WaitCursor;
 		__main_cretable6(var__main_fldstat);
 		__main_collectstat(var__main_fldstat);
 		if (LCompareEqual(var__main_fldstat,"dxcc") && __main_table6.dataTable.Columns.Count == 4)
@@ -271,7 +271,7 @@ private string __main_button61_click()
 			}
 			__main_connection.EndTransaction();
 		}
-		Cursor.Current = bool.Parse("false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default;
+		Cursor.Current = Cursors.Default;
 		return "";
 	}
 	catch (Exception e0)
@@ -291,9 +291,9 @@ private string __main_collectstat(string var__main_field)
 	try
 	{
 		__main_wlog("CollectStat",var__main_field);
-			string var__main_trueinterval;
+			string var__main_descriptioncolumn;
 			// Two quotes give an empty description column for fields that have no lookup table.
-			var__main_trueinterval = "''";
+			var__main_descriptioncolumn = "''";
 			string var__main_interval;
 			var__main_interval = "";
 		if (__main_textbox61.Text != "")
@@ -388,21 +388,21 @@ private string __main_collectstat(string var__main_field)
 		// there is no match.
 		if (LCompareEqual(var__main_field,"dxcc"))
 		{
-			var__main_trueinterval = "ifnull((select Country FROM ricd.Prefix where DXCCPrefix=dxcc),'-') i ";
+			var__main_descriptioncolumn = "ifnull((select Country FROM ricd.Prefix where DXCCPrefix=dxcc),'-') i ";
 		}
 		if (LCompareEqual(var__main_field,"iota"))
 		{
-			var__main_trueinterval = "ifnull((select Naim FROM ricd.IOTA where ricd.IOTA.IOTA=q.iota),'-') i ";
+			var__main_descriptioncolumn = "ifnull((select Naim FROM ricd.IOTA where ricd.IOTA.IOTA=q.iota),'-') i ";
 		}
 		// The state field is described from the RDA or DOK table, depending on the text of
 		// label53.
 		if (LCompareEqual(var__main_field,"state") && __main_label53.Text == "RDA")
 		{
-			var__main_trueinterval = "ifnull((select Naim FROM ricd.RDA where state=ricd.RDA.RDA),'-') i ";
+			var__main_descriptioncolumn = "ifnull((select Naim FROM ricd.RDA where state=ricd.RDA.RDA),'-') i ";
 		}
 		if (LCompareEqual(var__main_field,"state") && __main_label53.Text == "DOK")
 		{
-			var__main_trueinterval = "ifnull((select Naim FROM ricd.DOK where state=ricd.DOK.DOK),'-') i ";
+			var__main_descriptioncolumn = "ifnull((select Naim FROM ricd.DOK where state=ricd.DOK.DOK),'-') i ";
 		}
 		// These free fields get WFF names only when the matching entry of dopl, at the same index
 		// as in dops, is WFF.
@@ -421,7 +421,7 @@ private string __main_collectstat(string var__main_field)
 					var__main_selfld1 = var__main_dopl[(int) (var__main_i == "" ? 0d : double.Parse(var__main_i,cul))];
 					if ((var__main_selfld1).ToUpper(cul)=="WFF")
 					{
-						var__main_trueinterval = "ifnull((select Naim FROM ricd.WFF where "+var__main_field+"=ricd.WFF.WFF),'-') i ";
+						var__main_descriptioncolumn = "ifnull((select Naim FROM ricd.WFF where "+var__main_field+"=ricd.WFF.WFF),'-') i ";
 					}
 					break;
 				}
@@ -455,7 +455,7 @@ private string __main_collectstat(string var__main_field)
 		// ricd is attached and detached around the SELECT, so the lookup tables are visible only
 		// to this query. The subqueries repeat the outer N>0 and time conditions, so the counts
 		// match the grouped rows.
-		var__main_qtime = "attach database '" + __main_sqlesc(b4pdir) + "\\ricdb' as ricd; SELECT "+var__main_cleanfield1+" "+var__main_field+"_, "+ var__main_trueinterval + var__main_chasliro + ", ifnull((SELECT count(*) qqsl FROM qso WHERE "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqso, ifnull((Select count(*) qqsl FROM qso WHERE status<>'' AND "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqsl "+" FROM qso q WHERE N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+ var__main_addtogroupby +" ORDER BY "+var__main_fieldname+ var__main_addtogroupby +";detach database ricd";
+		var__main_qtime = "attach database '" + __main_sqlesc(b4pdir) + "\\ricdb' as ricd; SELECT "+var__main_cleanfield1+" "+var__main_field+"_, "+ var__main_descriptioncolumn + var__main_chasliro + ", ifnull((SELECT count(*) qqsl FROM qso WHERE "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqso, ifnull((Select count(*) qqsl FROM qso WHERE status<>'' AND "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqsl "+" FROM qso q WHERE N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+ var__main_addtogroupby +" ORDER BY "+var__main_fieldname+ var__main_addtogroupby +";detach database ricd";
 		__main_command.CommandText = var__main_qtime;
 		__main_command.ExecuteTable((DataGrid)CEnhancedObject.GetControlStringOrRef("main","Table6"),0);
 			string var__main_ncol;
@@ -568,11 +568,11 @@ private string __main_combobox61_selectionchanged(string var__main_index,string 
 		}
 		if (LCompareEqual(var__main_fldstat,"dxcc") && LCompareEqual(var__main_fld2stat,""))
 		{
-			__main_button62.Visible = bool.Parse("true");
+			__main_button62.Visible = true;
 		}
 		else
 		{
-			__main_button62.Visible = bool.Parse("false");
+			__main_button62.Visible = false;
 		}
 		__main_button63.BringToFront();
 		return "";
@@ -607,9 +607,9 @@ private string __main_textbox61_keypress(string var__main_key)
 {
 	try
 	{
-			if (__main_label65.Visible.ToString(cul).ToLower(cul) == "true")
+			if (__main_label65.Visible)
 			{
-				__main_label65.Visible = bool.Parse("false");
+				__main_label65.Visible = false;
 			}
 		return "";
 	}
@@ -628,11 +628,11 @@ private string __main_textbox61_lostfocus()
 	{
 		if (__main_textbox61.Text == "")
 		{
-			__main_label65.Visible = bool.Parse("true");
+			__main_label65.Visible = true;
 		}
 		else
 		{
-			__main_label65.Visible = bool.Parse("false");
+			__main_label65.Visible = false;
 		}
 		return "";
 	}
@@ -666,8 +666,8 @@ private string __main_form8_show()
 		}
 		__main_clear_f2();
 		__main_form8.Text = "  " + var__main_bigkbdfields[(int) var__main_bigkbdnum] + "     (" + __main_combobox3.Items[(int) __main_combobox3.SelectedIndex] + "  " + __main_combobox4.Items[(int) __main_combobox4.SelectedIndex]+")";
-		__main_combobox81.Visible = bool.Parse("false");
-		__main_combobox82.Visible = bool.Parse("false");
+		__main_combobox81.Visible = false;
+		__main_combobox82.Visible = false;
 		// The hidden combo boxes mirror the selections made on the main form.
 		__main_combobox81.SelectedIndex = (int)__main_combobox3.SelectedIndex;
 		__main_combobox82.SelectedIndex = (int)__main_combobox4.SelectedIndex;
