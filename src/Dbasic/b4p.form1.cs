@@ -255,7 +255,7 @@ namespace Dbasic
                 string var__main_filt = "";
                 string var__main_j = "";
                 string var__main_m = "";
-                string var__main_month = "";
+                string var__main_searchtext = "";
                 string var__main_w = "";
                 try
                 {
@@ -301,22 +301,22 @@ namespace Dbasic
                     __main_table1.dataTable.DefaultView.Sort = "N DESC";
                 }
                 if (LCompareEqual(var__main_j,"1")) {
-                    var__main_month = "";
+                    var__main_searchtext = "";
                     if (__main_textbox02.Text!="") {
-                        var__main_month = var__main_begspecchar + __main_textbox02.Text + var__main_endspecchar;
-                        var__main_month = var__main_month.Replace("%", "*");
-                        if ((LCompareEqual(var__main_month,"*") || LCompareEqual(var__main_month,"**"))) {
-                            var__main_month = "";
+                        var__main_searchtext = var__main_begspecchar + __main_textbox02.Text + var__main_endspecchar;
+                        var__main_searchtext = var__main_searchtext.Replace("%", "*");
+                        if ((LCompareEqual(var__main_searchtext,"*") || LCompareEqual(var__main_searchtext,"**"))) {
+                            var__main_searchtext = "";
                         }
                     }
                     // Action 1 never filters on "N", because a like pattern does not apply to the
                     // numeric column. It only sorts by N. Any earlier RowFilter is kept when no
                     // pattern is given.
                     if (LCompareEqual(var__main_namarr[(int)(var__main_m == "" ? 0d : double.Parse( var__main_m,cul))] ?? "","N")) {
-                        var__main_month = "";
+                        var__main_searchtext = "";
                     }
-                    if (!LCompareEqual(var__main_month,"")) {
-                        __main_table1.dataTable.DefaultView.RowFilter = (var__main_namarr[(int)(var__main_m == "" ? 0d : double.Parse( var__main_m,cul))] ?? "")+" like '"+var__main_month.Replace("'", "''")+"'";
+                    if (!LCompareEqual(var__main_searchtext,"")) {
+                        __main_table1.dataTable.DefaultView.RowFilter = (var__main_namarr[(int)(var__main_m == "" ? 0d : double.Parse( var__main_m,cul))] ?? "")+" like '"+var__main_searchtext.Replace("'", "''")+"'";
                     }
                     __main_table1.dataTable.DefaultView.Sort = (var__main_namarr[(int)(var__main_m == "" ? 0d : double.Parse( var__main_m,cul))] ?? "")+" ASC";
                 }
@@ -361,9 +361,9 @@ namespace Dbasic
                     // numbers give an explicit start and end, each as date plus time. Any other
                     // input leaves both empty, which var__main_exp_qso receives as no range.
                     if (__main_textbox02.Text != "") {
-                        var__main_month = __main_textbox02.Text;
-                        var__main_month = var__main_month.Replace("-", " ");
-                        var__main_interv = var__main_month.Split(" ".ToCharArray());
+                        var__main_searchtext = __main_textbox02.Text;
+                        var__main_searchtext = var__main_searchtext.Replace("-", " ");
+                        var__main_interv = var__main_searchtext.Split(" ".ToCharArray());
                         if (var__main_interv.GetLength(0).ToString(cul)=="2") {
                             if (this.Other.IsNumber(var__main_interv[0] ?? "").ToLower(cul) == "true") {
                                 if (this.Other.IsNumber(var__main_interv[1] ?? "").ToLower(cul) == "true") {

@@ -365,8 +365,8 @@ private string __main_collectstat(string var__main_field)
 			var__main_selectdxcc = "";
 			string var__main_addtogroupby;
 			var__main_addtogroupby = "";
-			string var__main_chasliro;
-			var__main_chasliro = "";
+			string var__main_extracolumn;
+			var__main_extracolumn = "";
 			string var__main_where;
 			var__main_where = "";
 			string var__main_cleanfield;
@@ -433,14 +433,14 @@ private string __main_collectstat(string var__main_field)
 		if (!LCompareEqual(var__main_fld2stat,""))
 		{
 			var__main_selectdxcc = "," + var__main_fld2stat;
-			var__main_chasliro = var__main_selectdxcc;
+			var__main_extracolumn = var__main_selectdxcc;
 			var__main_addtogroupby = var__main_selectdxcc;
 			var__main_where = " AND " + var__main_fld2stat + "=q." + var__main_fld2stat;
 			// F is grouped by its rounded value but shown to one decimal place, so nearby values
 			// fall into one row.
 			if (LCompareEqual(var__main_fld2stat,"F"))
 			{
-				var__main_chasliro = ",Round(q.F,1) F_";
+				var__main_extracolumn = ",Round(q.F,1) F_";
 				var__main_addtogroupby = ",Round(F)";
 				var__main_where = " AND Round(q.F)=Round(F)";
 			}
@@ -451,12 +451,12 @@ private string __main_collectstat(string var__main_field)
 			var__main_cleanfield1 = "Round(q."+var__main_field+",1)";
 			var__main_fieldname = "Round(" + var__main_field + ")";
 		}
-			string var__main_qtime;
+			string var__main_query;
 		// ricd is attached and detached around the SELECT, so the lookup tables are visible only
 		// to this query. The subqueries repeat the outer N>0 and time conditions, so the counts
 		// match the grouped rows.
-		var__main_qtime = "attach database '" + __main_sqlesc(b4pdir) + "\\ricdb' as ricd; SELECT "+var__main_cleanfield1+" "+var__main_field+"_, "+ var__main_descriptioncolumn + var__main_chasliro + ", ifnull((SELECT count(*) qqsl FROM qso WHERE "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqso, ifnull((Select count(*) qqsl FROM qso WHERE status<>'' AND "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqsl "+" FROM qso q WHERE N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+ var__main_addtogroupby +" ORDER BY "+var__main_fieldname+ var__main_addtogroupby +";detach database ricd";
-		__main_command.CommandText = var__main_qtime;
+		var__main_query = "attach database '" + __main_sqlesc(b4pdir) + "\\ricdb' as ricd; SELECT "+var__main_cleanfield1+" "+var__main_field+"_, "+ var__main_descriptioncolumn + var__main_extracolumn + ", ifnull((SELECT count(*) qqsl FROM qso WHERE "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqso, ifnull((Select count(*) qqsl FROM qso WHERE status<>'' AND "+var__main_cleanfield+"="+var__main_fieldname+""+var__main_where+" AND N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+"),0) qqsl "+" FROM qso q WHERE N>0 "+var__main_interval+" GROUP BY "+var__main_fieldname+ var__main_addtogroupby +" ORDER BY "+var__main_fieldname+ var__main_addtogroupby +";detach database ricd";
+		__main_command.CommandText = var__main_query;
 		__main_command.ExecuteTable((DataGrid)CEnhancedObject.GetControlStringOrRef("main","Table6"),0);
 			string var__main_ncol;
 			var__main_ncol = __main_table6.dataTable.Columns.Count.ToString(cul);
