@@ -195,11 +195,11 @@ namespace Dbasic {
 		if(LCompareEqual(var__main_netlinkconnected, "false")){
 			__main_buopen.Text= var__main_butopen121;
 			__main_buclose.Text= var__main_butclos121;
-			__main_lhelp.Enabled= (false.ToString().ToLower(cul)==("true").ToLower(cul));
+			__main_lhelp.Enabled= false;
 		}else{
 			__main_buopen.Text= var__main_butopen122;
 			__main_buclose.Text= var__main_butclos122;
-			__main_lhelp.Enabled= (true.ToString().ToLower(cul)==("true").ToLower(cul));
+			__main_lhelp.Enabled= true;
 		};
 		if(((__main_combobox122.Items.Count).ToString(cul))==("0")){
 			__main_combobox122.Items.Add("");
@@ -365,7 +365,7 @@ namespace Dbasic {
 				CEnhancedObject.htObjectNames.Remove(htControls["__main_netstream"]);
 			// The stream wraps the client's network stream and is built only after Connect
 			// succeeds.
-			htControls["__main_netstream"] = __main_netstream = new BinaryFile.BinaryFile(__main_netclient.GetStream(),false.ToString().ToLower(cul)==("true").ToLower(cul));
+			htControls["__main_netstream"] = __main_netstream = new BinaryFile.BinaryFile(__main_netclient.GetStream(),false);
 			CEnhancedObject.htObjectNames[__main_netstream] = "__main_netstream";
 			// Both flags are set only once client and stream exist, and the timer tick reads only
 			// while connected is "true".
@@ -375,7 +375,7 @@ namespace Dbasic {
 			// The timer is started last, so the first tick always finds a live stream. An empty
 			// interval setting parses as 0.
 			__main_nettimer.Interval = (int)((var__main_nettimerintervalopen == "" ? 0 : double.Parse(var__main_nettimerintervalopen, cul)));
-			__main_nettimer.Enabled= (true.ToString().ToLower(cul)==("true").ToLower(cul));
+			__main_nettimer.Enabled= true;
 		};
 		return "true";
 		}catch(Exception __ex){
@@ -396,7 +396,7 @@ namespace Dbasic {
 	/// </summary>
 	private string __main_netlinkclose(){
 		try{
-		__main_nettimer.Enabled= (false.ToString().ToLower(cul)==("true").ToLower(cul));
+		__main_nettimer.Enabled= false;
 		if(((var__main_netlinkconnected.ToLower(cul)).ToString(cul).ToLower(cul))==("true")){
 			__main_netclient.Close();
 		}else{

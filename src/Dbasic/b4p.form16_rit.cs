@@ -95,7 +95,7 @@ namespace Dbasic
                 {
                     __main_sendss("RC;");
                     __main_sendss("RT0;");
-                    __main_textbox163.BackColor = Color.FromArgb(255,255,255);
+                    __main_textbox163.BackColor = Color.White;
                 }
                 else
                 {

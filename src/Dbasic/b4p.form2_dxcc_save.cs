@@ -32,7 +32,7 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 	//TextBox22.hide
 	__main_textbox22.Visible = false;
 	//TextBox22.color:=color.fromargb(255,255,255)
-	__main_textbox22.BackColor = System.Drawing.Color.FromArgb(255,255,255); 
+	__main_textbox22.BackColor = System.Drawing.Color.White; 
 	//Label13.Color:=form2.color
 	__main_label13.BackColor = System.Drawing.Color.FromArgb(__main_form2.BackColor.ToArgb()); 
 	if (LCompareEqual (var__main_rbut21, "true")) {

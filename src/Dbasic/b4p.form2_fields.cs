@@ -152,26 +152,26 @@ namespace Dbasic {
 				else {
 					// Only the first visible table is used, checked in this order. Empty Table3 or
 					// Table5 views leave pick mode off, because CurrentCell would have no row.
-					if (Convert.ToString(__main_table7.Visible).ToLower(cul) == "true") {
+					if (__main_table7.Visible) {
 						var__main_callbookfield = Convert.ToString(__main_table7.GetCell(__main_table7.TableStyles[0].GridColumnStyles[__main_table7.CurrentCell.ColumnNumber].MappingName, __main_table7.CurrentCell.RowNumber, true));
 						var__main_buttn27 = "true";
 						__main_button27.BackColor = System.Drawing.Color.FromArgb(200, 255, 250);
 					}
-					else if (Convert.ToString(__main_table3.Visible).ToLower(cul) == "true") {
+					else if (__main_table3.Visible) {
 						if (__main_table3.dataTable.DefaultView.Count != 0) {
 							var__main_callbookfield = Convert.ToString(__main_table3.GetCell(__main_table3.TableStyles[0].GridColumnStyles[__main_table3.CurrentCell.ColumnNumber].MappingName, __main_table3.CurrentCell.RowNumber, true));
 							var__main_buttn27 = "true";
 							__main_button27.BackColor = System.Drawing.Color.FromArgb(200, 255, 250);
 						}
 					}
-					else if (Convert.ToString(__main_table5.Visible).ToLower(cul) == "true") {
+					else if (__main_table5.Visible) {
 						if (__main_table5.dataTable.DefaultView.Count != 0) {
 							var__main_callbookfield = Convert.ToString(__main_table5.GetCell(__main_table5.TableStyles[0].GridColumnStyles[__main_table5.CurrentCell.ColumnNumber].MappingName, __main_table5.CurrentCell.RowNumber, true));
 							var__main_buttn27 = "true";
 							__main_button27.BackColor = System.Drawing.Color.FromArgb(200, 255, 250);
 						}
 					}
-					else if (Convert.ToString(__main_table4.Visible).ToLower(cul) == "true") {
+					else if (__main_table4.Visible) {
 						if (__main_table4.dataTable.DefaultView.Count != 0) {
 							__main_textbox1.Text = Convert.ToString(__main_table4.GetCell("call", __main_table4.CurrentCell.RowNumber, true));
 							__main_textbox4.Text = Convert.ToString(__main_table4.GetCell("name", __main_table4.CurrentCell.RowNumber, true));
@@ -428,7 +428,7 @@ namespace Dbasic {
 			string _sql = ""; string _ts = ""; string _tsf = ""; string _tst = ""; string _tslat = ""; string _tsrus = ""; 
 			try {
 				__main_wlog("Button127_Click",var__main_dubfieldname + ":" + var__main_dubfieldvalue);
-				__main_table5.Visible = bool.Parse("false".ToLower(cul));
+				__main_table5.Visible = false;
 				__main_rusdectab();
 				__main_latdectab();
 				// Single quotes are doubled so a name like O'Neil stays inside the SQL literal.
@@ -474,9 +474,9 @@ namespace Dbasic {
 				_sql = _sql + "') ORDER BY N DESC";
 				__main_command.CommandText = _sql;
 				__main_command.ExecuteTable((System.Windows.Forms.DataGrid)CEnhancedObject.GetControlStringOrRef("main","Table5"),0);
-				__main_table5.Visible = bool.Parse("true".ToLower(cul));
+				__main_table5.Visible = true;
 				__main_table5.BringToFront();
-				__main_table3.Visible = bool.Parse("false".ToLower(cul));
+				__main_table3.Visible = false;
 				__main_table5.propColor = System.Drawing.Color.FromArgb(255, 100, 100);
 				__main_table5.TableStyles[0].HeaderBackColor = System.Drawing.Color.FromArgb(255, 100, 100);
 				__main_label13.BackColor = System.Drawing.Color.FromArgb(255, 50, 50);
