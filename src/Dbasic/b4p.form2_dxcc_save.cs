@@ -263,7 +263,7 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 					// The loop walks column styles by position and sets each width through the
 					// style's MappingName, taking widths from widt3 in the same order.
 					while (columnIndex <= lastColumn) {
-						//table3.TableStyles[0].GridColumnStyles(table3.TableStyles[0].GridColumnStyles(s).MappingName).Width = widt3(s)*1
+						//table3.TableStyles[0].GridColumnStyles(table3.TableStyles[0].GridColumnStyles(s).MappingName).Width = widt3(s)
 						__main_table3.TableStyles[0].GridColumnStyles[__main_table3.TableStyles[0].GridColumnStyles[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))].MappingName].Width = var__main_widt3[(int)((counter == "" ? 0 : double.Parse(counter, (System.IFormatProvider) cul)))];
 						//s=(s+1)
 						columnIndex = columnIndex + 1;
@@ -322,14 +322,14 @@ if (!RCompareEqual (__main_textbox1.Text, var__main_oldcall)) {
 		callSign = callSign.Replace("*","");
 		//if htControls.Contains("flib") then
 		if (htControls["__main_flib"] != null) {
-			//shemotAzamim.Remove(htControls("flib"))
+			//htObjectNames.Remove(htControls("flib"))
 			CEnhancedObject.htObjectNames.Remove(htControls["__main_flib"]);
 		}
 		//CREATE flib as FormLib.FormLib
 		__main_flib = new FormLib.FormLib((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef("main", "Form2"), this);
 		//htControls("flib") = flib
 		htControls["__main_flib"] = __main_flib;
-		//shemotAzamim.put(flib, "flib")
+		//htObjectNames.put(flib, "flib")
 		CEnhancedObject.htObjectNames[__main_flib] = "__main_flib";
 		//flib.TextAlignment(TextBox22, flb.alLeft)
 		__main_flib.TextAlignment((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("main", "TextBox22"), (int)(double)__main_flb.alLeft);
